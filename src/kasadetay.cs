@@ -1,0 +1,623 @@
+using cH8IXcwQY4Peh2qpAn;
+using vJiGl01UUJfXfNWas3;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraReports.UI;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using YONETICIv02.Properties;
+
+namespace YONETICIv02
+{
+	public class kasadetay : Form
+	{
+		public class kasamakbuz
+		{
+			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+			private string _tarih;
+
+			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+			private string _aciklama;
+
+			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+			private string _tutar;
+
+			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+			private string _kasamakbuzno;
+
+			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+			private string _durum;
+
+			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+			private string _kasatur;
+
+			public string tarih
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return this._tarih;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					this._tarih = value;
+				}
+			}
+
+			public string aciklama
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return this._aciklama;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					this._aciklama = value;
+				}
+			}
+
+			public string tutar
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return this._tutar;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					this._tutar = value;
+				}
+			}
+
+			public string kasamakbuzno
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return this._kasamakbuzno;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					this._kasamakbuzno = value;
+				}
+			}
+
+			public string durum
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return this._durum;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					this._durum = value;
+				}
+			}
+
+			public string kasatur
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return this._kasatur;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					this._kasatur = value;
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public kasamakbuz()
+			{
+				xrUtBVoaXtCT6B0w6a.UQCabfQzcsEFI();
+			}
+		}
+
+		public static SQLiteConnection con;
+
+		private IContainer components;
+
+		private Panel panel1;
+
+		private Label lblKisiBaslik;
+
+		private Label label2;
+
+		private Label label1;
+
+		private Panel panel2;
+
+		private DevExpress.XtraEditors.SimpleButton BtnKapat;
+
+		private DevExpress.XtraEditors.SimpleButton btnSil;
+
+		private DevExpress.XtraEditors.SimpleButton btnKaydet;
+
+		private DevExpress.XtraEditors.TextEdit txtTutar;
+
+		private Label label3;
+
+		private TextBox txtAciklama;
+
+		private ComboBox cbTur;
+
+		private Label label4;
+
+		private DateTimePicker dateTarih;
+
+		private Label label5;
+
+		private TextBox txtDurum;
+
+		private DevExpress.XtraEditors.SimpleButton btnMakbuz;
+
+		private TextBox txtKasaMakbuzNo;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public kasadetay()
+		{
+			xrUtBVoaXtCT6B0w6a.UQCabfQzcsEFI();
+			components = null;
+			InitializeComponent();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void BtnKapat_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void kasadetay_Load(object sender, EventArgs e)
+		{
+			if (kasalist.butondurum == DyyVDbaRvM1YfIq9il.KX0HrYNeb(62624))
+			{
+				btnSil.Visible = false;
+				btnMakbuz.Visible = false;
+				lblKisiBaslik.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(62646);
+				txtDurum.Text = anaform.durum[0];
+				cbTur.Items.AddRange(anaform.gelirtur);
+				cbTur.SelectedIndex = 0;
+			}
+			else if (kasalist.butondurum == DyyVDbaRvM1YfIq9il.KX0HrYNeb(62670))
+			{
+				btnSil.Visible = false;
+				btnMakbuz.Visible = false;
+				lblKisiBaslik.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(62692);
+				txtDurum.Text = anaform.durum[1];
+				cbTur.Items.AddRange(anaform.gidertur);
+				cbTur.SelectedIndex = 0;
+			}
+			else
+			{
+				con.Open();
+				string commandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(62716) + kasalist.secilikasadetay;
+				SQLiteCommand sQLiteCommand = new SQLiteCommand(commandText, anaform.con);
+				using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+				{
+					while (sQLiteDataReader.Read())
+					{
+						if (sQLiteDataReader[0].ToString() == DyyVDbaRvM1YfIq9il.KX0HrYNeb(2976))
+						{
+							cbTur.Items.AddRange(anaform.gelirtur);
+						}
+						else
+						{
+							cbTur.Items.AddRange(anaform.gidertur);
+						}
+						txtDurum.Text = anaform.durum[int.Parse(sQLiteDataReader[0].ToString())];
+						cbTur.Items.Add(sQLiteDataReader[1].ToString());
+						cbTur.SelectedIndex = -1 + cbTur.Items.Count;
+						dateTarih.Value = DateTime.Parse(sQLiteDataReader[2].ToString());
+						txtAciklama.Text = sQLiteDataReader[3].ToString();
+						txtTutar.Text = sQLiteDataReader[4].ToString();
+						txtKasaMakbuzNo.Text = sQLiteDataReader[5].ToString();
+						lblKisiBaslik.Text = anaform.durum[int.Parse(sQLiteDataReader[0].ToString())] + DyyVDbaRvM1YfIq9il.KX0HrYNeb(62892);
+					}
+				}
+				con.Close();
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnKaydet_Click(object sender, EventArgs e)
+		{
+			if (double.Parse(txtTutar.Text) > 0.0)
+			{
+				string commandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(62912);
+				string text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(2976);
+				if (kasalist.butondurum == DyyVDbaRvM1YfIq9il.KX0HrYNeb(62624))
+				{
+					text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(2976);
+				}
+				else if (kasalist.butondurum == DyyVDbaRvM1YfIq9il.KX0HrYNeb(62670))
+				{
+					text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(28210);
+				}
+				else
+				{
+					commandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(63262) + kasalist.secilikasadetay;
+				}
+				con.Open();
+				using (SQLiteCommand sQLiteCommand = new SQLiteCommand(con))
+				{
+					sQLiteCommand.CommandText = commandText;
+					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(8970), anaform.siteid);
+					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(14696), kasalist.secilikasa);
+					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(14714), text);
+					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(3080), cbTur.Text);
+					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(10802), dateTarih.Value.ToString(DyyVDbaRvM1YfIq9il.KX0HrYNeb(4336)));
+					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(9022), txtAciklama.Text);
+					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(9006), txtTutar.Text.Replace(DyyVDbaRvM1YfIq9il.KX0HrYNeb(11706), DyyVDbaRvM1YfIq9il.KX0HrYNeb(11700)));
+					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(14740), anaform.kasamakbuzno);
+					sQLiteCommand.ExecuteNonQuery();
+				}
+				using (SQLiteCommand sQLiteCommand2 = new SQLiteCommand(con))
+				{
+					sQLiteCommand2.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(14822) + anaform.siteid;
+					sQLiteCommand2.ExecuteNonQuery();
+				}
+				anaform.kasamakbuzno = (int.Parse(anaform.kasamakbuzno) + 1).ToString();
+				con.Close();
+				MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(10818));
+				kasalist kasalist2 = (kasalist)Application.OpenForms[DyyVDbaRvM1YfIq9il.KX0HrYNeb(63510)];
+				kasalist2.ilgilikasayukle();
+				if (kasalist.butondurum != "")
+				{
+					Close();
+				}
+			}
+			else
+			{
+				MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(63530));
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnSil_Click(object sender, EventArgs e)
+		{
+			DialogResult dialogResult = DialogResult.None;
+			dialogResult = MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(10842), DyyVDbaRvM1YfIq9il.KX0HrYNeb(9186), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+			if (dialogResult != DialogResult.Yes)
+			{
+				return;
+			}
+			using (SQLiteConnection sQLiteConnection = new SQLiteConnection(anaform.constring))
+			{
+				sQLiteConnection.Open();
+				string commandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(63610) + kasalist.secilikasadetay;
+				using (SQLiteCommand sQLiteCommand = new SQLiteCommand(commandText, sQLiteConnection))
+				{
+					using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+					{
+						sQLiteDataReader.Read();
+						if (int.Parse(sQLiteDataReader[0].ToString()) > 0)
+						{
+							using (SQLiteCommand sQLiteCommand2 = new SQLiteCommand(sQLiteConnection))
+							{
+								string text = sQLiteDataReader[2].ToString().Split('(')[1];
+								text = text.Split(')')[0];
+								sQLiteCommand2.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(63760) + anaform.siteid + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63916) + sQLiteDataReader[0].ToString() + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63916) + sQLiteDataReader[1].ToString() + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63916) + text + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63916) + DateTime.Parse(sQLiteDataReader[3].ToString()).ToString(DyyVDbaRvM1YfIq9il.KX0HrYNeb(4336)) + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63916) + sQLiteDataReader[4].ToString() + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63926);
+								sQLiteCommand2.ExecuteNonQuery();
+								MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(63934));
+							}
+						}
+					}
+				}
+			}
+			using (SQLiteCommand sQLiteCommand3 = new SQLiteCommand(con))
+			{
+				con.Open();
+				sQLiteCommand3.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64102) + kasalist.secilikasadetay;
+				sQLiteCommand3.ExecuteNonQuery();
+				con.Close();
+			}
+			MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(24556));
+			kasalist kasalist2 = (kasalist)Application.OpenForms[DyyVDbaRvM1YfIq9il.KX0HrYNeb(63510)];
+			kasalist2.ilgilikasayukle();
+			Close();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void simpleButton7_Click(object sender, EventArgs e)
+		{
+			List<kasamakbuz> list = new List<kasamakbuz>();
+			list.Clear();
+			list.Add(new kasamakbuz
+			{
+				aciklama = txtAciklama.Text,
+				durum = txtDurum.Text + DyyVDbaRvM1YfIq9il.KX0HrYNeb(64172),
+				kasamakbuzno = txtKasaMakbuzNo.Text,
+				kasatur = cbTur.Text,
+				tarih = dateTarih.Value.ToString(DyyVDbaRvM1YfIq9il.KX0HrYNeb(8172)),
+				tutar = anaform.para(txtTutar.Text) + DyyVDbaRvM1YfIq9il.KX0HrYNeb(64192) + anaform.yaziyaCevir(txtTutar.Text) + DyyVDbaRvM1YfIq9il.KX0HrYNeb(8710)
+			});
+			list.Add(new kasamakbuz
+			{
+				aciklama = txtAciklama.Text,
+				durum = txtDurum.Text + DyyVDbaRvM1YfIq9il.KX0HrYNeb(64172),
+				kasamakbuzno = txtKasaMakbuzNo.Text,
+				kasatur = cbTur.Text,
+				tarih = dateTarih.Value.ToString(DyyVDbaRvM1YfIq9il.KX0HrYNeb(8172)),
+				tutar = anaform.para(txtTutar.Text) + DyyVDbaRvM1YfIq9il.KX0HrYNeb(64192) + anaform.yaziyaCevir(txtTutar.Text) + DyyVDbaRvM1YfIq9il.KX0HrYNeb(8710)
+			});
+			xryazdir xryazdir = new xryazdir();
+			Rep_KasaMakbuz rep_KasaMakbuz = new Rep_KasaMakbuz();
+			foreach (Parameter parameter in rep_KasaMakbuz.Parameters)
+			{
+				parameter.Visible = false;
+			}
+			rep_KasaMakbuz.Parameters[DyyVDbaRvM1YfIq9il.KX0HrYNeb(25874)].Value = anaform.raporsatir1;
+			rep_KasaMakbuz.Parameters[DyyVDbaRvM1YfIq9il.KX0HrYNeb(25890)].Value = anaform.raporsatir2;
+			rep_KasaMakbuz.Parameters[DyyVDbaRvM1YfIq9il.KX0HrYNeb(25906)].Value = anaform.raporsatir3;
+			((XtraReportBase)rep_KasaMakbuz).DataSource = list;
+			xryazdir.documentViewer1.DocumentSource = rep_KasaMakbuz;
+			rep_KasaMakbuz.CreateDocument();
+			xryazdir.ShowDialog();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void button1_Click(object sender, EventArgs e)
+		{
+			con.Open();
+			using (SQLiteCommand sQLiteCommand = new SQLiteCommand(con))
+			{
+				double num = 0.0;
+				try
+				{
+					SQLiteCommand sQLiteCommand2 = new SQLiteCommand(DyyVDbaRvM1YfIq9il.KX0HrYNeb(224), anaform.con);
+					SQLiteDataReader sQLiteDataReader = sQLiteCommand2.ExecuteReader();
+					sQLiteDataReader.Read();
+					num = double.Parse(sQLiteDataReader[0].ToString());
+				}
+				catch (Exception)
+				{
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(280);
+					sQLiteCommand.ExecuteNonQuery();
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64198);
+					sQLiteCommand.ExecuteNonQuery();
+					num = 2.186;
+				}
+				if (num < 2.187)
+				{
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(494);
+					sQLiteCommand.ExecuteNonQuery();
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(582);
+					sQLiteCommand.ExecuteNonQuery();
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(678);
+					sQLiteCommand.ExecuteNonQuery();
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(770);
+					sQLiteCommand.ExecuteNonQuery();
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(862);
+					sQLiteCommand.ExecuteNonQuery();
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64292);
+					sQLiteCommand.ExecuteNonQuery();
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(1100);
+					sQLiteCommand.ExecuteNonQuery();
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(1196);
+					sQLiteCommand.ExecuteNonQuery();
+					SQLiteCommand sQLiteCommand3 = new SQLiteCommand(DyyVDbaRvM1YfIq9il.KX0HrYNeb(2890), con);
+					using (SQLiteDataReader sQLiteDataReader2 = sQLiteCommand3.ExecuteReader())
+					{
+						while (sQLiteDataReader2.Read())
+						{
+							int index = short.Parse(sQLiteDataReader2[1].ToString());
+							string value = (!(sQLiteDataReader2[2].ToString() == DyyVDbaRvM1YfIq9il.KX0HrYNeb(2976))) ? anaform.tempgidertur[index] : anaform.tempgelirtur[index];
+							using (SQLiteCommand sQLiteCommand4 = new SQLiteCommand(con))
+							{
+								sQLiteCommand4.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(2982) + sQLiteDataReader2[0];
+								sQLiteCommand4.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(3080), value);
+								sQLiteCommand4.ExecuteNonQuery();
+							}
+						}
+					}
+					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(3098);
+					sQLiteCommand.ExecuteNonQuery();
+					MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(5970));
+				}
+			}
+			con.Close();
+			MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(64394));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void InitializeComponent()
+		{
+			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(kasadetay));
+			panel1 = new Panel();
+			lblKisiBaslik = new Label();
+			label2 = new Label();
+			label1 = new Label();
+			panel2 = new Panel();
+			btnMakbuz = new DevExpress.XtraEditors.SimpleButton();
+			BtnKapat = new DevExpress.XtraEditors.SimpleButton();
+			btnSil = new DevExpress.XtraEditors.SimpleButton();
+			btnKaydet = new DevExpress.XtraEditors.SimpleButton();
+			txtTutar = new DevExpress.XtraEditors.TextEdit();
+			label3 = new Label();
+			txtAciklama = new TextBox();
+			cbTur = new ComboBox();
+			label4 = new Label();
+			dateTarih = new DateTimePicker();
+			label5 = new Label();
+			txtDurum = new TextBox();
+			txtKasaMakbuzNo = new TextBox();
+			panel1.SuspendLayout();
+			panel2.SuspendLayout();
+			((ISupportInitialize)txtTutar.Properties).BeginInit();
+			SuspendLayout();
+			panel1.Controls.Add(lblKisiBaslik);
+			panel1.Dock = DockStyle.Top;
+			panel1.Location = new System.Drawing.Point(0, 0);
+			panel1.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26590);
+			panel1.Size = new Size(403, 42);
+			panel1.TabIndex = 44;
+			lblKisiBaslik.Font = new Font(DyyVDbaRvM1YfIq9il.KX0HrYNeb(9730), 14.25f, FontStyle.Bold, GraphicsUnit.Point, 162);
+			lblKisiBaslik.Location = new System.Drawing.Point(10, 7);
+			lblKisiBaslik.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26606);
+			lblKisiBaslik.Size = new Size(412, 23);
+			lblKisiBaslik.TabIndex = 0;
+			lblKisiBaslik.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26636);
+			label2.AutoSize = true;
+			label2.Location = new System.Drawing.Point(32, 53);
+			label2.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(7538);
+			label2.Size = new Size(44, 13);
+			label2.TabIndex = 40;
+			label2.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64424);
+			label1.AutoSize = true;
+			label1.Location = new System.Drawing.Point(38, 201);
+			label1.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(7472);
+			label1.Size = new Size(38, 13);
+			label1.TabIndex = 41;
+			label1.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26506);
+			panel2.Controls.Add(btnMakbuz);
+			panel2.Controls.Add(BtnKapat);
+			panel2.Controls.Add(btnSil);
+			panel2.Controls.Add(btnKaydet);
+			panel2.Dock = DockStyle.Bottom;
+			panel2.Location = new System.Drawing.Point(0, 247);
+			panel2.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11208);
+			panel2.Size = new Size(403, 42);
+			panel2.TabIndex = 39;
+			btnMakbuz.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(DyyVDbaRvM1YfIq9il.KX0HrYNeb(64442));
+			btnMakbuz.Location = new System.Drawing.Point(179, 4);
+			btnMakbuz.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64502);
+			btnMakbuz.Size = new Size(75, 32);
+			btnMakbuz.TabIndex = 3;
+			btnMakbuz.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64524);
+			btnMakbuz.Click += simpleButton7_Click;
+			BtnKapat.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			BtnKapat.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(DyyVDbaRvM1YfIq9il.KX0HrYNeb(26010));
+			BtnKapat.Location = new System.Drawing.Point(313, 4);
+			BtnKapat.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11256);
+			BtnKapat.Size = new Size(75, 32);
+			BtnKapat.TabIndex = 2;
+			BtnKapat.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11276);
+			BtnKapat.Click += BtnKapat_Click;
+			btnSil.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(DyyVDbaRvM1YfIq9il.KX0HrYNeb(26068));
+			btnSil.Location = new System.Drawing.Point(90, 4);
+			btnSil.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26122);
+			btnSil.Size = new Size(86, 32);
+			btnSil.TabIndex = 1;
+			btnSil.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64540);
+			btnSil.Click += btnSil_Click;
+			btnKaydet.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(DyyVDbaRvM1YfIq9il.KX0HrYNeb(26138));
+			btnKaydet.Location = new System.Drawing.Point(12, 4);
+			btnKaydet.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11324);
+			btnKaydet.Size = new Size(75, 32);
+			btnKaydet.TabIndex = 0;
+			btnKaydet.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(9584);
+			btnKaydet.Click += btnKaydet_Click;
+			txtTutar.EditValue = DyyVDbaRvM1YfIq9il.KX0HrYNeb(2976);
+			txtTutar.Location = new System.Drawing.Point(78, 197);
+			txtTutar.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26562);
+			txtTutar.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+			txtTutar.Properties.Mask.EditMask = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26582);
+			txtTutar.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+			txtTutar.Size = new Size(307, 20);
+			txtTutar.TabIndex = 4;
+			label3.AutoSize = true;
+			label3.Location = new System.Drawing.Point(20, 131);
+			label3.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26524);
+			label3.Size = new Size(56, 13);
+			label3.TabIndex = 40;
+			label3.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11392);
+			txtAciklama.Location = new System.Drawing.Point(78, 127);
+			txtAciklama.Multiline = true;
+			txtAciklama.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11346);
+			txtAciklama.Size = new Size(307, 65);
+			txtAciklama.TabIndex = 3;
+			cbTur.DropDownStyle = ComboBoxStyle.DropDownList;
+			cbTur.FormattingEnabled = true;
+			cbTur.Location = new System.Drawing.Point(78, 76);
+			cbTur.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26660);
+			cbTur.Size = new Size(307, 21);
+			cbTur.TabIndex = 1;
+			label4.AutoSize = true;
+			label4.Location = new System.Drawing.Point(39, 105);
+			label4.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(30470);
+			label4.Size = new Size(37, 13);
+			label4.TabIndex = 40;
+			label4.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11468);
+			dateTarih.Location = new System.Drawing.Point(78, 102);
+			dateTarih.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11070);
+			dateTarih.Size = new Size(307, 20);
+			dateTarih.TabIndex = 2;
+			label5.AutoSize = true;
+			label5.Location = new System.Drawing.Point(47, 80);
+			label5.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26674);
+			label5.Size = new Size(29, 13);
+			label5.TabIndex = 40;
+			label5.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26690);
+			txtDurum.Location = new System.Drawing.Point(78, 50);
+			txtDurum.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(50300);
+			txtDurum.ReadOnly = true;
+			txtDurum.Size = new Size(307, 20);
+			txtDurum.TabIndex = 0;
+			txtKasaMakbuzNo.Location = new System.Drawing.Point(78, 221);
+			txtKasaMakbuzNo.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64566);
+			txtKasaMakbuzNo.Size = new Size(100, 20);
+			txtKasaMakbuzNo.TabIndex = 45;
+			txtKasaMakbuzNo.Visible = false;
+			base.AutoScaleDimensions = new SizeF(6f, 13f);
+			base.AutoScaleMode = AutoScaleMode.Font;
+			base.ClientSize = new Size(403, 289);
+			base.Controls.Add(txtKasaMakbuzNo);
+			base.Controls.Add(txtDurum);
+			base.Controls.Add(dateTarih);
+			base.Controls.Add(cbTur);
+			base.Controls.Add(panel1);
+			base.Controls.Add(txtAciklama);
+			base.Controls.Add(label3);
+			base.Controls.Add(label5);
+			base.Controls.Add(label4);
+			base.Controls.Add(label2);
+			base.Controls.Add(label1);
+			base.Controls.Add(panel2);
+			base.Controls.Add(txtTutar);
+			base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+			base.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64600);
+			base.ShowIcon = false;
+			base.ShowInTaskbar = false;
+			base.StartPosition = FormStartPosition.CenterScreen;
+			Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64622);
+			base.Load += kasadetay_Load;
+			panel1.ResumeLayout(false);
+			panel2.ResumeLayout(false);
+			((ISupportInitialize)txtTutar.Properties).EndInit();
+			ResumeLayout(false);
+			PerformLayout();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static kasadetay()
+		{
+			xrUtBVoaXtCT6B0w6a.UQCabfQzcsEFI();
+			con = anaform.con;
+		}
+	}
+}

@@ -1,0 +1,550 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Drawing.Printing;
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+
+namespace YONETICIv02
+{
+    public partial class kisidetay : Form
+    {
+        private void btnKaydet_Click(object sender, EventArgs e)
+        {
+            string sorgu = "";
+            if (anaform.yenikisi)
+            {
+                sorgu = "INSERT INTO kisiadi(siteid,adi,soyadi,dtarih,meslek,tcno,telefon1,telefon2,eposta,aracbil,evcilhayvan,ikamet,notlar) VALUES (@siteid,@adi,@soyadi,@dtarih,@meslek,@tcno,@telefon1,@telefon2,@eposta,@aracbil,@evcilhayvan,@ikamet,@notlar)";
+            }
+            else
+            {
+                sorgu = "UPDATE kisiadi SET adi=@adi,soyadi=@soyadi,dtarih=@dtarih,meslek=@meslek,tcno=@tcno,telefon1=@telefon1,telefon2=@telefon2,eposta=@eposta,aracbil=@aracbil,evcilhayvan=@evcilhayvan,ikamet=@ikamet,notlar=@notlar WHERE no=@no";
+            }
+            using (SQLiteCommand komut = new SQLiteCommand(con))
+            {
+                con.Open();
+                komut.CommandText = sorgu;
+                komut.Parameters.AddWithValue("siteid", anaform.siteid);
+                komut.Parameters.AddWithValue("adi", txtAdi.Text);
+                komut.Parameters.AddWithValue("soyadi", txtSoyadi.Text);
+                komut.Parameters.AddWithValue("dtarih", txtDtarih.Value.ToString("yyyy-MM-dd"));
+                komut.Parameters.AddWithValue("meslek", txtMeslek.Text);
+                komut.Parameters.AddWithValue("tcno", txtTcno.Text);
+                komut.Parameters.AddWithValue("telefon1", txtTelefon1.Text);
+                komut.Parameters.AddWithValue("telefon2", txtTelefon2.Text);
+                komut.Parameters.AddWithValue("eposta", txtEposta.Text);
+                komut.Parameters.AddWithValue("aracbil", txtAracBilgileri.Text);
+                komut.Parameters.AddWithValue("evcilhayvan", txtEvcilHayvanlar.Text);
+                komut.Parameters.AddWithValue("ikamet", txtIkametEdenler.Text);
+                komut.Parameters.AddWithValue("notlar", txtNotlar.Text);
+                // Both statements get the same parameter set. The INSERT uses siteid but not no,
+                // and the UPDATE uses no but not siteid, so one block serves both queries.
+                komut.Parameters.AddWithValue("no", secilikisi);
+
+                komut.ExecuteNonQuery();
+
+                // The highest no in kisiadi is read back here so the quick-add branches below can
+                // put the id of the person just saved into the open meskendetay form.
+                SQLiteCommand komutno = con.CreateCommand();
+                komutno.CommandText = "select max(no) from kisiadi";
+                i = komutno.ExecuteScalar();
+                con.Close();
+
+            }
+
+            // The quick-add flags are checked in order and each one is cleared after its own
+            // branch runs, so only one follow-up runs per save. The flag is cleared after Close(),
+            // which means the handler keeps running after the form begins closing.
+            if (anaform.pratikyenikisi)
+            {
+                meskendetay a = (meskendetay)Application.OpenForms["meskendetay"];
+                a.kisiyukle1();
+                a.kisiyukle2();
+                // The id read from max(no) goes into the resident field, and the same flow with
+                // pratikyenikisi2 fills the owner field instead. kisiyukle1 and kisiyukle2 run
+                // first so the lists there already include the new person.
+                a.txtIkametId.Text = i.ToString();
+                a.pcIkametSec.Text = txtAdi.Text + " " + txtSoyadi.Text;
+                Close();
+                anaform.pratikyenikisi = false;
+            }
+            else if (anaform.pratikyenikisi2)
+            {
+                meskendetay a = (meskendetay)Application.OpenForms["meskendetay"];
+                a.kisiyukle1();
+                a.kisiyukle2();
+                a.txtSahipId.Text = i.ToString();
+                a.pcSahibiniSec.Text = txtAdi.Text + " " + txtSoyadi.Text;
+                Close();
+                anaform.pratikyenikisi2 = false;
+            }
+            else if (anaform.pratikkisi)
+            {
+                MessageBox.Show("Bilgiler kaydı başarılı");
+                Close();
+                anaform.pratikkisi = false;
+            }
+            else
+            {
+                MessageBox.Show("Bilgiler kaydı başarılı");
+                // pratikkisi is always false in this branch, so the open kisilist is always
+                // refreshed here. The cast expects that form to be open.
+                if (!anaform.pratikkisi)
+                {
+                    kisilist a = (kisilist)Application.OpenForms["kisilist"];
+                    a.kisiyukle();
+                }
+                // A new record closes the form after saving. An edit leaves it open so the user
+                // can keep working on charges and receipts.
+                if (anaform.yenikisi)
+                    Close();
+            }
+        }
+
+        private void btnSil_Click(object sender, EventArgs e)
+        {
+            // Deletion is allowed only when the total shown is the exact text "0.00". Any other
+            // formatting of zero, such as "0" or "0,00", blocks the delete.
+            if (txtToplamTutar.Text == "0.00")
+            {
+                DialogResult result = DialogResult.None;
+                result = MessageBox.Show("Site Kişi Bilgilerini Silmek İstediğinize Emin Misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                if (result == DialogResult.Yes)
+                {
+                    using (SQLiteCommand komut = new SQLiteCommand(con))
+                    {
+                        con.Open();
+                        komut.Parameters.AddWithValue("no", secilikisi);
+                        komut.Parameters.AddWithValue("siteid", anaform.siteid);
+                        komut.Parameters.AddWithValue("kisiid", secilikisi);
+                        // The person row is removed first, then that person's receipts and charges
+                        // for this site. All three statements share one command and its
+                        // parameters, and none of them run in a transaction.
+                        komut.CommandText = "DELETE FROM kisiadi where no=@no";
+                        komut.ExecuteNonQuery();
+                        komut.CommandText = "delete from makbuz where siteid=@siteid and kisiid=@kisiid";
+                        komut.ExecuteNonQuery();
+                        komut.CommandText = "delete from borclandirma where siteid=@siteid and kisiid=@kisiid";
+                        komut.ExecuteNonQuery();
+                        con.Close();
+                    }
+                    MessageBox.Show("Kişi Bilgileri Silindi");
+                    if (!anaform.pratikkisi)
+                    {
+                        kisilist a = (kisilist)Application.OpenForms["kisilist"];
+                        a.kisiyukle();
+                    }
+                    Close();
+
+                }
+            }
+            else
+                MessageBox.Show("Kişi borcu sıfırken silinebilir");
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void simpleButton8_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void simpleButton6_Click_1(object sender, EventArgs e)
+        {
+            int adet = 0;
+            double tutar = 0;
+            // Column 1 holds the selection checkbox and column 5 the amount, which is unboxed as
+            // double. A cell of any other type, or a null checkbox value, throws an exception
+            // here.
+            for (int i = 0; i < dgKisiBorclar.Rows.Count; i++)
+                if ((bool)dgKisiBorclar.Rows[i].Cells[1].Value == true)
+                {
+                    adet++;
+                    tutar = tutar + (double)dgKisiBorclar.Rows[i].Cells[5].Value;
+                }
+            pnlOdeme.Visible = true;
+            // faizvarmi is stored as text, and bool.Parse accepts only "True" or "False", ignoring
+            // case. Any other value throws.
+            pnlGecikmeFaizi.Visible = bool.Parse(anaform.faizvarmi);
+            // When rows are selected, the amount is their sum and is locked, so the payment covers
+            // exactly those charges. With no selection the amount can be typed in freely and is
+            // treated as an advance payment.
+            if (adet > 0)
+            {
+                txtOdenecekAdet.Text = adet.ToString();
+                txtOdemeYapTutar.Text = tutar.ToString();
+                pnlOdenecekAdet.Visible = true;
+                txtOdemeYapTutar.ReadOnly = true;
+            }
+            else
+            {
+                MessageBox.Show("Seçili Kayıt Bulunmuyor Tamamen ödeme yapmak için dgKisiBorclar üzerinde işaretleme yapınız");
+                txtOdemeYapTutar.Text = "0.00";
+                pnlOdenecekAdet.Visible = false;
+                txtOdemeYapTutar.ReadOnly = false;
+                pnlGecikmeFaizi.Visible = false;
+                txtOdemeYapTutar.Focus();
+            }
+            // Called directly so the payment-date logic runs against the panel that was just set
+            // up.
+            dateOdeme_ValueChanged(null, null);
+        }
+
+        private void simpleButton10_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void btnKaydet_Click_1(object sender, EventArgs e)
+        {
+            if (dgKisiBorclar.Rows.Count > 0)
+            {
+                cbTur.Items.Clear();
+                cbTur.Items.AddRange(anaform.borclandirmatur);
+                // The edit panel is filled from the first selected row: column 0 holds the id, 2
+                // the type, 3 the description, 4 the due date and 5 the amount. The row's type is
+                // appended to the standard list and selected, so types that are not on the list
+                // still show.
+                borcid = dgKisiBorclar.SelectedRows[0].Cells[0].Value.ToString();
+                txtTutar.Text = dgKisiBorclar.SelectedRows[0].Cells[5].Value.ToString();
+                txtSonOdeme.Value = Convert.ToDateTime(dgKisiBorclar.SelectedRows[0].Cells[4].Value.ToString());
+                cbTur.Items.Add(dgKisiBorclar.SelectedRows[0].Cells[2].Value.ToString());
+                cbTur.SelectedIndex = cbTur.Items.Count - 1;
+                txtAciklama.Text = dgKisiBorclar.SelectedRows[0].Cells[3].Value.ToString();
+                pnlKutu.Visible = true;
+            }
+        }
+
+        private void btnSil_Click_1(object sender, EventArgs e)
+        {
+            DialogResult result = DialogResult.None;
+            result = MessageBox.Show("Seçili Borçları Silmek İstediğinize Emin Misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            if (result == DialogResult.Yes)
+            {
+                int silyapilan = 0;
+                // Each checked row is deleted on its own open/close cycle, so a failure partway
+                // leaves the earlier rows deleted.
+                for (int i = 0; i < dgKisiBorclar.RowCount; i++)
+                {
+                    if (Convert.ToBoolean(dgKisiBorclar.Rows[i].Cells[1].Value))
+                    {
+                        using (SQLiteCommand komut = new SQLiteCommand(con))
+                        {
+                            con.Open();
+                            komut.CommandText = "delete from borclandirma where no=@no";
+                            komut.Parameters.AddWithValue("no", dgKisiBorclar.Rows[i].Cells[0].Value);
+                            komut.ExecuteNonQuery();
+                            con.Close();
+                            silyapilan++;
+                        }
+                    }
+                }
+                if (silyapilan == 0)
+                    MessageBox.Show("Seçili Kayıt Bulunmuyor");
+                else
+                    MessageBox.Show(silyapilan.ToString() + " Kayıt Silinmiştir");
+                // Charges, account movements and the person list are reloaded so the totals shown
+                // match the database after the delete.
+                kisiborcyukle();
+                HareketYukle();
+                if (!anaform.pratikkisi)
+                {
+                    kisilist a = (kisilist)Application.OpenForms["kisilist"];
+                    a.kisiyukle();
+                }
+            }
+        }
+
+        private void chkSonOdemeGecenler_CheckedChanged(object sender, EventArgs e)
+        {
+            kisiborcyukle();
+        }
+
+        #region makbuz
+        private void dateilktarih_ValueChanged(object sender, EventArgs e)
+        {
+            // This keeps the start date from passing the end date. When the start date is clamped,
+            // the handler runs again and reloads receipts a second time.
+            if (dateilktarih.Value > datesontarih.Value)
+                dateilktarih.Value = datesontarih.Value;
+            // A new person has no receipts yet, so no reload is done for them.
+            if (!anaform.yenikisi)
+                makbuzyukle();
+        }
+
+        private void datesontarih_ValueChanged(object sender, EventArgs e)
+        {
+            if (dateilktarih.Value > datesontarih.Value)
+                datesontarih.Value = dateilktarih.Value;
+            if (!anaform.yenikisi)
+                makbuzyukle();
+        }
+
+        private void btnEkle_Click(object sender, EventArgs e)
+        {
+            cbTur.Items.Clear();
+            cbTur.Items.AddRange(anaform.borclandirmatur);
+            txtTutar.Text = "0.00";
+            txtSonOdeme.Value = DateTime.Now;
+            txtAciklama.Text = "";
+            pnlKutu.Visible = true;
+            lblYeniKayit.Visible = true;
+        }
+
+        private void simpleButton6_Click_2(object sender, EventArgs e)
+        {
+            lblYeniKayit.Visible = false;
+            pnlKutu.Visible = false;
+        }
+
+        private void simpleButton8_Click_1(object sender, EventArgs e)
+        {
+            // double.Parse follows the current culture, so an empty or non-numeric amount throws
+            // here. The amount is stored with the comma replaced by a dot, which keeps the
+            // database value in invariant decimal form, so "12,50" is stored as "12.50".
+            if (double.Parse(txtTutar.Text) > 0)
+            {
+                string sorgu;
+                // The visibility of lblYeniKayit tells an insert from an edit. btnEkle shows it
+                // and the cancel and save paths hide it.
+                if (lblYeniKayit.Visible)
+                    sorgu = "insert into borclandirma (siteid,kisiid,tutar,sonodemetarih,aciklama,tur) values (@siteid,@kisiid,@tutar,@sonodemetarih,@aciklama,@tur)";
+                else
+                    sorgu = "" + borcid;
+                using (SQLiteCommand komut = new SQLiteCommand(con))
+                {
+                    con.Open();
+                    komut.CommandText = sorgu;
+                    komut.Parameters.AddWithValue("siteid", anaform.siteid);
+                    komut.Parameters.AddWithValue("kisiid", secilikisi);
+                    komut.Parameters.AddWithValue("tutar", txtTutar.Text.Replace(",", "."));
+                    komut.Parameters.AddWithValue("sonodemetarih", txtSonOdeme.Value.ToString("yyyy-MM-dd"));
+                    komut.Parameters.AddWithValue("aciklama", txtAciklama.Text);
+                    komut.Parameters.AddWithValue("tur", cbTur.Text);
+                    komut.ExecuteNonQuery();
+                    con.Close();
+                }
+                MessageBox.Show("Bilgiler kaydı başarılı");
+                // After a charge changes, advance payments are re-checked as of today so that any
+                // stored advance can be applied to the new charge.
+                anaform.onodemedenetle(DateTime.Now);
+                kisiborcyukle();
+                HareketYukle();
+                makbuzyukle();
+                pnlKutu.Visible = false;
+                lblYeniKayit.Visible = false;
+                if (!anaform.pratikkisi)
+                {
+                    kisilist a = (kisilist)Application.OpenForms["kisilist"];
+                    a.kisiyukle();
+                }
+            }
+            else
+                MessageBox.Show("Tutar Girilmemiş");
+        }
+
+        private void dgKisiBorclar_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            btnKaydet_Click_1(null, null);
+        }
+
+
+        #endregion
+
+        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        {
+            for (int i = 0; i < dgKisiBorclar.Rows.Count; i++)
+            {
+                dgKisiBorclar.Rows[i].Cells[1].Value = checkBox1.Checked;
+            }
+        }
+
+        private void simpleButton5_Click(object sender, EventArgs e)
+        {
+            DialogResult result = DialogResult.None;
+            result = MessageBox.Show("Seçili Ödemeleri Silmek İstediğinize Emin Misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            if (result == DialogResult.Yes)
+            {
+                int silyapilan = 0;
+                for (int i = 0; i < dgMakbuzlar.RowCount; i++)
+                {
+                    if (Convert.ToBoolean(dgMakbuzlar.Rows[i].Cells[1].Value))
+                    {
+                        using (SQLiteCommand komut = new SQLiteCommand(con))
+                        {
+                            con.Open();
+                            komut.CommandText = "delete from makbuz where no=@no";
+                            komut.Parameters.AddWithValue("no", dgMakbuzlar.Rows[i].Cells[0].Value);
+                            komut.ExecuteNonQuery();
+                            con.Close();
+                            silyapilan++;
+                        }
+                    }
+                }
+                if (silyapilan == 0)
+                    MessageBox.Show("Seçili Kayıt Bulunmuyor");
+                else
+                    MessageBox.Show(silyapilan.ToString() + " Kayıt Silinmiştir");
+                makbuzyukle();
+                HareketYukle();
+            }
+        }
+
+        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        {
+            for (int i = 0; i < dgMakbuzlar.Rows.Count; i++)
+            {
+                dgMakbuzlar.Rows[i].Cells[1].Value = checkBox2.Checked;
+            }
+        }
+
+        private void simpleButton7_Click(object sender, EventArgs e)
+        {
+            if (dgMakbuzlar.Rows.Count > 0)
+            {
+                List<kisiraporKisiMakbuz> liste = new List<kisiraporKisiMakbuz>();
+                liste.Clear();
+                bool secilenvarmi = false;
+                for (int i = 0; i < dgMakbuzlar.RowCount; i++)
+                {
+                    if (Convert.ToBoolean(dgMakbuzlar.Rows[i].Cells[1].Value))
+                    {
+                        liste.Add(new kisiraporKisiMakbuz
+                        {
+                            adisoyadi = txtAdi.Text.ToString() + " " + txtSoyadi.Text.ToString(),
+                            aciklama = dgMakbuzlar.Rows[i].Cells[3].Value.ToString(),
+                            tarih = anaform.tar(dgMakbuzlar.Rows[i].Cells[4].Value.ToString()),
+                            tutar = anaform.para(dgMakbuzlar.Rows[i].Cells[5].Value.ToString()) + " (" + anaform.yaziyaCevir(dgMakbuzlar.Rows[i].Cells[5].Value.ToString()) + ")",
+                            makbuzno = dgMakbuzlar.Rows[i].Cells[2].Value.ToString()
+                        });
+                        secilenvarmi = true;
+                    }
+                }
+                if (secilenvarmi)
+                {
+                    xryazdir a = new xryazdir();
+                    Rep_KisiMakbuz r = new Rep_KisiMakbuz();
+                    // All report parameters are hidden so the viewer does not prompt for them. The
+                    // values are then set in code.
+                    foreach (DevExpress.XtraReports.Parameters.Parameter par in r.Parameters)
+                        par.Visible = false;
+                    r.Parameters["satir1"].Value = anaform.raporsatir1;
+                    r.Parameters["satir2"].Value = anaform.raporsatir2;
+                    r.Parameters["satir3"].Value = anaform.raporsatir3;
+                    r.Parameters["kisi"].Value = anaform.sitekisiadisoyadi;
+                    r.DataSource = liste;
+                    a.documentViewer1.DocumentSource = r;
+                    r.CreateDocument();
+                    a.ShowDialog();
+                }
+                else
+                    MessageBox.Show("Çıktı almak için seçili belge bulunmuyor");
+            }
+            else
+                MessageBox.Show("Çıktı alacak nesne bulunmuyor");
+        }
+
+        private void simpleButton9_Click(object sender, EventArgs e)
+        {
+            pnlOdeme.Visible = false;
+        }
+
+        private void simpleButton10_Click_1(object sender, EventArgs e)
+        {
+            // This is the total taken from the payment box. In selection mode it equals the sum of
+            // the checked charges.
+            decimal toplamodenen = anaform.parafix(txtOdemeYapTutar.Text);
+            int odenenkisiborcno = 0;
+            if (pnlOdenecekAdet.Visible)
+            {
+                for (int i = 0; i < dgKisiBorclar.Rows.Count; i++)
+                {
+                    // Each checked charge is settled through odemealma with the chosen payment
+                    // date. odenenkisiborcno keeps the index of the last checked row, which is
+                    // used below when exactly one row was paid.
+                    if ((bool)dgKisiBorclar.Rows[i].Cells[1].Value == true)
+                    {
+                        anaform.odemealma(int.Parse(dgKisiBorclar.Rows[i].Cells[0].Value.ToString()), dateOdeme.Value, txtAdi.Text + " " + txtSoyadi.Text);
+                        odenenkisiborcno = i;
+                    }
+                }
+            }
+            else
+            {
+                using (SQLiteCommand komutonodeme = new SQLiteCommand(con))
+                {
+                    con.Open();
+                    // With no selection, the amount is added to the person's stored advance
+                    // balance, and onodemedenetle then applies that balance as of the payment
+                    // date.
+                    onodemetutar = onodemetutar + toplamodenen;
+                    komutonodeme.CommandText = "update kisiadi set onodeme=@onodemetutar where no=@no";
+                    komutonodeme.Parameters.AddWithValue("onodemetutar", onodemetutar);
+                    komutonodeme.Parameters.AddWithValue("no", secilikisi);
+                    komutonodeme.ExecuteNonQuery();
+                    con.Close();
+                }
+                anaform.onodemedenetle(dateOdeme.Value);
+            }
+            // A zero amount writes nothing to the cash ledger. A single-charge payment is booked
+            // under that charge's type and description, while several charges are booked together
+            // as one "borç" entry. txtOdenecekAdet keeps its last value even in advance mode, so a
+            // previous "1" selects the single-charge form.
+            if (toplamodenen != 0)
+                if (txtOdenecekAdet.Text == "1")
+                    anaform.kasayaisle(0, dgKisiBorclar.Rows[odenenkisiborcno].Cells[2].Value.ToString(), dateOdeme.Value, toplamodenen, txtAdi.Text + " " + txtSoyadi.Text + " - " + dgKisiBorclar.Rows[odenenkisiborcno].Cells[3].Value.ToString() + ")", int.Parse(secilikisi));
+                else
+                    anaform.kasayaisle(0, "borç", dateOdeme.Value, toplamodenen, txtAdi.Text + " " + txtSoyadi.Text + " Ödemeleri", int.Parse(secilikisi));
+            kisiborcyukle();
+            makbuzyukle();
+            HareketYukle();
+            if (!anaform.pratikkisi)
+            {
+                kisilist a = (kisilist)Application.OpenForms["kisilist"];
+                a.kisiyukle();
+            }
+            MessageBox.Show("Ödeme Alındı");
+            pnlOdeme.Visible = false;
+        }
+
+        private void btnAktarma_Click(object sender, EventArgs e)
+        {
+            int adet = 0;
+            double tutar = 0;
+            for (int i = 0; i < dgKisiBorclar.Rows.Count; i++)
+                if ((bool)dgKisiBorclar.Rows[i].Cells[1].Value == true)
+                {
+                    adet++;
+                    tutar = tutar + (double)dgKisiBorclar.Rows[i].Cells[5].Value;
+                }
+            if (adet > 0)
+            {
+                pnlAktarma.Visible = true;
+                txtAktarAdet.Text = adet.ToString();
+                txtAktarToplamTutar.Text = tutar.ToString();
+                // A partial transfer is offered only when exactly one charge is selected, since a
+                // partial amount cannot be split across several charges.
+                if (adet == 1)
+                    pnlKismiAktar.Visible = true;
+                else
+                    pnlKismiAktar.Visible = false;
+            }
+            else
+            {
+                MessageBox.Show("Seçili Kayıt Bulunmuyor Aktarım yapmak için dgKisiBorclar üzerinde işaretleme yapınız");
+            }
+        }
+
+        private void label23_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void label22_Click(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
