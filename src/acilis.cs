@@ -252,15 +252,15 @@ namespace YONETICIv02
             {
                 string uyari = "";
                 con.Open();
-                SQLiteCommand cmd3 = new SQLiteCommand("select * from Site where sitead=@sitead", anaform.con);
+                SQLiteCommand cmd3 = new SQLiteCommand("select * from Site where siteadi=@sitead", anaform.con);
                 cmd3.Parameters.AddWithValue("@sitead", txtSiteSecim.Text);
                 SQLiteDataReader ogren = cmd3.ExecuteReader();
                 ogren.Read();
-                anaform.siteid = int.Parse(ogren[1].ToString());
+                anaform.siteid = int.Parse(ogren[5].ToString());
 
-                if (ogren[4].ToString() != Lisanslama.CreateMD5(ogren[5].ToString() + DateTime.Parse(ogren[2].ToString()).ToString("dd-MM-yyyy") + "LICENSE_SALT_PLACEHOLDER")) uyari = "Lisansınızda sahtecilik yapmaktasınız! Onaysız sahtecilik yaptığınız tespit edildiği zaman hukuki olarak soruşturulacaksınız! ";
+                if (ogren[4].ToString() != SiteEkle.CreateMD5(ogren[5].ToString() + DateTime.Parse(ogren[2].ToString()).ToString("dd-MM-yyyy") + "LICENSE_SALT_PLACEHOLDER")) uyari = "Lisansınızda sahtecilik yapmaktasınız! Onaysız sahtecilik yaptığınız tespit edildiği zaman hukuki olarak soruşturulacaksınız! ";
 
-                if (txtSifre.Text != ogren[0].ToString()) uyari = "Şifre hatalı!";
+                if (txtSifre.Text != ogren[6].ToString()) uyari = "Şifre hatalı!";
                 int gunfarki = GunFarkikBul(DateTime.Parse(ogren[2].ToString()), DateTime.Now);
                 if (gunfarki < 0) uyari = "Lisansınızın süresi dolmuş!";
                 if (DateTime.Now < DateTime.Parse(ogren[3].ToString())) uyari = "Tarihleri Lütfen düzgün giriniz.";

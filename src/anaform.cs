@@ -24,11 +24,17 @@ namespace YONETICIv02
 		/// </summary>
 		public static int siteid;
 
+		/// <summary>The exe's folder, which holds the template database db.db.</summary>
+		public static string exedizini = AppDomain.CurrentDomain.BaseDirectory;
+
+		/// <summary>The live database's folder (Data/ under the working directory), made if missing.</summary>
+		public static string anadizin = System.IO.Directory.CreateDirectory("Data").FullName + System.IO.Path.DirectorySeparatorChar;
+
 		/// <summary>
 		/// The relative Data/base1.db path resolves against the process working directory.
 		/// busy_timeout makes a locked database wait up to 10 seconds before failing.
 		/// </summary>
-		public static string constring = "Data Source= Data/base1.db;Version=3;new=false;compress=true;busy_timeout = 10000;";
+		public static string constring = "Data Source= Data/acilis.flag;Version=3;new=false;compress=true;busy_timeout = 10000;";
 		/// <summary>
 		/// Every static helper shares this one connection, opening it at the start and closing it
 		/// at the end. No helper may call another between its Open and Close.

@@ -5,6 +5,7 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using YONETICIv02.Models;
 
 namespace YONETICIv02
 {

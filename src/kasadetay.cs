@@ -1,5 +1,3 @@
-using cH8IXcwQY4Peh2qpAn;
-using vJiGl01UUJfXfNWas3;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using System;
@@ -10,6 +8,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using YONETICIv02.Models;
 using YONETICIv02.Properties;
 
 namespace YONETICIv02
@@ -123,7 +122,7 @@ namespace YONETICIv02
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public kasamakbuz()
 			{
-				xrUtBVoaXtCT6B0w6a.UQCabfQzcsEFI();
+				RuntimeGuard.Initialize();
 			}
 		}
 
@@ -170,7 +169,7 @@ namespace YONETICIv02
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public kasadetay()
 		{
-			xrUtBVoaXtCT6B0w6a.UQCabfQzcsEFI();
+			RuntimeGuard.Initialize();
 			components = null;
 			InitializeComponent();
 		}
@@ -184,20 +183,20 @@ namespace YONETICIv02
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void kasadetay_Load(object sender, EventArgs e)
 		{
-			if (kasalist.butondurum == DyyVDbaRvM1YfIq9il.KX0HrYNeb(62624))
+			if (kasalist.butondurum == StringTable.Get(62624))
 			{
 				btnSil.Visible = false;
 				btnMakbuz.Visible = false;
-				lblKisiBaslik.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(62646);
+				lblKisiBaslik.Text = StringTable.Get(62646);
 				txtDurum.Text = anaform.durum[0];
 				cbTur.Items.AddRange(anaform.gelirtur);
 				cbTur.SelectedIndex = 0;
 			}
-			else if (kasalist.butondurum == DyyVDbaRvM1YfIq9il.KX0HrYNeb(62670))
+			else if (kasalist.butondurum == StringTable.Get(62670))
 			{
 				btnSil.Visible = false;
 				btnMakbuz.Visible = false;
-				lblKisiBaslik.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(62692);
+				lblKisiBaslik.Text = StringTable.Get(62692);
 				txtDurum.Text = anaform.durum[1];
 				cbTur.Items.AddRange(anaform.gidertur);
 				cbTur.SelectedIndex = 0;
@@ -205,13 +204,13 @@ namespace YONETICIv02
 			else
 			{
 				con.Open();
-				string commandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(62716) + kasalist.secilikasadetay;
+				string commandText = StringTable.Get(62716) + kasalist.secilikasadetay;
 				SQLiteCommand sQLiteCommand = new SQLiteCommand(commandText, anaform.con);
 				using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
 				{
 					while (sQLiteDataReader.Read())
 					{
-						if (sQLiteDataReader[0].ToString() == DyyVDbaRvM1YfIq9il.KX0HrYNeb(2976))
+						if (sQLiteDataReader[0].ToString() == StringTable.Get(2976))
 						{
 							cbTur.Items.AddRange(anaform.gelirtur);
 						}
@@ -226,7 +225,7 @@ namespace YONETICIv02
 						txtAciklama.Text = sQLiteDataReader[3].ToString();
 						txtTutar.Text = sQLiteDataReader[4].ToString();
 						txtKasaMakbuzNo.Text = sQLiteDataReader[5].ToString();
-						lblKisiBaslik.Text = anaform.durum[int.Parse(sQLiteDataReader[0].ToString())] + DyyVDbaRvM1YfIq9il.KX0HrYNeb(62892);
+						lblKisiBaslik.Text = anaform.durum[int.Parse(sQLiteDataReader[0].ToString())] + StringTable.Get(62892);
 					}
 				}
 				con.Close();
@@ -238,43 +237,43 @@ namespace YONETICIv02
 		{
 			if (double.Parse(txtTutar.Text) > 0.0)
 			{
-				string commandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(62912);
-				string text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(2976);
-				if (kasalist.butondurum == DyyVDbaRvM1YfIq9il.KX0HrYNeb(62624))
+				string commandText = StringTable.Get(62912);
+				string text = StringTable.Get(2976);
+				if (kasalist.butondurum == StringTable.Get(62624))
 				{
-					text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(2976);
+					text = StringTable.Get(2976);
 				}
-				else if (kasalist.butondurum == DyyVDbaRvM1YfIq9il.KX0HrYNeb(62670))
+				else if (kasalist.butondurum == StringTable.Get(62670))
 				{
-					text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(28210);
+					text = StringTable.Get(28210);
 				}
 				else
 				{
-					commandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(63262) + kasalist.secilikasadetay;
+					commandText = StringTable.Get(63262) + kasalist.secilikasadetay;
 				}
 				con.Open();
 				using (SQLiteCommand sQLiteCommand = new SQLiteCommand(con))
 				{
 					sQLiteCommand.CommandText = commandText;
-					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(8970), anaform.siteid);
-					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(14696), kasalist.secilikasa);
-					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(14714), text);
-					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(3080), cbTur.Text);
-					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(10802), dateTarih.Value.ToString(DyyVDbaRvM1YfIq9il.KX0HrYNeb(4336)));
-					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(9022), txtAciklama.Text);
-					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(9006), txtTutar.Text.Replace(DyyVDbaRvM1YfIq9il.KX0HrYNeb(11706), DyyVDbaRvM1YfIq9il.KX0HrYNeb(11700)));
-					sQLiteCommand.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(14740), anaform.kasamakbuzno);
+					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(8970), anaform.siteid);
+					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14696), kasalist.secilikasa);
+					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14714), text);
+					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(3080), cbTur.Text);
+					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(10802), dateTarih.Value.ToString(StringTable.Get(4336)));
+					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(9022), txtAciklama.Text);
+					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(9006), txtTutar.Text.Replace(StringTable.Get(11706), StringTable.Get(11700)));
+					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14740), anaform.kasamakbuzno);
 					sQLiteCommand.ExecuteNonQuery();
 				}
 				using (SQLiteCommand sQLiteCommand2 = new SQLiteCommand(con))
 				{
-					sQLiteCommand2.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(14822) + anaform.siteid;
+					sQLiteCommand2.CommandText = StringTable.Get(14822) + anaform.siteid;
 					sQLiteCommand2.ExecuteNonQuery();
 				}
 				anaform.kasamakbuzno = (int.Parse(anaform.kasamakbuzno) + 1).ToString();
 				con.Close();
-				MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(10818));
-				kasalist kasalist2 = (kasalist)Application.OpenForms[DyyVDbaRvM1YfIq9il.KX0HrYNeb(63510)];
+				MessageBox.Show(StringTable.Get(10818));
+				kasalist kasalist2 = (kasalist)Application.OpenForms[StringTable.Get(63510)];
 				kasalist2.ilgilikasayukle();
 				if (kasalist.butondurum != "")
 				{
@@ -283,7 +282,7 @@ namespace YONETICIv02
 			}
 			else
 			{
-				MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(63530));
+				MessageBox.Show(StringTable.Get(63530));
 			}
 		}
 
@@ -291,7 +290,7 @@ namespace YONETICIv02
 		private void btnSil_Click(object sender, EventArgs e)
 		{
 			DialogResult dialogResult = DialogResult.None;
-			dialogResult = MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(10842), DyyVDbaRvM1YfIq9il.KX0HrYNeb(9186), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+			dialogResult = MessageBox.Show(StringTable.Get(10842), StringTable.Get(9186), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 			if (dialogResult != DialogResult.Yes)
 			{
 				return;
@@ -299,7 +298,7 @@ namespace YONETICIv02
 			using (SQLiteConnection sQLiteConnection = new SQLiteConnection(anaform.constring))
 			{
 				sQLiteConnection.Open();
-				string commandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(63610) + kasalist.secilikasadetay;
+				string commandText = StringTable.Get(63610) + kasalist.secilikasadetay;
 				using (SQLiteCommand sQLiteCommand = new SQLiteCommand(commandText, sQLiteConnection))
 				{
 					using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
@@ -311,9 +310,9 @@ namespace YONETICIv02
 							{
 								string text = sQLiteDataReader[2].ToString().Split('(')[1];
 								text = text.Split(')')[0];
-								sQLiteCommand2.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(63760) + anaform.siteid + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63916) + sQLiteDataReader[0].ToString() + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63916) + sQLiteDataReader[1].ToString() + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63916) + text + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63916) + DateTime.Parse(sQLiteDataReader[3].ToString()).ToString(DyyVDbaRvM1YfIq9il.KX0HrYNeb(4336)) + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63916) + sQLiteDataReader[4].ToString() + DyyVDbaRvM1YfIq9il.KX0HrYNeb(63926);
+								sQLiteCommand2.CommandText = StringTable.Get(63760) + anaform.siteid + StringTable.Get(63916) + sQLiteDataReader[0].ToString() + StringTable.Get(63916) + sQLiteDataReader[1].ToString() + StringTable.Get(63916) + text + StringTable.Get(63916) + DateTime.Parse(sQLiteDataReader[3].ToString()).ToString(StringTable.Get(4336)) + StringTable.Get(63916) + sQLiteDataReader[4].ToString() + StringTable.Get(63926);
 								sQLiteCommand2.ExecuteNonQuery();
-								MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(63934));
+								MessageBox.Show(StringTable.Get(63934));
 							}
 						}
 					}
@@ -322,12 +321,12 @@ namespace YONETICIv02
 			using (SQLiteCommand sQLiteCommand3 = new SQLiteCommand(con))
 			{
 				con.Open();
-				sQLiteCommand3.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64102) + kasalist.secilikasadetay;
+				sQLiteCommand3.CommandText = StringTable.Get(64102) + kasalist.secilikasadetay;
 				sQLiteCommand3.ExecuteNonQuery();
 				con.Close();
 			}
-			MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(24556));
-			kasalist kasalist2 = (kasalist)Application.OpenForms[DyyVDbaRvM1YfIq9il.KX0HrYNeb(63510)];
+			MessageBox.Show(StringTable.Get(24556));
+			kasalist kasalist2 = (kasalist)Application.OpenForms[StringTable.Get(63510)];
 			kasalist2.ilgilikasayukle();
 			Close();
 		}
@@ -340,20 +339,20 @@ namespace YONETICIv02
 			list.Add(new kasamakbuz
 			{
 				aciklama = txtAciklama.Text,
-				durum = txtDurum.Text + DyyVDbaRvM1YfIq9il.KX0HrYNeb(64172),
+				durum = txtDurum.Text + StringTable.Get(64172),
 				kasamakbuzno = txtKasaMakbuzNo.Text,
 				kasatur = cbTur.Text,
-				tarih = dateTarih.Value.ToString(DyyVDbaRvM1YfIq9il.KX0HrYNeb(8172)),
-				tutar = anaform.para(txtTutar.Text) + DyyVDbaRvM1YfIq9il.KX0HrYNeb(64192) + anaform.yaziyaCevir(txtTutar.Text) + DyyVDbaRvM1YfIq9il.KX0HrYNeb(8710)
+				tarih = dateTarih.Value.ToString(StringTable.Get(8172)),
+				tutar = anaform.para(txtTutar.Text) + StringTable.Get(64192) + anaform.yaziyaCevir(txtTutar.Text) + StringTable.Get(8710)
 			});
 			list.Add(new kasamakbuz
 			{
 				aciklama = txtAciklama.Text,
-				durum = txtDurum.Text + DyyVDbaRvM1YfIq9il.KX0HrYNeb(64172),
+				durum = txtDurum.Text + StringTable.Get(64172),
 				kasamakbuzno = txtKasaMakbuzNo.Text,
 				kasatur = cbTur.Text,
-				tarih = dateTarih.Value.ToString(DyyVDbaRvM1YfIq9il.KX0HrYNeb(8172)),
-				tutar = anaform.para(txtTutar.Text) + DyyVDbaRvM1YfIq9il.KX0HrYNeb(64192) + anaform.yaziyaCevir(txtTutar.Text) + DyyVDbaRvM1YfIq9il.KX0HrYNeb(8710)
+				tarih = dateTarih.Value.ToString(StringTable.Get(8172)),
+				tutar = anaform.para(txtTutar.Text) + StringTable.Get(64192) + anaform.yaziyaCevir(txtTutar.Text) + StringTable.Get(8710)
 			});
 			xryazdir xryazdir = new xryazdir();
 			Rep_KasaMakbuz rep_KasaMakbuz = new Rep_KasaMakbuz();
@@ -361,9 +360,9 @@ namespace YONETICIv02
 			{
 				parameter.Visible = false;
 			}
-			rep_KasaMakbuz.Parameters[DyyVDbaRvM1YfIq9il.KX0HrYNeb(25874)].Value = anaform.raporsatir1;
-			rep_KasaMakbuz.Parameters[DyyVDbaRvM1YfIq9il.KX0HrYNeb(25890)].Value = anaform.raporsatir2;
-			rep_KasaMakbuz.Parameters[DyyVDbaRvM1YfIq9il.KX0HrYNeb(25906)].Value = anaform.raporsatir3;
+			rep_KasaMakbuz.Parameters[StringTable.Get(25874)].Value = anaform.raporsatir1;
+			rep_KasaMakbuz.Parameters[StringTable.Get(25890)].Value = anaform.raporsatir2;
+			rep_KasaMakbuz.Parameters[StringTable.Get(25906)].Value = anaform.raporsatir3;
 			((XtraReportBase)rep_KasaMakbuz).DataSource = list;
 			xryazdir.documentViewer1.DocumentSource = rep_KasaMakbuz;
 			rep_KasaMakbuz.CreateDocument();
@@ -379,59 +378,59 @@ namespace YONETICIv02
 				double num = 0.0;
 				try
 				{
-					SQLiteCommand sQLiteCommand2 = new SQLiteCommand(DyyVDbaRvM1YfIq9il.KX0HrYNeb(224), anaform.con);
+					SQLiteCommand sQLiteCommand2 = new SQLiteCommand(StringTable.Get(224), anaform.con);
 					SQLiteDataReader sQLiteDataReader = sQLiteCommand2.ExecuteReader();
 					sQLiteDataReader.Read();
 					num = double.Parse(sQLiteDataReader[0].ToString());
 				}
 				catch (Exception)
 				{
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(280);
+					sQLiteCommand.CommandText = StringTable.Get(280);
 					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64198);
+					sQLiteCommand.CommandText = StringTable.Get(64198);
 					sQLiteCommand.ExecuteNonQuery();
 					num = 2.186;
 				}
 				if (num < 2.187)
 				{
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(494);
+					sQLiteCommand.CommandText = StringTable.Get(494);
 					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(582);
+					sQLiteCommand.CommandText = StringTable.Get(582);
 					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(678);
+					sQLiteCommand.CommandText = StringTable.Get(678);
 					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(770);
+					sQLiteCommand.CommandText = StringTable.Get(770);
 					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(862);
+					sQLiteCommand.CommandText = StringTable.Get(862);
 					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64292);
+					sQLiteCommand.CommandText = StringTable.Get(64292);
 					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(1100);
+					sQLiteCommand.CommandText = StringTable.Get(1100);
 					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(1196);
+					sQLiteCommand.CommandText = StringTable.Get(1196);
 					sQLiteCommand.ExecuteNonQuery();
-					SQLiteCommand sQLiteCommand3 = new SQLiteCommand(DyyVDbaRvM1YfIq9il.KX0HrYNeb(2890), con);
+					SQLiteCommand sQLiteCommand3 = new SQLiteCommand(StringTable.Get(2890), con);
 					using (SQLiteDataReader sQLiteDataReader2 = sQLiteCommand3.ExecuteReader())
 					{
 						while (sQLiteDataReader2.Read())
 						{
 							int index = short.Parse(sQLiteDataReader2[1].ToString());
-							string value = (!(sQLiteDataReader2[2].ToString() == DyyVDbaRvM1YfIq9il.KX0HrYNeb(2976))) ? anaform.tempgidertur[index] : anaform.tempgelirtur[index];
+							string value = (!(sQLiteDataReader2[2].ToString() == StringTable.Get(2976))) ? anaform.tempgidertur[index] : anaform.tempgelirtur[index];
 							using (SQLiteCommand sQLiteCommand4 = new SQLiteCommand(con))
 							{
-								sQLiteCommand4.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(2982) + sQLiteDataReader2[0];
-								sQLiteCommand4.Parameters.AddWithValue(DyyVDbaRvM1YfIq9il.KX0HrYNeb(3080), value);
+								sQLiteCommand4.CommandText = StringTable.Get(2982) + sQLiteDataReader2[0];
+								sQLiteCommand4.Parameters.AddWithValue(StringTable.Get(3080), value);
 								sQLiteCommand4.ExecuteNonQuery();
 							}
 						}
 					}
-					sQLiteCommand.CommandText = DyyVDbaRvM1YfIq9il.KX0HrYNeb(3098);
+					sQLiteCommand.CommandText = StringTable.Get(3098);
 					sQLiteCommand.ExecuteNonQuery();
-					MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(5970));
+					MessageBox.Show(StringTable.Get(5970));
 				}
 			}
 			con.Close();
-			MessageBox.Show(DyyVDbaRvM1YfIq9il.KX0HrYNeb(64394));
+			MessageBox.Show(StringTable.Get(64394));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -473,113 +472,113 @@ namespace YONETICIv02
 			panel1.Controls.Add(lblKisiBaslik);
 			panel1.Dock = DockStyle.Top;
 			panel1.Location = new System.Drawing.Point(0, 0);
-			panel1.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26590);
+			panel1.Name = StringTable.Get(26590);
 			panel1.Size = new Size(403, 42);
 			panel1.TabIndex = 44;
-			lblKisiBaslik.Font = new Font(DyyVDbaRvM1YfIq9il.KX0HrYNeb(9730), 14.25f, FontStyle.Bold, GraphicsUnit.Point, 162);
+			lblKisiBaslik.Font = new Font(StringTable.Get(9730), 14.25f, FontStyle.Bold, GraphicsUnit.Point, 162);
 			lblKisiBaslik.Location = new System.Drawing.Point(10, 7);
-			lblKisiBaslik.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26606);
+			lblKisiBaslik.Name = StringTable.Get(26606);
 			lblKisiBaslik.Size = new Size(412, 23);
 			lblKisiBaslik.TabIndex = 0;
-			lblKisiBaslik.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26636);
+			lblKisiBaslik.Text = StringTable.Get(26636);
 			label2.AutoSize = true;
 			label2.Location = new System.Drawing.Point(32, 53);
-			label2.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(7538);
+			label2.Name = StringTable.Get(7538);
 			label2.Size = new Size(44, 13);
 			label2.TabIndex = 40;
-			label2.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64424);
+			label2.Text = StringTable.Get(64424);
 			label1.AutoSize = true;
 			label1.Location = new System.Drawing.Point(38, 201);
-			label1.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(7472);
+			label1.Name = StringTable.Get(7472);
 			label1.Size = new Size(38, 13);
 			label1.TabIndex = 41;
-			label1.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26506);
+			label1.Text = StringTable.Get(26506);
 			panel2.Controls.Add(btnMakbuz);
 			panel2.Controls.Add(BtnKapat);
 			panel2.Controls.Add(btnSil);
 			panel2.Controls.Add(btnKaydet);
 			panel2.Dock = DockStyle.Bottom;
 			panel2.Location = new System.Drawing.Point(0, 247);
-			panel2.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11208);
+			panel2.Name = StringTable.Get(11208);
 			panel2.Size = new Size(403, 42);
 			panel2.TabIndex = 39;
-			btnMakbuz.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(DyyVDbaRvM1YfIq9il.KX0HrYNeb(64442));
+			btnMakbuz.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(StringTable.Get(64442));
 			btnMakbuz.Location = new System.Drawing.Point(179, 4);
-			btnMakbuz.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64502);
+			btnMakbuz.Name = StringTable.Get(64502);
 			btnMakbuz.Size = new Size(75, 32);
 			btnMakbuz.TabIndex = 3;
-			btnMakbuz.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64524);
+			btnMakbuz.Text = StringTable.Get(64524);
 			btnMakbuz.Click += simpleButton7_Click;
 			BtnKapat.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			BtnKapat.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(DyyVDbaRvM1YfIq9il.KX0HrYNeb(26010));
+			BtnKapat.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(StringTable.Get(26010));
 			BtnKapat.Location = new System.Drawing.Point(313, 4);
-			BtnKapat.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11256);
+			BtnKapat.Name = StringTable.Get(11256);
 			BtnKapat.Size = new Size(75, 32);
 			BtnKapat.TabIndex = 2;
-			BtnKapat.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11276);
+			BtnKapat.Text = StringTable.Get(11276);
 			BtnKapat.Click += BtnKapat_Click;
-			btnSil.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(DyyVDbaRvM1YfIq9il.KX0HrYNeb(26068));
+			btnSil.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(StringTable.Get(26068));
 			btnSil.Location = new System.Drawing.Point(90, 4);
-			btnSil.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26122);
+			btnSil.Name = StringTable.Get(26122);
 			btnSil.Size = new Size(86, 32);
 			btnSil.TabIndex = 1;
-			btnSil.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64540);
+			btnSil.Text = StringTable.Get(64540);
 			btnSil.Click += btnSil_Click;
-			btnKaydet.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(DyyVDbaRvM1YfIq9il.KX0HrYNeb(26138));
+			btnKaydet.ImageOptions.Image = (System.Drawing.Image)componentResourceManager.GetObject(StringTable.Get(26138));
 			btnKaydet.Location = new System.Drawing.Point(12, 4);
-			btnKaydet.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11324);
+			btnKaydet.Name = StringTable.Get(11324);
 			btnKaydet.Size = new Size(75, 32);
 			btnKaydet.TabIndex = 0;
-			btnKaydet.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(9584);
+			btnKaydet.Text = StringTable.Get(9584);
 			btnKaydet.Click += btnKaydet_Click;
-			txtTutar.EditValue = DyyVDbaRvM1YfIq9il.KX0HrYNeb(2976);
+			txtTutar.EditValue = StringTable.Get(2976);
 			txtTutar.Location = new System.Drawing.Point(78, 197);
-			txtTutar.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26562);
+			txtTutar.Name = StringTable.Get(26562);
 			txtTutar.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-			txtTutar.Properties.Mask.EditMask = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26582);
+			txtTutar.Properties.Mask.EditMask = StringTable.Get(26582);
 			txtTutar.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
 			txtTutar.Size = new Size(307, 20);
 			txtTutar.TabIndex = 4;
 			label3.AutoSize = true;
 			label3.Location = new System.Drawing.Point(20, 131);
-			label3.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26524);
+			label3.Name = StringTable.Get(26524);
 			label3.Size = new Size(56, 13);
 			label3.TabIndex = 40;
-			label3.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11392);
+			label3.Text = StringTable.Get(11392);
 			txtAciklama.Location = new System.Drawing.Point(78, 127);
 			txtAciklama.Multiline = true;
-			txtAciklama.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11346);
+			txtAciklama.Name = StringTable.Get(11346);
 			txtAciklama.Size = new Size(307, 65);
 			txtAciklama.TabIndex = 3;
 			cbTur.DropDownStyle = ComboBoxStyle.DropDownList;
 			cbTur.FormattingEnabled = true;
 			cbTur.Location = new System.Drawing.Point(78, 76);
-			cbTur.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26660);
+			cbTur.Name = StringTable.Get(26660);
 			cbTur.Size = new Size(307, 21);
 			cbTur.TabIndex = 1;
 			label4.AutoSize = true;
 			label4.Location = new System.Drawing.Point(39, 105);
-			label4.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(30470);
+			label4.Name = StringTable.Get(30470);
 			label4.Size = new Size(37, 13);
 			label4.TabIndex = 40;
-			label4.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11468);
+			label4.Text = StringTable.Get(11468);
 			dateTarih.Location = new System.Drawing.Point(78, 102);
-			dateTarih.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(11070);
+			dateTarih.Name = StringTable.Get(11070);
 			dateTarih.Size = new Size(307, 20);
 			dateTarih.TabIndex = 2;
 			label5.AutoSize = true;
 			label5.Location = new System.Drawing.Point(47, 80);
-			label5.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26674);
+			label5.Name = StringTable.Get(26674);
 			label5.Size = new Size(29, 13);
 			label5.TabIndex = 40;
-			label5.Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(26690);
+			label5.Text = StringTable.Get(26690);
 			txtDurum.Location = new System.Drawing.Point(78, 50);
-			txtDurum.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(50300);
+			txtDurum.Name = StringTable.Get(50300);
 			txtDurum.ReadOnly = true;
 			txtDurum.Size = new Size(307, 20);
 			txtDurum.TabIndex = 0;
 			txtKasaMakbuzNo.Location = new System.Drawing.Point(78, 221);
-			txtKasaMakbuzNo.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64566);
+			txtKasaMakbuzNo.Name = StringTable.Get(64566);
 			txtKasaMakbuzNo.Size = new Size(100, 20);
 			txtKasaMakbuzNo.TabIndex = 45;
 			txtKasaMakbuzNo.Visible = false;
@@ -600,11 +599,11 @@ namespace YONETICIv02
 			base.Controls.Add(panel2);
 			base.Controls.Add(txtTutar);
 			base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-			base.Name = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64600);
+			base.Name = StringTable.Get(64600);
 			base.ShowIcon = false;
 			base.ShowInTaskbar = false;
 			base.StartPosition = FormStartPosition.CenterScreen;
-			Text = DyyVDbaRvM1YfIq9il.KX0HrYNeb(64622);
+			Text = StringTable.Get(64622);
 			base.Load += kasadetay_Load;
 			panel1.ResumeLayout(false);
 			panel2.ResumeLayout(false);
@@ -616,7 +615,7 @@ namespace YONETICIv02
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static kasadetay()
 		{
-			xrUtBVoaXtCT6B0w6a.UQCabfQzcsEFI();
+			RuntimeGuard.Initialize();
 			con = anaform.con;
 		}
 	}

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace YONETICIv02.Tests
+{
+    /// <summary>
+    /// Every test runs on a fresh copy of the template database in Data/ under the working
+    /// directory (which .ci/run makes a new temporary folder), one test at a time.
+    /// </summary>
+    public abstract class TestBase : IDisposable
+    {
+        protected static readonly string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db.db");
+
+        protected TestBase()
+        {
+            Directory.Delete(anaform.anadizin, true);
+            Directory.CreateDirectory(anaform.anadizin);
+            File.Copy(template, anaform.anadizin + "acilis.flag", true);
+            anaform.kapatkontrol = false;
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            if (anaform.con.State != System.Data.ConnectionState.Closed) anaform.con.Close();
+        }
+
+        /// <summary>Runs a statement on the live database and returns the first cell.</summary>
+        protected static object Sql(string sql, params object[] values)
+        {
+            using (var c = new SQLiteConnection(anaform.constring))
+            {
+                c.Open();
+                using (var cmd = new SQLiteCommand(sql, c))
+                {
+                    for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                    return cmd.ExecuteScalar();
+                }
+            }
+        }
+
+        /// <summary>Adds a site row as SiteEkle would, returns its id.</summary>
+        protected static int AddSite(string name = "Deneme Sitesi", string password = "1234", DateTime? start = null, DateTime? end = null)
+        {
+            Sql("insert into site(siteadi,sifre,lisansno,bakaranalist,gelisternalist,firmayetkilisiadi,firmayetkilisisoyadi,telefonno,email,siteurl) values(@p0,@p1,'ABCDEFGHJK',@p2,@p3,'Ali','Veli','0','ali@ornek.example','Adres')",
+                name, password, (start ?? DateTime.Now.AddDays(-1)).ToString("yyyy-MM-dd hh:mm:ss"), (end ?? DateTime.Now.AddDays(30)).ToString("yyyy-MM-dd hh:mm:ss"));
+            return Convert.ToInt32(Sql("select max(SITEID) from site"));
+        }
+
+        protected static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        protected static object Call(object target, string method, params object[] args)
+        {
+            var type = target as Type ?? target.GetType();
+            var m = type.GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            return m.Invoke(target is Type ? null : target, args);
+        }
+
+        protected static object Field(object target, string name)
+        {
+            var type = target as Type ?? target.GetType();
+            return type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target is Type ? null : target);
+        }
+    }
+
+    /// <summary>
+    /// Answers the message boxes that the code under test shows (they are modal): a timer closes
+    /// each one with the given answer and records its text.
+    /// </summary>
+    public sealed class MessageBoxes : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        readonly Timer timer = new Timer { Interval = 50 };
+
+        public MessageBoxes(DialogResult answer = DialogResult.OK)
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name != "MessageBoxForm") continue;
+                    var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    f.DialogResult = answer;
+                    f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Dispose(); }
+    }
+}
