@@ -25,7 +25,7 @@ namespace YONETICIv02
 		public static int siteid;
 
 		/// <summary>The exe's folder, which holds the template database db.db.</summary>
-		public static string exedizini = AppDomain.CurrentDomain.BaseDirectory;
+		public static string exedizini = System.IO.Path.GetDirectoryName(typeof(anaform).Assembly.Location) + System.IO.Path.DirectorySeparatorChar;
 
 		/// <summary>The live database's folder (Data/ under the working directory), made if missing.</summary>
 		public static string anadizin = System.IO.Directory.CreateDirectory("Data").FullName + System.IO.Path.DirectorySeparatorChar;
@@ -417,7 +417,7 @@ namespace YONETICIv02
 			anaform.con.Open();
 			// daireborctarih is stored as yyyy-MM-dd text, so ORDER BY sorts by date. Storing it
 			// in another format would break the oldest-first order.
-			SQLiteCommand sqlCommand = new SQLiteCommand("SELECT did, daireboranatutari, iliskisah, iliskilisadi, daireborctarih FROM daireborc WHERE daireiliskilisiid=" + anaform.siteid + " AND daireboranatutari>0 GROUP BY iliskisah ORDER BY daireborctarih ASC", anaform.con);
+			SQLiteCommand sqlCommand = new SQLiteCommand("SELECT did, daireboranatutari, iliskisah, iliskilisadi, daireborctarih FROM daireler WHERE daireiliskilisiid=" + anaform.siteid + " AND daireboranatutari>0 GROUP BY did ORDER BY daireborctarih ASC", anaform.con);
 			using (SQLiteDataReader sqlDataReader = sqlCommand.ExecuteReader())
 			{
 				while (sqlDataReader.Read())
@@ -562,8 +562,8 @@ namespace YONETICIv02
 				sqlDataReader.Read();
 				// Column 3 is cast straight to DateTime, so the provider must return
 				// daireborctarih as a DateTime here.
-				decimal num = anaform.faizhesapla((DateTime)sqlDataReader[3], odemetarih, Convert.ToDecimal(sqlDataReader[1].ToString()));
-				decimal value = Convert.ToDecimal(sqlDataReader[1].ToString()) + num;
+				decimal num = anaform.faizhesapla((DateTime)sqlDataReader[3], odemetarih, Convert.ToDecimal(sqlDataReader[0].ToString()));
+				decimal value = Convert.ToDecimal(sqlDataReader[0].ToString()) + num;
 				using (SQLiteCommand sqlCommand2 = new SQLiteCommand(anaform.con))
 				{
 					sqlCommand2.CommandText = "DELETE FROM daireborc WHERE did=" + borcid;
