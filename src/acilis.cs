@@ -20,8 +20,8 @@ namespace YONETICIv02
 
         string lisansnolar = "";
         private static readonly HttpClient client = new HttpClient();
-        public static string website = "";
-        public static string versiyon = "";
+        public static string website = System.Configuration.ConfigurationManager.AppSettings["website"];
+        public static string versiyon = typeof(acilis).Assembly.GetName().Version.ToString(2);
 
         private System.ComponentModel.IContainer components = null;
         private PictureBox pictureBox1;

@@ -53,6 +53,17 @@ namespace YONETICIv02.Tests
             return Convert.ToInt32(Sql("select max(SITEID) from site"));
         }
 
+        /// <summary>Lets the form's message loop run until the condition holds (async handlers).</summary>
+        protected static void Pump(Func<bool> until, int milliseconds = 10000)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!until() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         protected static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
@@ -69,6 +80,34 @@ namespace YONETICIv02.Tests
         {
             var type = target as Type ?? target.GetType();
             return type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target is Type ? null : target);
+        }
+    }
+
+    /// <summary>The vendor stand-in server (stubs/vendor/server.py) on a free local port.</summary>
+    public sealed class Vendor : IDisposable
+    {
+        readonly System.Diagnostics.Process process;
+
+        public Vendor(string latest = "2.204")
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var script = Path.Combine(Path.GetDirectoryName(typeof(Vendor).Assembly.Location), "server.py");
+            process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3", "\"" + script + "\" --port " + port + " --latest " + latest)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            process.StandardOutput.ReadLine();
+            acilis.website = "http://127.0.0.1:" + port + "/";
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
         }
     }
 
