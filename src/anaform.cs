@@ -1221,12 +1221,12 @@ namespace YONETICIv02
 			this.accordionControlElement25.Name = "accordionControlElement25";
 			this.accordionControlElement25.Style = ElementStyle.Item;
 			this.accordionControlElement25.Text = "Yönetim Ofisi Demirbaş";
-			this.accordionControlElement25.Click += new EventHandler(this.accordionControlElement25_Click);
+			this.accordionControlElement25.Click += new EventHandler(this.accordionControlElement29_Click);
 			this.accordionControlElement29.ImageOptions.Image = (Image)resources.GetObject("accordionControlElement29.ImageOptions.Image");
 			this.accordionControlElement29.Name = "accordionControlElement29";
 			this.accordionControlElement29.Style = ElementStyle.Item;
 			this.accordionControlElement29.Text = "Kararlar Defteri";
-			this.accordionControlElement29.Click += new EventHandler(this.accordionControlElement29_Click);
+			this.accordionControlElement29.Click += new EventHandler(this.accordionControlElement25_Click);
 			this.accordionControlElement36.ImageOptions.Image = (Image)resources.GetObject("accordionControlElement36.ImageOptions.Image");
 			this.accordionControlElement36.Name = "accordionControlElement36";
 			this.accordionControlElement36.Style = ElementStyle.Item;

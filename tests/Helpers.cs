@@ -111,6 +111,25 @@ namespace YONETICIv02.Tests
         }
     }
 
+    /// <summary>Works a modal dialog of the given form name once it is open (ShowDialog blocks).</summary>
+    public sealed class Dialog : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 50 };
+        readonly HashSet<Form> done = new HashSet<Form>();
+
+        public Dialog(string name, Action<Form> work)
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Name == name && f.Visible && done.Add(f)) work(f);
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Dispose(); }
+    }
+
     /// <summary>
     /// Answers the message boxes that the code under test shows (they are modal): a timer closes
     /// each one with the given answer and records its text.

@@ -36,6 +36,7 @@ namespace DevExpress.XtraBars.Navigation
     public class AccordionControlElement
     {
         internal Button Button;
+        internal List<AccordionControlElement> Siblings;
         public List<AccordionControlElement> Elements { get; } = new List<AccordionControlElement>();
         public AccordionElementImageOptions ImageOptions { get; } = new AccordionElementImageOptions();
         public string Name { get; set; }
@@ -66,11 +67,11 @@ namespace DevExpress.XtraBars.Navigation
         public void EndInit()
         {
             Controls.Clear();
-            foreach (var group in Elements) AddButtons(group, 0);
+            foreach (var group in Elements) AddButtons(group, 0, Elements);
             ShowElements();
         }
 
-        void AddButtons(AccordionControlElement element, int level)
+        void AddButtons(AccordionControlElement element, int level, List<AccordionControlElement> siblings)
         {
             var button = new Button
             {
@@ -87,8 +88,9 @@ namespace DevExpress.XtraBars.Navigation
             };
             button.Click += (s, e) => OnElementButton(element);
             element.Button = button;
+            element.Siblings = siblings;
             Controls.Add(button);
-            foreach (var child in element.Elements) AddButtons(child, level + 1);
+            foreach (var child in element.Elements) AddButtons(child, level + 1, element.Elements);
         }
 
         void OnElementButton(AccordionControlElement element)
@@ -97,7 +99,7 @@ namespace DevExpress.XtraBars.Navigation
             {
                 bool open = !element.Expanded;
                 if (ExpandElementMode == ExpandElementMode.Single)
-                    foreach (var group in Elements) group.Expanded = false;
+                    foreach (var sibling in element.Siblings) sibling.Expanded = false;
                 element.Expanded = open;
                 ShowElements();
             }
