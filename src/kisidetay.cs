@@ -320,7 +320,7 @@ namespace YONETICIv02
                 if (lblYeniKayit.Visible)
                     sorgu = "insert into borclandirma (siteid,kisiid,tutar,sonodemetarih,aciklama,tur) values (@siteid,@kisiid,@tutar,@sonodemetarih,@aciklama,@tur)";
                 else
-                    sorgu = "" + borcid;
+                    sorgu = "update borclandirma set tutar=@tutar,sonodemetarih=@sonodemetarih,aciklama=@aciklama,tur=@tur where no=" + borcid;
                 using (SQLiteCommand komut = new SQLiteCommand(con))
                 {
                     con.Open();
@@ -860,24 +860,308 @@ namespace YONETICIv02
             InitializeComponent();
         }
 
+        private void kisidetay_Load(object sender, EventArgs e)
+        {
+            dateilktarih.Value = DateTime.Now.AddYears(-1);
+            dateHareketIlkTarih.Value = DateTime.Now.AddYears(-1);
+            if (anaform.yenikisi)
+            {
+                tabKisi.Enabled = false;
+                return;
+            }
+            con.Open();
+            SQLiteCommand komut = new SQLiteCommand("select adi,soyadi,dtarih,meslek,tcno,telefon1,telefon2,eposta,aracbil,evcilhayvan,ikamet,notlar,onodeme from kisiadi where no=@no", con);
+            komut.Parameters.AddWithValue("no", secilikisi);
+            using (SQLiteDataReader dr = komut.ExecuteReader())
+            {
+                if (dr.Read())
+                {
+                    txtAdi.Text = dr[0].ToString();
+                    txtSoyadi.Text = dr[1].ToString();
+                    DateTime dtarih;
+                    if (DateTime.TryParse(dr[2].ToString(), out dtarih)) txtDtarih.Value = dtarih;
+                    txtMeslek.Text = dr[3].ToString();
+                    txtTcno.Text = dr[4].ToString();
+                    txtTelefon1.Text = dr[5].ToString();
+                    txtTelefon2.Text = dr[6].ToString();
+                    txtEposta.Text = dr[7].ToString();
+                    txtAracBilgileri.Text = dr[8].ToString();
+                    txtEvcilHayvanlar.Text = dr[9].ToString();
+                    txtIkametEdenler.Text = dr[10].ToString();
+                    txtNotlar.Text = dr[11].ToString();
+                    onodemetutar = Convert.ToDecimal(dr[12]);
+                }
+            }
+            dgmeskenler.Rows.Clear();
+            komut = new SQLiteCommand("select m.meskeniid, b.binaadi, g.gruplaradi, m.kapino, case when m.ikametid=@no then 'İkamet Eden' else 'Sahibi' end from yonetim_meskenler m left join yonetim_binalar b on b.binaid=m.binaid left join yonetim_gruplar g on g.gruplariid=m.gruplariid where m.siteid=@siteid and (m.ikametid=@no or m.sahipid=@no)", con);
+            komut.Parameters.AddWithValue("no", secilikisi);
+            komut.Parameters.AddWithValue("siteid", anaform.siteid);
+            using (SQLiteDataReader dr = komut.ExecuteReader())
+            {
+                while (dr.Read())
+                    dgmeskenler.Rows.Add(dr[0].ToString(), dr[1].ToString(), dr[2].ToString(), dr[3].ToString(), dr[4].ToString());
+            }
+            con.Close();
+            kisiborcyukle();
+            makbuzyukle();
+            HareketYukle();
+            kisiyukle1();
+        }
+
+        /// <summary>
+        /// Lists the person's charges (only the overdue ones while that box is ticked) and shows the
+        /// open total less the advance.
+        /// </summary>
         public void kisiborcyukle()
         {
+            decimal toplam = 0;
+            dgKisiBorclar.Rows.Clear();
+            con.Open();
+            SQLiteCommand komut = new SQLiteCommand("select no,tur,aciklama,sonodemetarih,tutar from borclandirma where siteid=@siteid and kisiid=@kisiid" + (chkSonOdemeGecenler.Checked ? " and sonodemetarih<@bugun" : "") + " order by sonodemetarih", con);
+            komut.Parameters.AddWithValue("siteid", anaform.siteid);
+            komut.Parameters.AddWithValue("kisiid", secilikisi);
+            komut.Parameters.AddWithValue("bugun", DateTime.Now.ToString("yyyy-MM-dd"));
+            using (SQLiteDataReader dr = komut.ExecuteReader())
+            {
+                while (dr.Read())
+                {
+                    dgKisiBorclar.Rows.Add(dr[0].ToString(), false, dr[1].ToString(), dr[2].ToString(), Convert.ToDateTime(dr[3]), Convert.ToDouble(dr[4]));
+                    toplam += Convert.ToDecimal(dr[4]);
+                }
+            }
+            komut = new SQLiteCommand("select onodeme from kisiadi where no=@kisiid", con);
+            komut.Parameters.AddWithValue("kisiid", secilikisi);
+            onodemetutar = Convert.ToDecimal(komut.ExecuteScalar() ?? 0m);
+            con.Close();
+            txtToplamTutar.Text = (toplam - onodemetutar).ToString("0.00");
         }
 
+        /// <summary>Lists the person's receipts between the two dates.</summary>
         public void makbuzyukle()
         {
+            dgMakbuzlar.Rows.Clear();
+            con.Open();
+            SQLiteCommand komut = new SQLiteCommand("select no,makbuzno,aciklama,tarih,tutar from makbuz where siteid=@siteid and kisiid=@kisiid and tarih between @ilk and @son order by tarih", con);
+            komut.Parameters.AddWithValue("siteid", anaform.siteid);
+            komut.Parameters.AddWithValue("kisiid", secilikisi);
+            komut.Parameters.AddWithValue("ilk", dateilktarih.Value.ToString("yyyy-MM-dd"));
+            komut.Parameters.AddWithValue("son", datesontarih.Value.ToString("yyyy-MM-dd"));
+            using (SQLiteDataReader dr = komut.ExecuteReader())
+            {
+                while (dr.Read())
+                    dgMakbuzlar.Rows.Add(dr[0].ToString(), false, dr[1].ToString(), dr[2].ToString(), dr[3].ToString(), Convert.ToDecimal(dr[4]));
+            }
+            con.Close();
         }
 
+        /// <summary>
+        /// The statement: charges to pay (marked "aktarıldı", as its printout counts them) and
+        /// receipts paid, between the two dates, filtered by Hepsi / Ödenecek / Ödenen.
+        /// </summary>
         public void HareketYukle()
         {
+            dgHareketler.Rows.Clear();
+            string odenecek = "select sonodemetarih as tarih,'Ödenecek','aktarıldı',tur||' '||aciklama,tutar from borclandirma where siteid=@siteid and kisiid=@kisiid and sonodemetarih between @ilk and @son";
+            string odenen = "select tarih,'Ödendi',makbuzno,aciklama,tutar from makbuz where siteid=@siteid and kisiid=@kisiid and tarih between @ilk and @son";
+            string sorgu = chkOdenecek.Checked ? odenecek : chkOdenen.Checked ? odenen : odenecek + " union all " + odenen;
+            con.Open();
+            SQLiteCommand komut = new SQLiteCommand(sorgu + " order by 1", con);
+            komut.Parameters.AddWithValue("siteid", anaform.siteid);
+            komut.Parameters.AddWithValue("kisiid", secilikisi);
+            komut.Parameters.AddWithValue("ilk", dateHareketIlkTarih.Value.ToString("yyyy-MM-dd"));
+            komut.Parameters.AddWithValue("son", dateHareketSonTarih.Value.ToString("yyyy-MM-dd"));
+            using (SQLiteDataReader dr = komut.ExecuteReader())
+            {
+                while (dr.Read())
+                    dgHareketler.Rows.Add(dr[0].ToString(), dr[1].ToString(), dr[2].ToString(), dr[3].ToString(), Convert.ToDecimal(dr[4]));
+            }
+            con.Close();
         }
 
+        /// <summary>The other persons of the site for the transfer picker, filtered by the search box.</summary>
         public void kisiyukle1()
         {
+            dgKisiler1.Rows.Clear();
+            con.Open();
+            SQLiteCommand komut = new SQLiteCommand("select no, adi||' '||soyadi from kisiadi where siteid=@siteid and no<>@no and adi||' '||soyadi like '%'||@ara||'%' order by 2", con);
+            komut.Parameters.AddWithValue("siteid", anaform.siteid);
+            komut.Parameters.AddWithValue("no", secilikisi);
+            komut.Parameters.AddWithValue("ara", txtKisiAra1.Text);
+            using (SQLiteDataReader dr = komut.ExecuteReader())
+            {
+                while (dr.Read())
+                    dgKisiler1.Rows.Add(dr[0].ToString(), dr[1].ToString());
+            }
+            con.Close();
         }
+
+        static T yerlestir<T>(Control ust, T kontrol, string ad, int x, int y, int genislik, int yukseklik, string metin = null) where T : Control
+        {
+            kontrol.Name = ad;
+            kontrol.Location = new Point(x, y);
+            kontrol.Size = new Size(genislik, yukseklik);
+            if (metin != null) kontrol.Text = metin;
+            ust.Controls.Add(kontrol);
+            return kontrol;
+        }
+
+        static DataGridView tablo(Control ust, string ad, int x, int y, int genislik, int yukseklik, params string[] sutunlar)
+        {
+            DataGridView dg = yerlestir(ust, new DataGridView(), ad, x, y, genislik, yukseklik);
+            dg.AllowUserToAddRows = false;
+            dg.RowHeadersVisible = false;
+            dg.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dg.MultiSelect = false;
+            dg.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            foreach (string sutun in sutunlar)
+            {
+                DataGridViewColumn c = sutun == "Seç" ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn { ReadOnly = true };
+                c.HeaderText = sutun;
+                c.Visible = sutun != "No";
+                dg.Columns.Add(c);
+            }
+            return dg;
+        }
+
+        private TabControl tabKisi;
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            GroupBox grpKisi = yerlestir(this, new GroupBox(), "grpKisi", 8, 8, 300, 560, "Kişi Bilgileri");
+            string[] etiketler = { "Adı", "Soyadı", "Doğum Tarihi", "Meslek", "TC No", "Telefon 1", "Telefon 2", "E-Posta", "Araç Bilgileri", "Evcil Hayvanlar", "İkamet Edenler", "Notlar" };
+            for (int k = 0; k < etiketler.Length; k++)
+                yerlestir(grpKisi, new Label(), "lblKisi" + k, 8, 24 + k * 28, 95, 20, etiketler[k] + " :");
+            txtAdi = yerlestir(grpKisi, new TextBox(), "txtAdi", 105, 22, 185, 21);
+            txtSoyadi = yerlestir(grpKisi, new TextBox(), "txtSoyadi", 105, 50, 185, 21);
+            txtDtarih = yerlestir(grpKisi, new DateTimePicker { Format = DateTimePickerFormat.Short }, "txtDtarih", 105, 78, 185, 21);
+            txtMeslek = yerlestir(grpKisi, new TextBox(), "txtMeslek", 105, 106, 185, 21);
+            txtTcno = yerlestir(grpKisi, new TextBox(), "txtTcno", 105, 134, 185, 21);
+            txtTelefon1 = yerlestir(grpKisi, new TextBox(), "txtTelefon1", 105, 162, 150, 21);
+            Button btnwa1 = yerlestir(grpKisi, new Button(), "btnwa1", 258, 161, 32, 23, "WA");
+            txtTelefon2 = yerlestir(grpKisi, new TextBox(), "txtTelefon2", 105, 190, 150, 21);
+            Button btnwa2 = yerlestir(grpKisi, new Button(), "btnwa2", 258, 189, 32, 23, "WA");
+            txtEposta = yerlestir(grpKisi, new TextBox(), "txtEposta", 105, 218, 185, 21);
+            txtAracBilgileri = yerlestir(grpKisi, new TextBox(), "txtAracBilgileri", 105, 246, 185, 21);
+            txtEvcilHayvanlar = yerlestir(grpKisi, new TextBox(), "txtEvcilHayvanlar", 105, 274, 185, 21);
+            txtIkametEdenler = yerlestir(grpKisi, new TextBox(), "txtIkametEdenler", 105, 302, 185, 21);
+            txtNotlar = yerlestir(grpKisi, new TextBox { Multiline = true }, "txtNotlar", 105, 330, 185, 110);
+            SimpleButton btnKaydet = yerlestir(grpKisi, new SimpleButton(), "btnKaydet", 8, 450, 90, 30, "Kaydet");
+            SimpleButton btnSil = yerlestir(grpKisi, new SimpleButton(), "btnSil", 104, 450, 90, 30, "Sil");
+            SimpleButton simpleButton13 = yerlestir(grpKisi, new SimpleButton(), "simpleButton13", 200, 450, 90, 30, "Kapat");
+            btnKaydet.Click += new EventHandler(this.btnKaydet_Click);
+            btnSil.Click += new EventHandler(this.btnSil_Click);
+            simpleButton13.Click += new EventHandler(this.simpleButton13_Click);
+            btnwa1.Click += new EventHandler(this.btnwa1_Click);
+            btnwa2.Click += new EventHandler(this.btnwa2_Click);
+
+            tabKisi = yerlestir(this, new TabControl(), "tabKisi", 316, 8, 660, 560);
+            TabPage tabBorc = new TabPage("Borçlar") { Name = "tabBorc" };
+            TabPage tabMakbuz = new TabPage("Makbuzlar") { Name = "tabMakbuz" };
+            TabPage tabHareket = new TabPage("Hesap Hareketleri") { Name = "tabHareket" };
+            TabPage tabMesken = new TabPage("Meskenler") { Name = "tabMesken" };
+            tabKisi.TabPages.AddRange(new[] { tabBorc, tabMakbuz, tabHareket, tabMesken });
+
+            // Charges: 0 no, 1 tick, 2 type, 3 description, 4 due date, 5 amount.
+            dgKisiBorclar = tablo(tabBorc, "dgKisiBorclar", 4, 34, 644, 300, "No", "Seç", "Tür", "Açıklama", "Son Ödeme", "Tutar");
+            dgKisiBorclar.Columns[4].DefaultCellStyle.Format = "dd.MM.yyyy";
+            dgKisiBorclar.Columns[5].DefaultCellStyle.Format = "N2";
+            dgKisiBorclar.CellDoubleClick += new DataGridViewCellEventHandler(this.dgKisiBorclar_CellDoubleClick);
+            checkBox1 = yerlestir(tabBorc, new CheckBox(), "checkBox1", 6, 6, 110, 22, "Tümünü Seç");
+            checkBox1.CheckedChanged += new EventHandler(this.checkBox1_CheckedChanged);
+            chkSonOdemeGecenler = yerlestir(tabBorc, new CheckBox(), "chkSonOdemeGecenler", 120, 6, 200, 22, "Son Ödeme Tarihi Geçenler");
+            chkSonOdemeGecenler.CheckedChanged += new EventHandler(this.chkSonOdemeGecenler_CheckedChanged);
+            string[] borcButonlari = { "btnEkle:Yeni Borç", "btnBorcDuzenle:Düzenle", "btnBorcSil:Sil", "simpleButton6:Ödeme Al", "btnAktarma:Aktar" };
+            EventHandler[] borcOlaylari = { btnEkle_Click, btnKaydet_Click_1, btnSil_Click_1, simpleButton6_Click_1, btnAktarma_Click };
+            for (int k = 0; k < borcButonlari.Length; k++)
+                yerlestir(tabBorc, new SimpleButton(), borcButonlari[k].Split(':')[0], 4 + k * 100, 340, 95, 30, borcButonlari[k].Split(':')[1]).Click += borcOlaylari[k];
+            yerlestir(this, new Label(), "lblToplam", 320, 580, 90, 20, "Kalan Toplam :");
+            txtToplamTutar = yerlestir(this, new TextEdit { ReadOnly = true }, "txtToplamTutar", 412, 578, 120, 21);
+            txtToplamTutar.EditValueChanged += new EventHandler(this.txtToplamTutar_EditValueChanged);
+            lblbilgi = yerlestir(this, new Label { Font = new Font(Font, FontStyle.Bold) }, "lblbilgi", 540, 580, 430, 20, "HESAP KAPATILDI");
+
+            pnlKutu = yerlestir(tabBorc, new Panel { BorderStyle = BorderStyle.FixedSingle, Visible = false }, "pnlKutu", 4, 380, 644, 118);
+            lblYeniKayit = yerlestir(pnlKutu, new Label { Visible = false, ForeColor = Color.Red }, "lblYeniKayit", 6, 4, 120, 18, "Yeni Kayıt");
+            yerlestir(pnlKutu, new Label(), "lblTur", 6, 28, 70, 20, "Tür :");
+            cbTur = yerlestir(pnlKutu, new ComboBox(), "cbTur", 80, 26, 150, 21);
+            yerlestir(pnlKutu, new Label(), "lblTutar", 240, 28, 70, 20, "Tutar :");
+            txtTutar = yerlestir(pnlKutu, new TextEdit(), "txtTutar", 312, 26, 110, 21);
+            yerlestir(pnlKutu, new Label(), "lblSonOdeme", 6, 56, 70, 20, "Son Ödeme :");
+            txtSonOdeme = yerlestir(pnlKutu, new DateTimePicker { Format = DateTimePickerFormat.Short }, "txtSonOdeme", 80, 54, 150, 21);
+            yerlestir(pnlKutu, new Label(), "lblAciklama", 240, 56, 70, 20, "Açıklama :");
+            txtAciklama = yerlestir(pnlKutu, new TextBox(), "txtAciklama", 312, 54, 320, 21);
+            yerlestir(pnlKutu, new SimpleButton(), "simpleButton8", 440, 82, 90, 28, "Kaydet").Click += new EventHandler(this.simpleButton8_Click_1);
+            yerlestir(pnlKutu, new SimpleButton(), "btnBorcVazgec", 540, 82, 90, 28, "Vazgeç").Click += new EventHandler(this.simpleButton6_Click_2);
+
+            pnlOdeme = yerlestir(tabBorc, new Panel { BorderStyle = BorderStyle.FixedSingle, Visible = false }, "pnlOdeme", 4, 380, 644, 118);
+            pnlOdenecekAdet = yerlestir(pnlOdeme, new Panel(), "pnlOdenecekAdet", 4, 4, 200, 26);
+            yerlestir(pnlOdenecekAdet, new Label(), "lblOdenecekAdet", 2, 4, 100, 20, "Seçili Borç :");
+            txtOdenecekAdet = yerlestir(pnlOdenecekAdet, new TextEdit { ReadOnly = true }, "txtOdenecekAdet", 104, 2, 60, 21);
+            yerlestir(pnlOdeme, new Label(), "lblOdemeTarih", 210, 8, 90, 20, "Ödeme Tarihi :");
+            dateOdeme = yerlestir(pnlOdeme, new DateTimePicker { Format = DateTimePickerFormat.Short }, "dateOdeme", 302, 6, 130, 21);
+            dateOdeme.ValueChanged += new EventHandler(this.dateOdeme_ValueChanged);
+            pnlGecikmeFaizi = yerlestir(pnlOdeme, new Panel(), "pnlGecikmeFaizi", 4, 34, 240, 26);
+            yerlestir(pnlGecikmeFaizi, new Label(), "lblFaiz", 2, 4, 100, 20, "Gecikme Faizi :");
+            txtFaizTutar = yerlestir(pnlGecikmeFaizi, new TextEdit { ReadOnly = true }, "txtFaizTutar", 104, 2, 110, 21);
+            yerlestir(pnlOdeme, new Label(), "lblOdemeTutar", 250, 38, 100, 20, "Ödenecek Tutar :");
+            txtOdemeYapTutar = yerlestir(pnlOdeme, new TextEdit(), "txtOdemeYapTutar", 352, 36, 110, 21);
+            yerlestir(pnlOdeme, new SimpleButton(), "simpleButton10", 440, 82, 90, 28, "Ödemeyi Al").Click += new EventHandler(this.simpleButton10_Click_1);
+            yerlestir(pnlOdeme, new SimpleButton(), "simpleButton9", 540, 82, 90, 28, "Vazgeç").Click += new EventHandler(this.simpleButton9_Click);
+
+            pnlAktarma = yerlestir(tabBorc, new Panel { BorderStyle = BorderStyle.FixedSingle, Visible = false }, "pnlAktarma", 4, 380, 644, 118);
+            yerlestir(pnlAktarma, new Label(), "lblAktarAdet", 6, 8, 90, 20, "Seçili Borç :");
+            txtAktarAdet = yerlestir(pnlAktarma, new TextBox { ReadOnly = true }, "txtAktarAdet", 98, 6, 60, 21);
+            yerlestir(pnlAktarma, new Label(), "lblAktarToplam", 166, 8, 60, 20, "Toplam :");
+            txtAktarToplamTutar = yerlestir(pnlAktarma, new TextBox { ReadOnly = true }, "txtAktarToplamTutar", 228, 6, 100, 21);
+            pnlKismiAktar = yerlestir(pnlAktarma, new Panel(), "pnlKismiAktar", 336, 2, 300, 28);
+            yerlestir(pnlKismiAktar, new Label(), "lblKismiAktar", 2, 6, 120, 20, "Kısmi Aktarım Tutarı :");
+            txtKismiAktarTutar = yerlestir(pnlKismiAktar, new TextBox(), "txtKismiAktarTutar", 126, 4, 100, 21, "0");
+            yerlestir(pnlAktarma, new Label(), "lblAktarKisi", 6, 40, 90, 20, "Aktarılacak Kişi :");
+            pcIKisiSec = yerlestir(pnlAktarma, new PopupContainerEdit(), "pcIKisiSec", 98, 38, 230, 21, "Kişi Seçiniz");
+            txtKisiId = yerlestir(pnlAktarma, new TextBox { Visible = false }, "txtKisiId", 336, 38, 40, 21);
+            popupKisiler1 = new PopupContainerControl { Name = "popupKisiler1", Size = new Size(300, 220) };
+            txtKisiAra1 = yerlestir(popupKisiler1, new TextBox(), "txtKisiAra1", 4, 4, 290, 21);
+            txtKisiAra1.TextChanged += new EventHandler(this.txtKisiAra1_TextChanged);
+            dgKisiler1 = tablo(popupKisiler1, "dgKisiler1", 4, 30, 290, 184, "No", "Adı Soyadı");
+            dgKisiler1.CellClick += new DataGridViewCellEventHandler(this.dgKisiler1_CellClick);
+            pcIKisiSec.Properties.PopupControl = popupKisiler1;
+            Controls.Add(popupKisiler1);
+            yerlestir(pnlAktarma, new SimpleButton(), "simpleButton11", 440, 82, 90, 28, "Aktar").Click += new EventHandler(this.simpleButton11_Click);
+            yerlestir(pnlAktarma, new SimpleButton(), "simpleButton2", 540, 82, 90, 28, "Vazgeç").Click += new EventHandler(this.simpleButton2_Click);
+
+            // Receipts: 0 no, 1 tick, 2 receipt number, 3 description, 4 date, 5 amount.
+            dgMakbuzlar = tablo(tabMakbuz, "dgMakbuzlar", 4, 34, 644, 450, "No", "Seç", "Makbuz No", "Açıklama", "Tarih", "Tutar");
+            checkBox2 = yerlestir(tabMakbuz, new CheckBox(), "checkBox2", 6, 6, 110, 22, "Tümünü Seç");
+            checkBox2.CheckedChanged += new EventHandler(this.checkBox2_CheckedChanged);
+            dateilktarih = yerlestir(tabMakbuz, new DateTimePicker { Format = DateTimePickerFormat.Short }, "dateilktarih", 300, 6, 110, 21);
+            datesontarih = yerlestir(tabMakbuz, new DateTimePicker { Format = DateTimePickerFormat.Short }, "datesontarih", 420, 6, 110, 21);
+            dateilktarih.ValueChanged += new EventHandler(this.dateilktarih_ValueChanged);
+            datesontarih.ValueChanged += new EventHandler(this.datesontarih_ValueChanged);
+            yerlestir(tabMakbuz, new SimpleButton(), "simpleButton5", 4, 490, 95, 30, "Sil").Click += new EventHandler(this.simpleButton5_Click);
+            yerlestir(tabMakbuz, new SimpleButton(), "simpleButton7", 104, 490, 95, 30, "Yazdır").Click += new EventHandler(this.simpleButton7_Click);
+
+            // Statement: 0 date, 1 state, 2 receipt number, 3 description, 4 amount.
+            dgHareketler = tablo(tabHareket, "dgHareketler", 4, 34, 644, 450, "Tarih", "Durum", "Makbuz No", "Açıklama", "Tutar");
+            chkHepsi = yerlestir(tabHareket, new RadioButton { Checked = true }, "chkHepsi", 6, 6, 70, 22, "Hepsi");
+            chkOdenecek = yerlestir(tabHareket, new RadioButton(), "chkOdenecek", 80, 6, 90, 22, "Ödenecek");
+            chkOdenen = yerlestir(tabHareket, new RadioButton(), "chkOdenen", 174, 6, 80, 22, "Ödenen");
+            chkHepsi.CheckedChanged += new EventHandler(this.chkHepsi_CheckedChanged);
+            chkOdenecek.CheckedChanged += new EventHandler(this.chkOdenecek_CheckedChanged);
+            chkOdenen.CheckedChanged += new EventHandler(this.chkOdenen_CheckedChanged);
+            dateHareketIlkTarih = yerlestir(tabHareket, new DateTimePicker { Format = DateTimePickerFormat.Short }, "dateHareketIlkTarih", 300, 6, 110, 21);
+            dateHareketSonTarih = yerlestir(tabHareket, new DateTimePicker { Format = DateTimePickerFormat.Short }, "dateHareketSonTarih", 420, 6, 110, 21);
+            dateHareketIlkTarih.ValueChanged += new EventHandler(this.dateHareketIlkTarih_ValueChanged);
+            dateHareketSonTarih.ValueChanged += new EventHandler(this.dateHareketSonTarih_ValueChanged);
+            yerlestir(tabHareket, new SimpleButton(), "simpleButton12", 4, 490, 95, 30, "Yazdır").Click += new EventHandler(this.simpleButton12_Click);
+
+            dgmeskenler = tablo(tabMesken, "dgmeskenler", 4, 6, 644, 480, "No", "Bina", "Grup", "Kapı No", "Durum");
+            dgmeskenler.CellDoubleClick += new DataGridViewCellEventHandler(this.dgmeskenler_CellDoubleClick);
+
+            this.ClientSize = new Size(984, 608);
+            this.Name = "kisidetay";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Kişi Bilgileri";
+            this.Load += new EventHandler(this.kisidetay_Load);
         }
 
         private System.ComponentModel.IContainer components = null;

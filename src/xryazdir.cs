@@ -12,6 +12,7 @@ namespace YONETICIv02
         {
             documentViewer1 = new DocumentViewer { Name = "documentViewer1", Dock = DockStyle.Fill };
             Controls.Add(documentViewer1);
+            Name = "xryazdir";
             Text = "Yazdırma Önizleme";
             Size = new System.Drawing.Size(800, 600);
             StartPosition = FormStartPosition.CenterScreen;

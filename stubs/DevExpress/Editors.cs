@@ -182,10 +182,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>The panel that a PopupContainerEdit shows as its drop-down.</summary>
-    public class PopupContainerControl : Panel
+    public class PopupContainerControl : Panel, ISupportInitialize
     {
         public PopupContainerControl() { Visible = false; BorderStyle = BorderStyle.FixedSingle; }
         public PopupContainerEdit OwnerEdit { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class RepositoryItemComboBox : ISupportInitialize
