@@ -15,7 +15,7 @@ namespace YONETICIv02.Tests
     /// </summary>
     public abstract class TestBase : IDisposable
     {
-        protected static readonly string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db.db");
+        protected static readonly string template = Path.Combine(Path.GetDirectoryName(typeof(TestBase).Assembly.Location), "db.db");
 
         protected TestBase()
         {
