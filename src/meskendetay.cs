@@ -565,7 +565,7 @@ namespace YONETICIv02
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(52, 13);
             this.label2.TabIndex = 1;
-            this.label2.Text = "";
+            this.label2.Text = "Bina :";
             // 
             // label3
             // 
@@ -574,7 +574,7 @@ namespace YONETICIv02
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(51, 13);
             this.label3.TabIndex = 1;
-            this.label3.Text = "";
+            this.label3.Text = "Kapı No :";
             // 
             // label4
             // 
@@ -583,7 +583,7 @@ namespace YONETICIv02
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(46, 13);
             this.label4.TabIndex = 1;
-            this.label4.Text = "";
+            this.label4.Text = "Kat :";
             // 
             // label5
             // 
@@ -592,7 +592,7 @@ namespace YONETICIv02
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(59, 13);
             this.label5.TabIndex = 1;
-            this.label5.Text = "";
+            this.label5.Text = "Alan :";
             // 
             // label6
             // 
@@ -601,7 +601,7 @@ namespace YONETICIv02
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(63, 13);
             this.label6.TabIndex = 1;
-            this.label6.Text = "";
+            this.label6.Text = "Oda Sayısı :";
             // 
             // label7
             // 
@@ -610,7 +610,7 @@ namespace YONETICIv02
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(69, 13);
             this.label7.TabIndex = 1;
-            this.label7.Text = "";
+            this.label7.Text = "Grup :";
             // 
             // panel1
             // 
@@ -628,7 +628,7 @@ namespace YONETICIv02
             this.lbBaslik.Name = "lbBaslik";
             this.lbBaslik.Size = new System.Drawing.Size(583, 23);
             this.lbBaslik.TabIndex = 0;
-            this.lbBaslik.Text = "";
+            this.lbBaslik.Text = "Mesken Bilgileri";
             // 
             // panel2
             // 
@@ -649,7 +649,7 @@ namespace YONETICIv02
             this.BtnKapat.Name = "BtnKapat";
             this.BtnKapat.Size = new System.Drawing.Size(75, 32);
             this.BtnKapat.TabIndex = 2;
-            this.BtnKapat.Text = "";
+            this.BtnKapat.Text = "Kapat";
             this.BtnKapat.Click += new System.EventHandler(this.BtnKapat_Click);
             // 
             // btnSil
@@ -659,7 +659,7 @@ namespace YONETICIv02
             this.btnSil.Name = "btnSil";
             this.btnSil.Size = new System.Drawing.Size(75, 32);
             this.btnSil.TabIndex = 1;
-            this.btnSil.Text = "";
+            this.btnSil.Text = "Sil";
             this.btnSil.Click += new System.EventHandler(this.btnSil_Click);
             // 
             // btnKaydet
@@ -669,7 +669,7 @@ namespace YONETICIv02
             this.btnKaydet.Name = "btnKaydet";
             this.btnKaydet.Size = new System.Drawing.Size(75, 32);
             this.btnKaydet.TabIndex = 0;
-            this.btnKaydet.Text = "";
+            this.btnKaydet.Text = "Kaydet";
             this.btnKaydet.Click += new System.EventHandler(this.btnKaydet_Click);
             // 
             // txtAlan
@@ -696,7 +696,7 @@ namespace YONETICIv02
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(29, 13);
             this.label8.TabIndex = 1;
-            this.label8.Text = "";
+            this.label8.Text = "Tür :";
             // 
             // cbMeskentur
             // 
@@ -753,13 +753,13 @@ namespace YONETICIv02
             // 
             // Column7
             // 
-            this.Column7.HeaderText = "";
+            this.Column7.HeaderText = "No";
             this.Column7.Name = "Column7";
             this.Column7.Visible = false;
             // 
             // Column2
             // 
-            this.Column2.HeaderText = "";
+            this.Column2.HeaderText = "Bina Adı";
             this.Column2.Name = "Column2";
             this.Column2.ReadOnly = true;
             // 
@@ -807,21 +807,21 @@ namespace YONETICIv02
             // 
             // dataGridViewTextBoxColumn1
             // 
-            this.dataGridViewTextBoxColumn1.HeaderText = "";
+            this.dataGridViewTextBoxColumn1.HeaderText = "No";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             this.dataGridViewTextBoxColumn1.Visible = false;
             // 
             // dataGridViewTextBoxColumn2
             // 
             this.dataGridViewTextBoxColumn2.FillWeight = 131.9797F;
-            this.dataGridViewTextBoxColumn2.HeaderText = "";
+            this.dataGridViewTextBoxColumn2.HeaderText = "Grup Adı";
             this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
             this.dataGridViewTextBoxColumn2.ReadOnly = true;
             // 
             // Column1
             // 
             this.Column1.FillWeight = 68.02031F;
-            this.Column1.HeaderText = "";
+            this.Column1.HeaderText = "Bina No";
             this.Column1.Name = "Column1";
             this.Column1.ReadOnly = true;
             // 
@@ -891,13 +891,13 @@ namespace YONETICIv02
             // 
             // dataGridViewTextBoxColumn6
             // 
-            this.dataGridViewTextBoxColumn6.HeaderText = "";
+            this.dataGridViewTextBoxColumn6.HeaderText = "No";
             this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
             this.dataGridViewTextBoxColumn6.Visible = false;
             // 
             // dataGridViewTextBoxColumn7
             // 
-            this.dataGridViewTextBoxColumn7.HeaderText = "";
+            this.dataGridViewTextBoxColumn7.HeaderText = "Adı Soyadı";
             this.dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
             this.dataGridViewTextBoxColumn7.ReadOnly = true;
             // 
@@ -925,7 +925,7 @@ namespace YONETICIv02
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(64, 23);
             this.button1.TabIndex = 6;
-            this.button1.Text = "";
+            this.button1.Text = "Yeni";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
@@ -977,13 +977,13 @@ namespace YONETICIv02
             // 
             // dataGridViewTextBoxColumn8
             // 
-            this.dataGridViewTextBoxColumn8.HeaderText = "";
+            this.dataGridViewTextBoxColumn8.HeaderText = "No";
             this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
             this.dataGridViewTextBoxColumn8.Visible = false;
             // 
             // dataGridViewTextBoxColumn9
             // 
-            this.dataGridViewTextBoxColumn9.HeaderText = "";
+            this.dataGridViewTextBoxColumn9.HeaderText = "Adı Soyadı";
             this.dataGridViewTextBoxColumn9.Name = "dataGridViewTextBoxColumn9";
             this.dataGridViewTextBoxColumn9.ReadOnly = true;
             // 
@@ -1011,7 +1011,7 @@ namespace YONETICIv02
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(64, 23);
             this.button2.TabIndex = 6;
-            this.button2.Text = "";
+            this.button2.Text = "Yeni";
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
@@ -1022,7 +1022,7 @@ namespace YONETICIv02
             this.chkKiraci.Name = "chkKiraci";
             this.chkKiraci.Size = new System.Drawing.Size(52, 17);
             this.chkKiraci.TabIndex = 8;
-            this.chkKiraci.Text = "";
+            this.chkKiraci.Text = "Kiracı";
             this.chkKiraci.UseVisualStyleBackColor = true;
             this.chkKiraci.CheckedChanged += new System.EventHandler(this.chkKiraci_CheckedChanged);
             // 
@@ -1053,7 +1053,7 @@ namespace YONETICIv02
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(45, 13);
             this.label9.TabIndex = 1;
-            this.label9.Text = "";
+            this.label9.Text = "İkamet :";
             // 
             // label10
             // 
@@ -1062,7 +1062,7 @@ namespace YONETICIv02
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(58, 13);
             this.label10.TabIndex = 1;
-            this.label10.Text = "";
+            this.label10.Text = "Sahibi :";
             this.label10.Click += new System.EventHandler(this.label10_Click);
             // 
             // PnlSahip
@@ -1082,7 +1082,7 @@ namespace YONETICIv02
             this.btnSahipDetay.Name = "btnSahipDetay";
             this.btnSahipDetay.Size = new System.Drawing.Size(15, 23);
             this.btnSahipDetay.TabIndex = 19;
-            this.btnSahipDetay.Text = "";
+            this.btnSahipDetay.Text = "Detay";
             this.btnSahipDetay.UseVisualStyleBackColor = true;
             this.btnSahipDetay.Visible = false;
             this.btnSahipDetay.Click += new System.EventHandler(this.btnSahipDetay_Click);
@@ -1114,7 +1114,7 @@ namespace YONETICIv02
             this.btnIkametDetay.Name = "btnIkametDetay";
             this.btnIkametDetay.Size = new System.Drawing.Size(15, 23);
             this.btnIkametDetay.TabIndex = 19;
-            this.btnIkametDetay.Text = "";
+            this.btnIkametDetay.Text = "Detay";
             this.btnIkametDetay.UseVisualStyleBackColor = true;
             this.btnIkametDetay.Visible = false;
             this.btnIkametDetay.Click += new System.EventHandler(this.btnIkametDetay_Click);
@@ -1157,7 +1157,7 @@ namespace YONETICIv02
             this.Name = "meskendetay";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "";
+            this.Text = "Mesken Bilgisi";
             this.Load += new System.EventHandler(this.meskendetay_Load);
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
