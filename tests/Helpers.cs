@@ -27,6 +27,10 @@ namespace YONETICIv02.Tests
 
         public virtual void Dispose()
         {
+            // Closed dialogs are left to the finalizer, which under Mono lays out their owner:
+            // let it run while the owners still stand.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             if (anaform.con.State != System.Data.ConnectionState.Closed) anaform.con.Close();
         }
