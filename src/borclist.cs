@@ -99,7 +99,7 @@ namespace YONETICIv02
             {
                 // Compares Tarih as text, so the "yyyy-MM-dd" form keeps the order chronological.
                 // For example, '2024-03-09' sorts before '2024-10-01'.
-                filtre = " and Tarih >= '" + DateTime.Now.ToString("yyyy-MM-dd") + "' ";
+                filtre = " and Tarih < '" + DateTime.Now.ToString("yyyy-MM-dd") + "' ";
             }
             if (this.chkIcraTakibindekiler.Checked)
             {
@@ -130,11 +130,11 @@ namespace YONETICIv02
                         sQLiteDataReader[0].ToString(),
                         false,
                         sQLiteDataReader[5].ToString() + " - " + sQLiteDataReader[6].ToString(),
-                        sQLiteDataReader[8].ToString(),
+                        sQLiteDataReader[1].ToString(),
                         sQLiteDataReader[2].ToString(),
                         DateTime.Parse(sQLiteDataReader[3].ToString()),
                         Convert.ToDecimal(sQLiteDataReader[4].ToString()),
-                        sQLiteDataReader[9].ToString()
+                        sQLiteDataReader[7].ToString()
                     });
                     // The total is summed from the same reader rows that fill the grid, so it
                     // matches what is shown.
@@ -462,14 +462,14 @@ namespace YONETICIv02
             this.groupControl1.Name = "groupControl1";
             this.groupControl1.Size = new Size(961, 86);
             this.groupControl1.TabIndex = 2;
-            this.groupControl1.Text = "";
+            this.groupControl1.Text = "Kişi/Daire Borçları";
             this.chkIcraTakibindekiler.AutoSize = true;
             this.chkIcraTakibindekiler.Location = new Point(539, 63);
             this.chkIcraTakibindekiler.Name = "chkIcraTakibindekiler";
             this.chkIcraTakibindekiler.Size = new Size(129, 17);
             this.chkIcraTakibindekiler.TabIndex = 52;
             this.chkIcraTakibindekiler.TabStop = true;
-            this.chkIcraTakibindekiler.Text = "";
+            this.chkIcraTakibindekiler.Text = "İcra Takibindekiler";
             this.chkIcraTakibindekiler.UseVisualStyleBackColor = true;
             this.chkIcraTakibindekiler.CheckedChanged += new EventHandler(this.chkIcraTakibindekiler_CheckedChanged);
             this.chkSonOdemeGecenler.AutoSize = true;
@@ -478,7 +478,7 @@ namespace YONETICIv02
             this.chkSonOdemeGecenler.Size = new Size(154, 17);
             this.chkSonOdemeGecenler.TabIndex = 52;
             this.chkSonOdemeGecenler.TabStop = true;
-            this.chkSonOdemeGecenler.Text = "";
+            this.chkSonOdemeGecenler.Text = "Son Ödeme Tarihi Geçenler";
             this.chkSonOdemeGecenler.UseVisualStyleBackColor = true;
             this.chkSonOdemeGecenler.CheckedChanged += new EventHandler(this.chkSonOdemeGecenler_CheckedChanged);
             this.chkHepsi.AutoSize = true;
@@ -488,7 +488,7 @@ namespace YONETICIv02
             this.chkHepsi.Size = new Size(54, 17);
             this.chkHepsi.TabIndex = 52;
             this.chkHepsi.TabStop = true;
-            this.chkHepsi.Text = "";
+            this.chkHepsi.Text = "Hepsi";
             this.chkHepsi.UseVisualStyleBackColor = true;
             this.chkHepsi.CheckedChanged += new EventHandler(this.chkHepsi_CheckedChanged);
             this.simpleButton2.ImageOptions.Image = (Image)resources.GetObject("simpleButton2.ImageOptions.Image");
@@ -497,7 +497,7 @@ namespace YONETICIv02
             this.simpleButton2.Name = "simpleButton2";
             this.simpleButton2.Size = new Size(70, 55);
             this.simpleButton2.TabIndex = 51;
-            this.simpleButton2.Text = "";
+            this.simpleButton2.Text = "Borç Kapat";
             this.simpleButton2.Click += new EventHandler(this.simpleButton2_Click);
             this.btnYazdir.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnYazdir.ImageOptions.Image = (Image)resources.GetObject("btnYazdir.ImageOptions.Image");
@@ -506,7 +506,7 @@ namespace YONETICIv02
             this.btnYazdir.Name = "btnYazdir";
             this.btnYazdir.Size = new Size(63, 55);
             this.btnYazdir.TabIndex = 51;
-            this.btnYazdir.Text = "";
+            this.btnYazdir.Text = "Yazdır";
             this.btnYazdir.Click += new EventHandler(this.btnYazdir_Click);
             this.panel3.BorderStyle = BorderStyle.FixedSingle;
             this.panel3.Controls.Add(this.txtToplamBorc);
@@ -526,7 +526,7 @@ namespace YONETICIv02
             this.label11.Name = "label11";
             this.label11.Size = new Size(89, 13);
             this.label11.TabIndex = 7;
-            this.label11.Text = "";
+            this.label11.Text = "Toplam Borç :";
             this.panel1.BorderStyle = BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.txtArama);
             this.panel1.Controls.Add(this.label1);
@@ -544,14 +544,14 @@ namespace YONETICIv02
             this.label1.Name = "label1";
             this.label1.Size = new Size(43, 13);
             this.label1.TabIndex = 7;
-            this.label1.Text = "";
+            this.label1.Text = "Ara :";
             this.simpleButton4.ImageOptions.Image = (Image)resources.GetObject("simpleButton4.ImageOptions.Image");
             this.simpleButton4.ImageOptions.Location = ImageLocation.TopCenter;
             this.simpleButton4.Location = new Point(159, 23);
             this.simpleButton4.Name = "simpleButton4";
             this.simpleButton4.Size = new Size(70, 55);
             this.simpleButton4.TabIndex = 2;
-            this.simpleButton4.Text = "";
+            this.simpleButton4.Text = "Sil";
             this.simpleButton4.Click += new EventHandler(this.simpleButton4_Click);
             this.simpleButton3.ImageOptions.Image = (Image)resources.GetObject("simpleButton3.ImageOptions.Image");
             this.simpleButton3.ImageOptions.Location = ImageLocation.TopCenter;
@@ -559,7 +559,7 @@ namespace YONETICIv02
             this.simpleButton3.Name = "simpleButton3";
             this.simpleButton3.Size = new Size(70, 55);
             this.simpleButton3.TabIndex = 1;
-            this.simpleButton3.Text = "";
+            this.simpleButton3.Text = "Düzenle";
             this.simpleButton3.Click += new EventHandler(this.simpleButton3_Click);
             this.simpleButton1.ImageOptions.Image = (Image)resources.GetObject("simpleButton1.ImageOptions.Image");
             this.simpleButton1.ImageOptions.Location = ImageLocation.TopCenter;
@@ -567,7 +567,7 @@ namespace YONETICIv02
             this.simpleButton1.Name = "simpleButton1";
             this.simpleButton1.Size = new Size(70, 55);
             this.simpleButton1.TabIndex = 0;
-            this.simpleButton1.Text = "";
+            this.simpleButton1.Text = "Yeni";
             this.simpleButton1.Click += new EventHandler(this.simpleButton1_Click);
             this.checkBox1.BackColor = Color.White;
             this.checkBox1.Font = new Font(this.Font.FontFamily, 6.75f, FontStyle.Regular, GraphicsUnit.Point, 162);
@@ -575,7 +575,7 @@ namespace YONETICIv02
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Size = new Size(43, 15);
             this.checkBox1.TabIndex = 7;
-            this.checkBox1.Text = "";
+            this.checkBox1.Text = "Tümü";
             this.checkBox1.UseVisualStyleBackColor = false;
             this.checkBox1.CheckedChanged += new EventHandler(this.checkBox1_CheckedChanged);
             this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -627,34 +627,34 @@ namespace YONETICIv02
             this.dgBorclar.Size = new Size(961, 382);
             this.dgBorclar.TabIndex = 4;
             this.dgBorclar.CellDoubleClick += new DataGridViewCellEventHandler(this.dgBorclar_CellDoubleClick);
-            this.Column7.HeaderText = "";
+            this.Column7.HeaderText = "No";
             this.Column7.Name = "Column7";
             this.Column7.Visible = false;
             this.Column1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            this.Column1.HeaderText = "";
+            this.Column1.HeaderText = "Seç";
             this.Column1.Name = "Column1";
             this.Column1.Width = 40;
             this.Column2.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.TopLeft;
             this.Column2.DefaultCellStyle = dataGridViewCellStyle3;
-            this.Column2.HeaderText = "";
+            this.Column2.HeaderText = "Tür - Son Ödeme";
             this.Column2.Name = "Column2";
             this.Column2.ReadOnly = true;
             this.Column2.Width = 250;
             this.Column5.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            this.Column5.HeaderText = "";
+            this.Column5.HeaderText = "Açıklama";
             this.Column5.Name = "Column5";
             this.Column5.ReadOnly = true;
             this.Column5.Width = 110;
             dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleLeft;
             this.Column3.DefaultCellStyle = dataGridViewCellStyle4;
-            this.Column3.HeaderText = "";
+            this.Column3.HeaderText = "Borçlu";
             this.Column3.Name = "Column3";
             this.Column3.ReadOnly = true;
             this.Column4.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             dataGridViewCellStyle5.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.Column4.DefaultCellStyle = dataGridViewCellStyle5;
-            this.Column4.HeaderText = "";
+            this.Column4.HeaderText = "Son Ödeme";
             this.Column4.Name = "Column4";
             this.Column4.ReadOnly = true;
             this.Column4.Width = 110;
@@ -662,10 +662,10 @@ namespace YONETICIv02
             dataGridViewCellStyle6.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Padding = new Padding(0, 0, 10, 0);
             this.Column6.DefaultCellStyle = dataGridViewCellStyle6;
-            this.Column6.HeaderText = "";
+            this.Column6.HeaderText = "Tutar";
             this.Column6.Name = "Column6";
             this.Column6.ReadOnly = true;
-            this.Column8.HeaderText = "";
+            this.Column8.HeaderText = "İcra Sıra";
             this.Column8.Name = "Column8";
             this.Column8.Visible = false;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
@@ -678,7 +678,7 @@ namespace YONETICIv02
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Name = "borclist";
-            this.Text = "";
+            this.Text = "Kişi/Daire Hareketleri";
             this.WindowState = FormWindowState.Maximized;
             this.Load += new EventHandler(this.borclist_Load);
             ((ISupportInitialize)this.groupControl1).EndInit();

@@ -109,14 +109,15 @@ CREATE VIEW dairebilgi AS SELECT meskeniid AS did, siteid AS daireiliskilisiid, 
 -- CHARGE: what a person owes; sonodemetarih is the due date.
 CREATE TABLE borclandirma (no integer PRIMARY KEY AUTOINCREMENT, siteid integer, kisiid integer, tutar numeric,
   sonodemetarih date, aciklama text, tur text, kapandimi integer DEFAULT 0);
+-- borcdetay writes amounts with a decimal comma; they are stored as numbers.
 CREATE VIEW tblKisiBorc AS SELECT no AS ID, siteid AS siteID, 0 AS KisiBorc, kisiid AS KisiID, tutar AS BorcTutar,
   aciklama AS Aciklama, tur AS Borctur, sonodemetarih AS SonOdemeTarih, 'False' AS silindi FROM borclandirma;
 CREATE TRIGGER tblKisiBorc_insert INSTEAD OF INSERT ON tblKisiBorc BEGIN
   INSERT INTO borclandirma (siteid, kisiid, tutar, sonodemetarih, aciklama, tur)
-  VALUES (NEW.siteID, NEW.KisiID, NEW.BorcTutar, NEW.SonOdemeTarih, NEW.Aciklama, NEW.Borctur);
+  VALUES (NEW.siteID, NEW.KisiID, CAST(replace(NEW.BorcTutar, ',', '.') AS NUMERIC), NEW.SonOdemeTarih, NEW.Aciklama, NEW.Borctur);
 END;
 CREATE TRIGGER tblKisiBorc_update INSTEAD OF UPDATE ON tblKisiBorc BEGIN
-  UPDATE borclandirma SET tutar = NEW.BorcTutar, aciklama = NEW.Aciklama, tur = NEW.Borctur,
+  UPDATE borclandirma SET tutar = CAST(replace(NEW.BorcTutar, ',', '.') AS NUMERIC), aciklama = NEW.Aciklama, tur = NEW.Borctur,
     sonodemetarih = NEW.SonOdemeTarih WHERE no = OLD.ID;
   DELETE FROM borclandirma WHERE no = OLD.ID AND NEW.silindi = 'True';
 END;

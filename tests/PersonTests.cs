@@ -5,13 +5,13 @@ using Xunit;
 
 namespace YONETICIv02.Tests
 {
-    [Collection("forms")]
-    public class PersonTests : TestBase
+    /// <summary>A site with a default cash box and the person list open, as the menu opens it.</summary>
+    public abstract class PersonTestBase : TestBase
     {
         protected int site;
         protected kisilist list;
 
-        public PersonTests()
+        protected PersonTestBase()
         {
             site = AddSite();
             anaform.siteid = site;
@@ -42,11 +42,15 @@ namespace YONETICIv02.Tests
             return form;
         }
 
-        static void Tick(DataGridView grid, params int[] rows)
+        protected static void Tick(DataGridView grid, params int[] rows)
         {
             foreach (int r in rows) grid.Rows[r].Cells[1].Value = true;
         }
+    }
 
+    [Collection("forms")]
+    public class PersonTests : PersonTestBase
+    {
         [Fact]
         public void NewPersonIsSavedFromTheListAndListed()
         {
