@@ -36,3 +36,12 @@ namespace YONETICIv02
         public Rep_EvrakKayitList() { AddParameters(StringTable.Get(25874), StringTable.Get(25890), StringTable.Get(25906), StringTable.Get(28776), StringTable.Get(21734)); }
     }
 }
+
+namespace YONETICIv02
+{
+    /// <summary>frmKasaRaporlari's movements between two dates.</summary>
+    public class Rep_KasaRaporu : XtraReport
+    {
+        public Rep_KasaRaporu() { AddParameters("satir1", "satir2", "satir3", "kasa", "tarihler", "toplamgelir", "toplamgider", "bakiye"); }
+    }
+}

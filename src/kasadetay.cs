@@ -126,7 +126,7 @@ namespace YONETICIv02
 			}
 		}
 
-		public static SQLiteConnection con;
+		public static SQLiteConnection con = anaform.con;
 
 		private IContainer components;
 
