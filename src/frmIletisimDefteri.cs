@@ -330,7 +330,7 @@ namespace YONETICIv02
             this.label5.Name = "label5";
             this.label5.Size = new Size(43, 13);
             this.label5.TabIndex = 7;
-            this.label5.Text = "";
+            this.label5.Text = "Ara :";
             // 
             // checkBox1
             // 
@@ -341,7 +341,7 @@ namespace YONETICIv02
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Size = new Size(43, 15);
             this.checkBox1.TabIndex = 23;
-            this.checkBox1.Text = "";
+            this.checkBox1.Text = "Tümü";
             this.checkBox1.UseVisualStyleBackColor = false;
             this.checkBox1.CheckedChanged += new EventHandler(this.checkBox1_CheckedChanged);
             // 
@@ -435,7 +435,7 @@ namespace YONETICIv02
             this.label7.Name = "label7";
             this.label7.Size = new Size(58, 13);
             this.label7.TabIndex = 31;
-            this.label7.Text = "";
+            this.label7.Text = "Telefon 1 :";
             // 
             // label6
             // 
@@ -444,7 +444,7 @@ namespace YONETICIv02
             this.label6.Name = "label6";
             this.label6.Size = new Size(58, 13);
             this.label6.TabIndex = 30;
-            this.label6.Text = "";
+            this.label6.Text = "Telefon 2 :";
             // 
             // BtnKapat
             // 
@@ -454,7 +454,7 @@ namespace YONETICIv02
             this.BtnKapat.Name = "BtnKapat";
             this.BtnKapat.Size = new Size(75, 32);
             this.BtnKapat.TabIndex = 10;
-            this.BtnKapat.Text = "";
+            this.BtnKapat.Text = "Vazgeç";
             this.BtnKapat.Click += new EventHandler(this.BtnKapat_Click);
             // 
             // btnKaydet
@@ -464,7 +464,7 @@ namespace YONETICIv02
             this.btnKaydet.Name = "btnKaydet";
             this.btnKaydet.Size = new Size(75, 32);
             this.btnKaydet.TabIndex = 9;
-            this.btnKaydet.Text = "";
+            this.btnKaydet.Text = "Kaydet";
             this.btnKaydet.Click += new EventHandler(this.btnKaydet_Click);
             // 
             // txtAciklama
@@ -503,7 +503,7 @@ namespace YONETICIv02
             this.label10.Name = "label10";
             this.label10.Size = new Size(56, 13);
             this.label10.TabIndex = 0;
-            this.label10.Text = "";
+            this.label10.Text = "Açıklama :";
             // 
             // label3
             // 
@@ -512,7 +512,7 @@ namespace YONETICIv02
             this.label3.Name = "label3";
             this.label3.Size = new Size(40, 13);
             this.label3.TabIndex = 0;
-            this.label3.Text = "";
+            this.label3.Text = "Adres :";
             // 
             // label2
             // 
@@ -521,7 +521,7 @@ namespace YONETICIv02
             this.label2.Name = "label2";
             this.label2.Size = new Size(63, 13);
             this.label2.TabIndex = 1;
-            this.label2.Text = "";
+            this.label2.Text = "Adı Soyadı :";
             // 
             // label1
             // 
@@ -530,7 +530,7 @@ namespace YONETICIv02
             this.label1.Name = "label1";
             this.label1.Size = new Size(46, 13);
             this.label1.TabIndex = 0;
-            this.label1.Text = "";
+            this.label1.Text = "E-Posta :";
             // 
             // lblYeniKayit
             // 
@@ -541,7 +541,7 @@ namespace YONETICIv02
             this.lblYeniKayit.Name = "lblYeniKayit";
             this.lblYeniKayit.Size = new Size(76, 13);
             this.lblYeniKayit.TabIndex = 0;
-            this.lblYeniKayit.Text = "";
+            this.lblYeniKayit.Text = "Yeni Kayıt";
             this.lblYeniKayit.Visible = false;
             // 
             // label8
@@ -551,7 +551,7 @@ namespace YONETICIv02
             this.label8.Name = "label8";
             this.label8.Size = new Size(54, 13);
             this.label8.TabIndex = 0;
-            this.label8.Text = "";
+            this.label8.Text = "Grup :";
             // 
             // dgRehber
             // 
@@ -592,21 +592,21 @@ namespace YONETICIv02
             // 
             // Column1
             // 
-            this.Column1.HeaderText = "";
+            this.Column1.HeaderText = "No";
             this.Column1.Name = "Column1";
             this.Column1.Visible = false;
             // 
             // Column14
             // 
             this.Column14.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            this.Column14.HeaderText = "";
+            this.Column14.HeaderText = "Seç";
             this.Column14.Name = "Column14";
             this.Column14.Width = 60;
             // 
             // Column8
             // 
             this.Column8.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            this.Column8.HeaderText = "";
+            this.Column8.HeaderText = "Grup";
             this.Column8.Name = "Column8";
             this.Column8.ReadOnly = true;
             // 
@@ -614,7 +614,7 @@ namespace YONETICIv02
             // 
             this.Column3.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             this.Column3.FillWeight = 68.41216F;
-            this.Column3.HeaderText = "";
+            this.Column3.HeaderText = "Adı Soyadı";
             this.Column3.Name = "Column3";
             this.Column3.ReadOnly = true;
             this.Column3.Width = 200;
@@ -623,33 +623,33 @@ namespace YONETICIv02
             // 
             this.Column6.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             this.Column6.FillWeight = 218.9189F;
-            this.Column6.HeaderText = "";
+            this.Column6.HeaderText = "Telefon 1";
             this.Column6.Name = "Column6";
             this.Column6.ReadOnly = true;
             this.Column6.Width = 150;
             // 
             // Column2
             // 
-            this.Column2.HeaderText = "";
+            this.Column2.HeaderText = "Telefon 2";
             this.Column2.Name = "Column2";
             this.Column2.Visible = false;
             // 
             // Column4
             // 
-            this.Column4.HeaderText = "";
+            this.Column4.HeaderText = "Adres";
             this.Column4.Name = "Column4";
             this.Column4.Visible = false;
             // 
             // Column5
             // 
-            this.Column5.HeaderText = "";
+            this.Column5.HeaderText = "E-Posta";
             this.Column5.Name = "Column5";
             this.Column5.Visible = false;
             // 
             // Column7
             // 
             this.Column7.FillWeight = 12.66892F;
-            this.Column7.HeaderText = "";
+            this.Column7.HeaderText = "Açıklama";
             this.Column7.Name = "Column7";
             this.Column7.ReadOnly = true;
             // 
@@ -666,7 +666,7 @@ namespace YONETICIv02
             this.groupControl1.Name = "groupControl1";
             this.groupControl1.Size = new Size(860, 86);
             this.groupControl1.TabIndex = 21;
-            this.groupControl1.Text = "";
+            this.groupControl1.Text = "İletişim Defteri";
             // 
             // simpleButton4
             // 
@@ -676,7 +676,7 @@ namespace YONETICIv02
             this.simpleButton4.Name = "simpleButton4";
             this.simpleButton4.Size = new Size(70, 55);
             this.simpleButton4.TabIndex = 2;
-            this.simpleButton4.Text = "";
+            this.simpleButton4.Text = "Sil";
             this.simpleButton4.Click += new EventHandler(this.simpleButton4_Click);
             // 
             // simpleButton3
@@ -687,7 +687,7 @@ namespace YONETICIv02
             this.simpleButton3.Name = "simpleButton3";
             this.simpleButton3.Size = new Size(70, 55);
             this.simpleButton3.TabIndex = 1;
-            this.simpleButton3.Text = "";
+            this.simpleButton3.Text = "Düzenle";
             this.simpleButton3.Click += new EventHandler(this.simpleButton3_Click);
             // 
             // simpleButton1
@@ -698,7 +698,7 @@ namespace YONETICIv02
             this.simpleButton1.Name = "simpleButton1";
             this.simpleButton1.Size = new Size(70, 55);
             this.simpleButton1.TabIndex = 0;
-            this.simpleButton1.Text = "";
+            this.simpleButton1.Text = "Yeni";
             this.simpleButton1.Click += new EventHandler(this.simpleButton1_Click);
             // 
             // frmIletisimDefteri
@@ -712,7 +712,7 @@ namespace YONETICIv02
             this.Controls.Add(this.groupControl1);
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmIletisimDefteri";
-            this.Text = "";
+            this.Text = "İletişim Defteri";
             this.Load += new EventHandler(this.IletisimDefteri_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

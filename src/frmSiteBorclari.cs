@@ -605,6 +605,7 @@ namespace YONETICIv02
 					{
 						sQLiteCommand3.CommandText = "UPDATE tbl_cariler SET sonislemtarihi=@sonislemtarihi WHERE cariid=@cariid";
 						sQLiteCommand3.Parameters.AddWithValue("@cariid", anaform.siteid);
+						sQLiteCommand3.Parameters.AddWithValue("@sonislemtarihi", dateOdeme.Value.ToString("yyyy-MM-dd"));
 						sQLiteCommand3.ExecuteNonQuery();
 					}
 					// Every row paid in this loop uses up its own receipt number. The counter is
