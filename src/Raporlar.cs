@@ -45,3 +45,24 @@ namespace YONETICIv02
         public Rep_KasaRaporu() { AddParameters("satir1", "satir2", "satir3", "kasa", "tarihler", "toplamgelir", "toplamgider", "bakiye"); }
     }
 }
+
+namespace YONETICIv02
+{
+    /// <summary>dairebilgidagit's charges per dwelling and resident.</summary>
+    public class Rep_HesaplamaListesi : XtraReport
+    {
+        public Rep_HesaplamaListesi() { AddParameters("satir1", "satir2", "satir3", "baslik", "toplam"); }
+    }
+
+    /// <summary>frmKisiRaporlari's persons with charged, paid and open totals.</summary>
+    public class Rep_KisiRaporu : XtraReport
+    {
+        public Rep_KisiRaporu() { AddParameters("satir1", "satir2", "satir3", "tarih", "toplam"); }
+    }
+
+    /// <summary>frmFormlar's blank sheet of the dwellings and their residents.</summary>
+    public class Rep_Formlar : XtraReport
+    {
+        public Rep_Formlar() { AddParameters("satir1", "satir2", "satir3", "baslik"); }
+    }
+}
