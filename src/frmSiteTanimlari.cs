@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -24,31 +23,6 @@ namespace YONETICIv02
             InitializeComponent();
         }
 
-        static void yukle(DataGridView dg, string sorgu, params object[] degerler)
-        {
-            var satirlar = new System.Collections.Generic.List<object[]>();
-            anaform.con.Open();
-            SQLiteCommand cmd = new SQLiteCommand(sorgu, anaform.con);
-            for (int i = 0; i < degerler.Length; i++) cmd.Parameters.AddWithValue("@p" + i, degerler[i]);
-            using (SQLiteDataReader dr = cmd.ExecuteReader())
-            {
-                while (dr.Read()) satirlar.Add(new object[] { dr[0].ToString(), dr[1].ToString() });
-            }
-            anaform.con.Close();
-            // The rows are added once the connection is closed: selecting a building reloads the groups.
-            dg.Rows.Clear();
-            foreach (object[] satir in satirlar) dg.Rows.Add(satir);
-        }
-
-        static void calistir(string sorgu, params object[] degerler)
-        {
-            anaform.con.Open();
-            SQLiteCommand cmd = new SQLiteCommand(sorgu, anaform.con);
-            for (int i = 0; i < degerler.Length; i++) cmd.Parameters.AddWithValue("@p" + i, degerler[i]);
-            cmd.ExecuteNonQuery();
-            anaform.con.Close();
-        }
-
         string secilibina()
         {
             return dgBinalar.SelectedRows.Count > 0 ? Convert.ToString(dgBinalar.SelectedRows[0].Cells[0].Value) : "0";
@@ -56,13 +30,14 @@ namespace YONETICIv02
 
         private void binalaryukle()
         {
-            yukle(dgBinalar, "SELECT binaid, binaadi FROM yonetim_binalar WHERE siteid=@p0 ORDER BY binaadi", anaform.siteid);
+            // The rows are added once the connection is closed: selecting a building reloads the groups.
+            Ortak.Doldur(dgBinalar, Ortak.Oku("SELECT binaid, binaadi FROM yonetim_binalar WHERE siteid=@p0 ORDER BY binaadi", anaform.siteid));
             gruplaryukle();
         }
 
         private void gruplaryukle()
         {
-            yukle(dgGruplar, "SELECT gruplariid, gruplaradi FROM yonetim_gruplar WHERE siteid=@p0 AND binaid=@p1 ORDER BY gruplaradi", anaform.siteid, secilibina());
+            Ortak.Doldur(dgGruplar, Ortak.Oku("SELECT gruplariid, gruplaradi FROM yonetim_gruplar WHERE siteid=@p0 AND binaid=@p1 ORDER BY gruplaradi", anaform.siteid, secilibina()));
         }
 
         private void frmSiteTanimlari_Load(object sender, EventArgs e)
@@ -76,7 +51,7 @@ namespace YONETICIv02
         private void btnBinaEkle_Click(object sender, EventArgs e)
         {
             if (txtBinaAdi.Text.Trim() == "") return;
-            calistir("INSERT INTO yonetim_binalar (binaadi, siteid) VALUES (@p0, @p1)", txtBinaAdi.Text.Trim(), anaform.siteid);
+            Ortak.Calistir("INSERT INTO yonetim_binalar (binaadi, siteid) VALUES (@p0, @p1)", txtBinaAdi.Text.Trim(), anaform.siteid);
             txtBinaAdi.Text = "";
             binalaryukle();
         }
@@ -84,8 +59,8 @@ namespace YONETICIv02
         private void btnBinaSil_Click(object sender, EventArgs e)
         {
             if (dgBinalar.SelectedRows.Count == 0) return;
-            calistir("DELETE FROM yonetim_gruplar WHERE binaid=@p0", secilibina());
-            calistir("DELETE FROM yonetim_binalar WHERE binaid=@p0", secilibina());
+            Ortak.Calistir("DELETE FROM yonetim_gruplar WHERE binaid=@p0", secilibina());
+            Ortak.Calistir("DELETE FROM yonetim_binalar WHERE binaid=@p0", secilibina());
             binalaryukle();
         }
 
@@ -96,7 +71,7 @@ namespace YONETICIv02
                 MessageBox.Show("Bina seçip grup adını giriniz!");
                 return;
             }
-            calistir("INSERT INTO yonetim_gruplar (gruplaradi, binaid, siteid) VALUES (@p0, @p1, @p2)", txtGrupAdi.Text.Trim(), secilibina(), anaform.siteid);
+            Ortak.Calistir("INSERT INTO yonetim_gruplar (gruplaradi, binaid, siteid) VALUES (@p0, @p1, @p2)", txtGrupAdi.Text.Trim(), secilibina(), anaform.siteid);
             txtGrupAdi.Text = "";
             gruplaryukle();
         }
@@ -104,7 +79,7 @@ namespace YONETICIv02
         private void btnGrupSil_Click(object sender, EventArgs e)
         {
             if (dgGruplar.SelectedRows.Count == 0) return;
-            calistir("DELETE FROM yonetim_gruplar WHERE gruplariid=@p0", dgGruplar.SelectedRows[0].Cells[0].Value.ToString());
+            Ortak.Calistir("DELETE FROM yonetim_gruplar WHERE gruplariid=@p0", dgGruplar.SelectedRows[0].Cells[0].Value.ToString());
             gruplaryukle();
         }
 
@@ -115,29 +90,16 @@ namespace YONETICIv02
 
         private void btnTurKaydet_Click(object sender, EventArgs e)
         {
-            calistir("UPDATE siteler SET sitegelirtur=@p0, sitegidertur=@p1, siteborclandirmatur=@p2 WHERE did=@p3", liste(txtGelirTur), liste(txtGiderTur), liste(txtBorcTur), anaform.siteid);
+            Ortak.Calistir("UPDATE siteler SET sitegelirtur=@p0, sitegidertur=@p1, siteborclandirmatur=@p2 WHERE did=@p3", liste(txtGelirTur), liste(txtGiderTur), liste(txtBorcTur), anaform.siteid);
             anaform.tanimlamayukle();
             MessageBox.Show("Tanımlar kaydedildi.");
         }
 
-        static DataGridView tablo(string ad, int x, string baslik)
-        {
-            DataGridView dg = new DataGridView
-            {
-                Name = ad, Location = new System.Drawing.Point(x, 30), Size = new System.Drawing.Size(200, 250),
-                AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false, MultiSelect = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
-            };
-            dg.Columns.Add("id", "No");
-            dg.Columns.Add("adi", baslik);
-            dg.Columns[0].Visible = false;
-            return dg;
-        }
-
         private void InitializeComponent()
         {
-            this.dgBinalar = tablo("dgBinalar", 10, "Bina Adı");
-            this.dgGruplar = tablo("dgGruplar", 220, "Grup Adı");
+            this.dgBinalar = Ortak.Ekle(this, Ortak.Tablo("dgBinalar", "No", "Bina Adı"), "dgBinalar", 10, 30, 200);
+            this.dgGruplar = Ortak.Ekle(this, Ortak.Tablo("dgGruplar", "No", "Grup Adı"), "dgGruplar", 220, 30, 200);
+            this.dgBinalar.Height = this.dgGruplar.Height = 250;
             this.txtBinaAdi = new TextBox { Name = "txtBinaAdi", Location = new System.Drawing.Point(10, 290), Size = new System.Drawing.Size(200, 21) };
             this.txtGrupAdi = new TextBox { Name = "txtGrupAdi", Location = new System.Drawing.Point(220, 290), Size = new System.Drawing.Size(200, 21) };
             this.txtGelirTur = new TextBox { Name = "txtGelirTur", Multiline = true, ScrollBars = ScrollBars.Vertical, Location = new System.Drawing.Point(440, 30), Size = new System.Drawing.Size(150, 250) };
@@ -158,7 +120,7 @@ namespace YONETICIv02
             int[] sutunlar = { 10, 220, 440, 600, 760 };
             for (int i = 0; i < basliklar.Length; i++)
                 this.Controls.Add(new Label { Text = basliklar[i], Location = new System.Drawing.Point(sutunlar[i], 10), AutoSize = true });
-            this.Controls.AddRange(new Control[] { dgBinalar, dgGruplar, txtBinaAdi, txtGrupAdi, txtGelirTur, txtGiderTur, txtBorcTur, btnBinaEkle, btnBinaSil, btnGrupEkle, btnGrupSil, btnTurKaydet });
+            this.Controls.AddRange(new Control[] { txtBinaAdi, txtGrupAdi, txtGelirTur, txtGiderTur, txtBorcTur, btnBinaEkle, btnBinaSil, btnGrupEkle, btnGrupSil, btnTurKaydet });
             this.ClientSize = new System.Drawing.Size(920, 360);
             this.Name = "frmSiteTanimlari";
             this.Text = "Site Tanımları";

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace YONETICIv02
@@ -19,15 +18,8 @@ namespace YONETICIv02
         public void kasayukle()
         {
             dgKasalar.Rows.Clear();
-            anaform.con.Open();
-            SQLiteCommand cmd = new SQLiteCommand("SELECT k.id, k.adi, coalesce((SELECT sum(gelir) - sum(gider) FROM kasahareketleri WHERE kasaid=k.id), 0) FROM kasa k WHERE k.siteid=@siteid ORDER BY k.adi", anaform.con);
-            cmd.Parameters.AddWithValue("@siteid", anaform.siteid);
-            using (SQLiteDataReader dr = cmd.ExecuteReader())
-            {
-                while (dr.Read())
-                    dgKasalar.Rows.Add(dr[0].ToString(), dr[1].ToString(), dr[0].ToString() == anaform.varsayilankasaid ? "Varsayılan" : "", anaform.para(dr[2].ToString()));
-            }
-            anaform.con.Close();
+            foreach (object[] satir in Ortak.Oku("SELECT k.id, k.adi, coalesce((SELECT sum(gelir) - sum(gider) FROM kasahareketleri WHERE kasaid=k.id), 0) FROM kasa k WHERE k.siteid=@p0 ORDER BY k.adi", anaform.siteid))
+                dgKasalar.Rows.Add(satir[0], satir[1], satir[0].ToString() == anaform.varsayilankasaid ? "Varsayılan" : "", anaform.para(satir[2].ToString()));
         }
 
         private void btnYeni_Click(object sender, EventArgs e)
@@ -46,20 +38,10 @@ namespace YONETICIv02
 
         private void InitializeComponent()
         {
-            Button btnYeni = new Button { Name = "btnYeni", Text = "Yeni", Location = new System.Drawing.Point(10, 8), Size = new System.Drawing.Size(90, 25) };
-            this.dgKasalar = new DataGridView
-            {
-                Name = "dgKasalar", Location = new System.Drawing.Point(10, 40), Size = new System.Drawing.Size(460, 300),
-                Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
-                AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false, MultiSelect = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
-            };
-            foreach (string baslik in new[] { "No", "Kasa Adı", "Durum", "Bakiye" })
-                this.dgKasalar.Columns.Add(baslik, baslik);
-            this.dgKasalar.Columns[0].Visible = false;
-            btnYeni.Click += new EventHandler(this.btnYeni_Click);
+            Ortak.Ekle(this, new Button { Text = "Yeni", Height = 25 }, "btnYeni", 10, 8, 90).Click += new EventHandler(this.btnYeni_Click);
+            this.dgKasalar = Ortak.Ekle(this, Ortak.Tablo("dgKasalar", "No", "Kasa Adı", "Durum", "Bakiye"), "dgKasalar", 10, 40, 460);
+            this.dgKasalar.Height = 300;
             this.dgKasalar.CellDoubleClick += new DataGridViewCellEventHandler(this.dgKasalar_CellDoubleClick);
-            this.Controls.AddRange(new Control[] { btnYeni, dgKasalar });
             this.ClientSize = new System.Drawing.Size(480, 350);
             this.Name = "kasayonetim";
             this.Text = "Kasalar";

@@ -892,16 +892,8 @@ namespace YONETICIv02
                     onodemetutar = Convert.ToDecimal(dr[12]);
                 }
             }
-            dgmeskenler.Rows.Clear();
-            komut = new SQLiteCommand("select m.meskeniid, b.binaadi, g.gruplaradi, m.kapino, case when m.ikametid=@no then 'İkamet Eden' else 'Sahibi' end from yonetim_meskenler m left join yonetim_binalar b on b.binaid=m.binaid left join yonetim_gruplar g on g.gruplariid=m.gruplariid where m.siteid=@siteid and (m.ikametid=@no or m.sahipid=@no)", con);
-            komut.Parameters.AddWithValue("no", secilikisi);
-            komut.Parameters.AddWithValue("siteid", anaform.siteid);
-            using (SQLiteDataReader dr = komut.ExecuteReader())
-            {
-                while (dr.Read())
-                    dgmeskenler.Rows.Add(dr[0].ToString(), dr[1].ToString(), dr[2].ToString(), dr[3].ToString(), dr[4].ToString());
-            }
             con.Close();
+            Ortak.Doldur(dgmeskenler, Ortak.Oku("select m.meskeniid, b.binaadi, g.gruplaradi, m.kapino, case when m.ikametid=@p0 then 'İkamet Eden' else 'Sahibi' end from yonetim_meskenler m left join yonetim_binalar b on b.binaid=m.binaid left join yonetim_gruplar g on g.gruplariid=m.gruplariid where m.siteid=@p1 and (m.ikametid=@p0 or m.sahipid=@p0)", secilikisi, anaform.siteid));
             kisiborcyukle();
             makbuzyukle();
             HareketYukle();
@@ -916,23 +908,12 @@ namespace YONETICIv02
         {
             decimal toplam = 0;
             dgKisiBorclar.Rows.Clear();
-            con.Open();
-            SQLiteCommand komut = new SQLiteCommand("select no,tur,aciklama,sonodemetarih,tutar from borclandirma where siteid=@siteid and kisiid=@kisiid" + (chkSonOdemeGecenler.Checked ? " and sonodemetarih<@bugun" : "") + " order by sonodemetarih", con);
-            komut.Parameters.AddWithValue("siteid", anaform.siteid);
-            komut.Parameters.AddWithValue("kisiid", secilikisi);
-            komut.Parameters.AddWithValue("bugun", DateTime.Now.ToString("yyyy-MM-dd"));
-            using (SQLiteDataReader dr = komut.ExecuteReader())
+            foreach (object[] satir in Ortak.Oku("select no,tur,aciklama,sonodemetarih,tutar from borclandirma where siteid=@p0 and kisiid=@p1" + (chkSonOdemeGecenler.Checked ? " and sonodemetarih<@p2" : "") + " order by sonodemetarih", anaform.siteid, secilikisi, DateTime.Now.ToString("yyyy-MM-dd")))
             {
-                while (dr.Read())
-                {
-                    dgKisiBorclar.Rows.Add(dr[0].ToString(), false, dr[1].ToString(), dr[2].ToString(), Convert.ToDateTime(dr[3]), Convert.ToDouble(dr[4]));
-                    toplam += Convert.ToDecimal(dr[4]);
-                }
+                dgKisiBorclar.Rows.Add(satir[0], false, satir[1], satir[2], Convert.ToDateTime(satir[3]), Convert.ToDouble(satir[4]));
+                toplam += Convert.ToDecimal(satir[4]);
             }
-            komut = new SQLiteCommand("select onodeme from kisiadi where no=@kisiid", con);
-            komut.Parameters.AddWithValue("kisiid", secilikisi);
-            onodemetutar = Convert.ToDecimal(komut.ExecuteScalar() ?? 0m);
-            con.Close();
+            onodemetutar = Ortak.Oku("select onodeme from kisiadi where no=@p0", secilikisi).Select(satir => Convert.ToDecimal(satir[0])).FirstOrDefault();
             txtToplamTutar.Text = (toplam - onodemetutar).ToString("0.00");
         }
 
@@ -940,18 +921,8 @@ namespace YONETICIv02
         public void makbuzyukle()
         {
             dgMakbuzlar.Rows.Clear();
-            con.Open();
-            SQLiteCommand komut = new SQLiteCommand("select no,makbuzno,aciklama,tarih,tutar from makbuz where siteid=@siteid and kisiid=@kisiid and tarih between @ilk and @son order by tarih", con);
-            komut.Parameters.AddWithValue("siteid", anaform.siteid);
-            komut.Parameters.AddWithValue("kisiid", secilikisi);
-            komut.Parameters.AddWithValue("ilk", dateilktarih.Value.ToString("yyyy-MM-dd"));
-            komut.Parameters.AddWithValue("son", datesontarih.Value.ToString("yyyy-MM-dd"));
-            using (SQLiteDataReader dr = komut.ExecuteReader())
-            {
-                while (dr.Read())
-                    dgMakbuzlar.Rows.Add(dr[0].ToString(), false, dr[1].ToString(), dr[2].ToString(), dr[3].ToString(), Convert.ToDecimal(dr[4]));
-            }
-            con.Close();
+            foreach (object[] satir in Ortak.Oku("select no,makbuzno,aciklama,tarih,tutar from makbuz where siteid=@p0 and kisiid=@p1 and tarih between @p2 and @p3 order by tarih", anaform.siteid, secilikisi, dateilktarih.Value.ToString("yyyy-MM-dd"), datesontarih.Value.ToString("yyyy-MM-dd")))
+                dgMakbuzlar.Rows.Add(satir[0], false, satir[1], satir[2], satir[3], satir[4]);
         }
 
         /// <summary>
@@ -960,39 +931,16 @@ namespace YONETICIv02
         /// </summary>
         public void HareketYukle()
         {
-            dgHareketler.Rows.Clear();
-            string odenecek = "select sonodemetarih as tarih,'Ödenecek','aktarıldı',tur||' '||aciklama,tutar from borclandirma where siteid=@siteid and kisiid=@kisiid and sonodemetarih between @ilk and @son";
-            string odenen = "select tarih,'Ödendi',makbuzno,aciklama,tutar from makbuz where siteid=@siteid and kisiid=@kisiid and tarih between @ilk and @son";
+            string odenecek = "select sonodemetarih as tarih,'Ödenecek','aktarıldı',tur||' '||aciklama,tutar from borclandirma where siteid=@p0 and kisiid=@p1 and sonodemetarih between @p2 and @p3";
+            string odenen = "select tarih,'Ödendi',makbuzno,aciklama,tutar from makbuz where siteid=@p0 and kisiid=@p1 and tarih between @p2 and @p3";
             string sorgu = chkOdenecek.Checked ? odenecek : chkOdenen.Checked ? odenen : odenecek + " union all " + odenen;
-            con.Open();
-            SQLiteCommand komut = new SQLiteCommand(sorgu + " order by 1", con);
-            komut.Parameters.AddWithValue("siteid", anaform.siteid);
-            komut.Parameters.AddWithValue("kisiid", secilikisi);
-            komut.Parameters.AddWithValue("ilk", dateHareketIlkTarih.Value.ToString("yyyy-MM-dd"));
-            komut.Parameters.AddWithValue("son", dateHareketSonTarih.Value.ToString("yyyy-MM-dd"));
-            using (SQLiteDataReader dr = komut.ExecuteReader())
-            {
-                while (dr.Read())
-                    dgHareketler.Rows.Add(dr[0].ToString(), dr[1].ToString(), dr[2].ToString(), dr[3].ToString(), Convert.ToDecimal(dr[4]));
-            }
-            con.Close();
+            Ortak.Doldur(dgHareketler, Ortak.Oku(sorgu + " order by 1", anaform.siteid, secilikisi, dateHareketIlkTarih.Value.ToString("yyyy-MM-dd"), dateHareketSonTarih.Value.ToString("yyyy-MM-dd")));
         }
 
         /// <summary>The other persons of the site for the transfer picker, filtered by the search box.</summary>
         public void kisiyukle1()
         {
-            dgKisiler1.Rows.Clear();
-            con.Open();
-            SQLiteCommand komut = new SQLiteCommand("select no, adi||' '||soyadi from kisiadi where siteid=@siteid and no<>@no and adi||' '||soyadi like '%'||@ara||'%' order by 2", con);
-            komut.Parameters.AddWithValue("siteid", anaform.siteid);
-            komut.Parameters.AddWithValue("no", secilikisi);
-            komut.Parameters.AddWithValue("ara", txtKisiAra1.Text);
-            using (SQLiteDataReader dr = komut.ExecuteReader())
-            {
-                while (dr.Read())
-                    dgKisiler1.Rows.Add(dr[0].ToString(), dr[1].ToString());
-            }
-            con.Close();
+            Ortak.Doldur(dgKisiler1, Ortak.Oku("select no, adi||' '||soyadi from kisiadi where siteid=@p0 and no<>@p1 and adi||' '||soyadi like '%'||@p2||'%' order by 2", anaform.siteid, secilikisi, txtKisiAra1.Text));
         }
 
         static T yerlestir<T>(Control ust, T kontrol, string ad, int x, int y, int genislik, int yukseklik, string metin = null) where T : Control
@@ -1007,20 +955,7 @@ namespace YONETICIv02
 
         static DataGridView tablo(Control ust, string ad, int x, int y, int genislik, int yukseklik, params string[] sutunlar)
         {
-            DataGridView dg = yerlestir(ust, new DataGridView(), ad, x, y, genislik, yukseklik);
-            dg.AllowUserToAddRows = false;
-            dg.RowHeadersVisible = false;
-            dg.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dg.MultiSelect = false;
-            dg.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            foreach (string sutun in sutunlar)
-            {
-                DataGridViewColumn c = sutun == "Seç" ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn { ReadOnly = true };
-                c.HeaderText = sutun;
-                c.Visible = sutun != "No";
-                dg.Columns.Add(c);
-            }
-            return dg;
+            return yerlestir(ust, Ortak.Tablo(ad, sutunlar), ad, x, y, genislik, yukseklik);
         }
 
         private TabControl tabKisi;

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace YONETICIv02
@@ -21,17 +20,8 @@ namespace YONETICIv02
 
         public void kisiyukle()
         {
-            dgKisiler.Rows.Clear();
-            anaform.con.Open();
-            SQLiteCommand cmd = new SQLiteCommand("SELECT no, adi || ' ' || soyadi, telefon1, coalesce((SELECT sum(tutar) FROM borclandirma WHERE kisiid=kisiadi.no), 0) - onodeme FROM kisiadi WHERE siteid=@siteid AND adi || ' ' || soyadi || ' ' || coalesce(telefon1,'') LIKE '%' || @ara || '%' ORDER BY 2", anaform.con);
-            cmd.Parameters.AddWithValue("@siteid", anaform.siteid);
-            cmd.Parameters.AddWithValue("@ara", txtAra.Text);
-            using (SQLiteDataReader dr = cmd.ExecuteReader())
-            {
-                while (dr.Read())
-                    dgKisiler.Rows.Add(dr[0].ToString(), dr[1].ToString(), dr[2].ToString(), anaform.para(dr[3].ToString()));
-            }
-            anaform.con.Close();
+            Ortak.Doldur(dgKisiler, Ortak.Oku("SELECT no, adi || ' ' || soyadi, telefon1, coalesce((SELECT sum(tutar) FROM borclandirma WHERE kisiid=kisiadi.no), 0) - onodeme FROM kisiadi WHERE siteid=@p0 AND adi || ' ' || soyadi || ' ' || coalesce(telefon1,'') LIKE '%' || @p1 || '%' ORDER BY 2", anaform.siteid, txtAra.Text));
+            foreach (DataGridViewRow row in dgKisiler.Rows) row.Cells[3].Value = anaform.para(row.Cells[3].Value.ToString());
         }
 
         private void btnYeni_Click(object sender, EventArgs e)
@@ -53,24 +43,14 @@ namespace YONETICIv02
 
         private void InitializeComponent()
         {
-            this.txtAra = new TextBox { Name = "txtAra", Location = new System.Drawing.Point(60, 10), Size = new System.Drawing.Size(250, 21) };
-            this.btnYeni = new Button { Name = "btnYeni", Text = "Yeni", Location = new System.Drawing.Point(320, 8), Size = new System.Drawing.Size(90, 25) };
-            this.dgKisiler = new DataGridView
-            {
-                Name = "dgKisiler", Location = new System.Drawing.Point(10, 40), Size = new System.Drawing.Size(660, 400),
-                Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
-                AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false, MultiSelect = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
-            };
-            this.dgKisiler.Columns.Add("no", "No");
-            this.dgKisiler.Columns.Add("adisoyadi", "Adı Soyadı");
-            this.dgKisiler.Columns.Add("telefon", "Telefon");
-            this.dgKisiler.Columns.Add("bakiye", "Bakiye");
-            this.dgKisiler.Columns[0].Visible = false;
+            this.txtAra = Ortak.Ekle(this, new TextBox(), "txtAra", 10, 10, 250, "Ara :");
+            this.btnYeni = Ortak.Ekle(this, new Button { Text = "Yeni", Height = 25 }, "btnYeni", 380, 8, 90);
+            this.dgKisiler = Ortak.Ekle(this, Ortak.Tablo("dgKisiler", "No", "Adı Soyadı", "Telefon", "Bakiye"), "dgKisiler", 10, 40, 660);
+            this.dgKisiler.Height = 400;
+            this.dgKisiler.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.txtAra.TextChanged += (s, e) => kisiyukle();
             this.btnYeni.Click += new EventHandler(this.btnYeni_Click);
             this.dgKisiler.CellDoubleClick += new DataGridViewCellEventHandler(this.dgKisiler_CellDoubleClick);
-            this.Controls.AddRange(new Control[] { new Label { Text = "Ara :", Location = new System.Drawing.Point(10, 13), AutoSize = true }, txtAra, btnYeni, dgKisiler });
             this.ClientSize = new System.Drawing.Size(680, 450);
             this.Name = "kisilist";
             this.Text = "Kişi Bilgisi";
