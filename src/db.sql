@@ -194,5 +194,14 @@ CREATE TABLE cekler (id integer PRIMARY KEY AUTOINCREMENT, siteid integer, vade 
 CREATE TABLE iletisimdefteri (defteriid integer PRIMARY KEY AUTOINCREMENT, siteid integer, adisoyadi text, tel1 text,
   tel2 text, grupadi text, adres text, eposta text, aciklama text);
 
+-- SECRETARIAT BOOKS (frmAjanda keeps its entries in takvim)
+CREATE TABLE personel (id integer PRIMARY KEY AUTOINCREMENT, siteid integer, adisoyadi text, gorevi text, telefon text,
+  baslamatarihi text, maas text, notlar text);
+CREATE TABLE sikayetler (id integer PRIMARY KEY AUTOINCREMENT, siteid integer, tarih text, kisi text, yer text, konu text,
+  metin text, cozuldu integer DEFAULT 0);
+CREATE TABLE kararlar (id integer PRIMARY KEY AUTOINCREMENT, siteid integer, kararno text, tarih text, konu text, metin text);
+CREATE TABLE demirbaslar (id integer PRIMARY KEY AUTOINCREMENT, siteid integer, adi text, adet text, alistarihi text,
+  deger text, notlar text);
+
 -- START-UP: read by acilis.veritabaniguncelle when it upgrades a database older than 2.187.
 CREATE TABLE Siparis (id integer PRIMARY KEY AUTOINCREMENT, tur integer, gelirgider text, aciklama text);

@@ -1,12 +1,10 @@
-using System.Windows.Forms;
-
 namespace YONETICIv02
 {
-    public class frmKararDefteri : Form
+    /// <summary>The management's decisions.</summary>
+    public class frmKararDefteri : Defter
     {
-        public frmKararDefteri()
+        public frmKararDefteri() : base("kararlar", "Kararlar Defteri", new Alan("kararno", "Karar No"), new Alan("tarih", "Tarih", AlanTuru.Tarih), new Alan("konu", "Konu"), new Alan("metin", "Karar", AlanTuru.UzunMetin))
         {
-            Text = "Kararlar Defteri";
         }
     }
 }
