@@ -92,14 +92,14 @@ namespace YONETICIv02.Tests
     {
         readonly System.Diagnostics.Process process;
 
-        public Vendor(string latest = "2.204")
+        public Vendor(string latest = "2.204", string smsLog = "sms-gelen.log")
         {
             var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             probe.Start();
             int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             var script = Path.Combine(Path.GetDirectoryName(typeof(Vendor).Assembly.Location), "server.py");
-            process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3", "\"" + script + "\" --port " + port + " --latest " + latest)
+            process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3", "\"" + script + "\" --port " + port + " --latest " + latest + " --sms-log \"" + smsLog + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
