@@ -8,13 +8,6 @@ namespace YONETICIv02.Tests
     [Collection("forms")]
     public class BookTests : PersonTestBase
     {
-        static T Open<T>() where T : Form, new()
-        {
-            var form = new T();
-            form.Show();
-            return form;
-        }
-
         static void Add(Form book, params object[] values)
         {
             Find<Button>(book, "btnYeni").PerformClick();

@@ -20,13 +20,6 @@ namespace YONETICIv02.Tests
             Sql("insert into yonetim_meskenler(meskentur,binaid,kapino,ikametid,sahipid,siteid) values('KONUT',1,'9','0','0',@p0)", site);
         }
 
-        static T Open<T>() where T : Form, new()
-        {
-            var form = new T();
-            form.Show();
-            return form;
-        }
-
         [Fact]
         public void DuesAreChargedToEveryOccupiedDwelling()
         {

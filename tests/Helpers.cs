@@ -68,6 +68,13 @@ namespace YONETICIv02.Tests
             }
         }
 
+        protected static T Open<T>() where T : Form, new()
+        {
+            var form = new T();
+            form.Show();
+            return form;
+        }
+
         protected static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();

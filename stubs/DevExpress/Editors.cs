@@ -92,7 +92,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A group box whose caption can be centred.</summary>
+    /// <summary>A group box; the caption appearance the designers set is kept.</summary>
     public class GroupControl : GroupBox, ISupportInitialize
     {
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
