@@ -31,7 +31,8 @@ namespace YONETICIv02
 		public static string anadizin = System.IO.Directory.CreateDirectory("Data").FullName + System.IO.Path.DirectorySeparatorChar;
 
 		/// <summary>
-		/// The relative Data/base1.db path resolves against the process working directory.
+		/// The relative Data/acilis.flag path (the live database that acilis makes from the template)
+		/// resolves against the process working directory.
 		/// busy_timeout makes a locked database wait up to 10 seconds before failing.
 		/// </summary>
 		public static string constring = "Data Source= Data/acilis.flag;Version=3;new=false;compress=true;busy_timeout = 10000;";
@@ -402,7 +403,7 @@ namespace YONETICIv02
 		}
 
 		/// <summary>
-		/// For each grouped open-debt row, spends that row's daireboranatutari against the open
+		/// For each person holding an advance, spends that advance (daireboranatutari) against the open
 		/// debts whose iliskisah equals the row's did, oldest first. A fully covered debt is
 		/// deleted and a partly covered one is reduced to what remains. Each debt touched gets its
 		/// own receipt row, and interest on the settled parts becomes one new FAİZ debt.
@@ -415,8 +416,9 @@ namespace YONETICIv02
 			int num2 = int.Parse(anaform.makbuzno);
 			string str = "";
 			anaform.con.Open();
-			// daireborctarih is stored as yyyy-MM-dd text, so ORDER BY sorts by date. Storing it
-			// in another format would break the oldest-first order.
+			// The outer rows are the persons that hold an advance (daireler), one row each; the inner
+			// queries read their charges (daireborc), whose daireborctarih is stored as yyyy-MM-dd
+			// text, so ORDER BY sorts them oldest first.
 			SQLiteCommand sqlCommand = new SQLiteCommand("SELECT did, daireboranatutari, iliskisah, iliskilisadi, daireborctarih FROM daireler WHERE daireiliskilisiid=" + anaform.siteid + " AND daireboranatutari>0 GROUP BY did ORDER BY daireborctarih ASC", anaform.con);
 			using (SQLiteDataReader sqlDataReader = sqlCommand.ExecuteReader())
 			{
