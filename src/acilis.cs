@@ -265,6 +265,7 @@ namespace YONETICIv02
                 if (gunfarki < 0) uyari = "Lisansınızın süresi dolmuş!";
                 if (DateTime.Now < DateTime.Parse(ogren[3].ToString())) uyari = "Tarihleri Lütfen düzgün giriniz.";
 
+                ogren.Close();
                 con.Close();
 
                 if (uyari == "")

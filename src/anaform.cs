@@ -257,8 +257,8 @@ namespace YONETICIv02
 				"",
 				""
 			};
-			int num2 = 6;
-			// Padding to 18 digits gives six groups, each followed by array3[i / 3].
+			int num2 = 5;
+			// Padding to 15 digits gives five groups, each followed by array3[i / 3].
 			text2 = text2.PadLeft(num2 * 3, '0');
 			for (int i = 0; i < num2 * 3; i += 3)
 			{
@@ -268,10 +268,10 @@ namespace YONETICIv02
 				{
 					text5 = text5 + array[Convert.ToInt32(text2.Substring(i, 1))] + " YÜZ";
 				}
-				bool flag2 = text5 == " YÜZ";
+				bool flag2 = text5 == "BİR YÜZ";
 				if (flag2)
 				{
-					text5 = " YÜZ";
+					text5 = "YÜZ";
 				}
 				text5 += array2[Convert.ToInt32(text2.Substring(i + 1, 1))];
 				text5 += array[Convert.ToInt32(text2.Substring(i + 2, 1))];
@@ -280,10 +280,10 @@ namespace YONETICIv02
 				{
 					text5 += array3[i / 3];
 				}
-				bool flag4 = text5 == " BİN BİR";
+				bool flag4 = text5 == "BİRBİN";
 				if (flag4)
 				{
-					text5 = array3[4];
+					text5 = array3[3];
 				}
 				text4 += text5;
 			}

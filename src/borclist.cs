@@ -291,24 +291,9 @@ namespace YONETICIv02
                     {
                         using (SQLiteCommand sQLiteCommand = new SQLiteCommand(borclist.con))
                         {
-                            string durum;
-                            // The value is 1 only while the enforcement filter is checked.
-                            // Otherwise it is 0, and the load query lists only SilindiMi=0, so
-                            // those rows stay visible after the reload.
-                            if (this.chkIcraTakibindekiler.Checked)
-                            {
-                                durum = "1";
-                            }
-                            else
-                            {
-                                durum = "0";
-                            }
-                            sQLiteCommand.CommandText = string.Concat(new object[]
-                            {
-                                "update Borclar set SilindiMi=",
-                                durum,
-                                " where ID=@id"
-                            });
+                            // The load query lists only SilindiMi=0, so a closed debt leaves
+                            // the list after the reload.
+                            sQLiteCommand.CommandText = "update Borclar set SilindiMi=1 where ID=@id";
                             // Uses the hidden ID in cell 0 as the key.
                             sQLiteCommand.Parameters.AddWithValue("@id", this.dgBorclar.Rows[i].Cells[0].Value);
                             sQLiteCommand.ExecuteNonQuery();
@@ -346,9 +331,9 @@ namespace YONETICIv02
                 borcListesi.sira = num2.ToString();
                 num2++;
                 list.Add(borcListesi);
-                list[i].turadi = this.dgBorclar.Rows[i].Cells[3].Value.ToString();
-                list[i].adisoyadi = this.dgBorclar.Rows[i].Cells[2].Value.ToString();
-                list[i].aciklama = this.dgBorclar.Rows[i].Cells[4].Value.ToString();
+                list[i].turadi = this.dgBorclar.Rows[i].Cells[2].Value.ToString();
+                list[i].adisoyadi = this.dgBorclar.Rows[i].Cells[4].Value.ToString();
+                list[i].aciklama = this.dgBorclar.Rows[i].Cells[3].Value.ToString();
                 // Formats the date and amount as text, so the report prints the displayed values
                 // and does not reformat them.
                 list[i].sonodeme = anaform.tar(this.dgBorclar.Rows[i].Cells[5].Value.ToString());

@@ -136,7 +136,7 @@ CREATE TRIGGER KisilerHareketler_delete INSTEAD OF DELETE ON KisilerHareketler B
 END;
 CREATE VIEW daireborc AS SELECT no AS did, tutar AS daireboranatutari, aciklama AS daireborcackla,
   sonodemetarih AS daireborctarih, tur AS daireborctur, kisiid AS iliskisah, kisiid AS iliskisistemid,
-  siteid AS iliskisiteid, siteid AS daireiliskilisiid FROM borclandirma;
+  siteid AS iliskisiteid, siteid AS daireiliskilisiid FROM borclandirma WHERE kapandimi = 0;
 CREATE TRIGGER daireborc_insert INSTEAD OF INSERT ON daireborc BEGIN
   INSERT INTO borclandirma (siteid, kisiid, tutar, sonodemetarih, aciklama, tur)
   VALUES (NEW.iliskisiteid, NEW.iliskisistemid, NEW.daireboranatutari, NEW.daireborctarih, NEW.daireborcackla, NEW.daireborctur);

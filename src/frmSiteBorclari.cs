@@ -594,7 +594,7 @@ namespace YONETICIv02
 							sQLiteCommand2.Parameters.Clear();
 							sQLiteCommand2.CommandText = "update tbl_borclar set tutar=@tutar,kurumadi=@kurumadi,aciklama=@aciklama where borcid=@borcid";
 							sQLiteCommand2.Parameters.AddWithValue("@tutar", num2 - num);
-							sQLiteCommand2.Parameters.AddWithValue("@kurumadi", dgSiteBorclar.Rows[i].Cells[8].Value.ToString());
+							sQLiteCommand2.Parameters.AddWithValue("@kurumadi", dgSiteBorclar.Rows[i].Cells[7].Value.ToString());
 							sQLiteCommand2.Parameters.AddWithValue("@aciklama", "Kısmi Ödeme+" + num);
 							sQLiteCommand2.Parameters.AddWithValue("@borcid", dgSiteBorclar.Rows[i].Cells[0].Value);
 							sQLiteCommand2.ExecuteNonQuery();

@@ -70,6 +70,7 @@ namespace YONETICIv02
                     command.ExecuteNonQuery();
                     con.Close();
                 }
+                sifre = txtYeniSifre.Text;
                 MessageBox.Show("Şifiniz başarıyla değiştirilmiştir.");
                 pnlSifreDegistir.Visible = false;
                 txtYeniSifre.Text = "";

@@ -126,7 +126,7 @@ namespace YONETICIv02
 			}
 		}
 
-		public static SQLiteConnection con = anaform.con;
+		public static SQLiteConnection con;
 
 		private IContainer components;
 

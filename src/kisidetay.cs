@@ -498,10 +498,10 @@ namespace YONETICIv02
             }
             // A zero amount writes nothing to the cash ledger. A single-charge payment is booked
             // under that charge's type and description, while several charges are booked together
-            // as one "borç" entry. txtOdenecekAdet keeps its last value even in advance mode, so a
-            // previous "1" selects the single-charge form.
+            // as one "borç" entry, and so is an advance (no selection), whatever count
+            // txtOdenecekAdet still shows from an earlier payment.
             if (toplamodenen != 0)
-                if (txtOdenecekAdet.Text == "1")
+                if (pnlOdenecekAdet.Visible && txtOdenecekAdet.Text == "1")
                     anaform.kasayaisle(0, dgKisiBorclar.Rows[odenenkisiborcno].Cells[2].Value.ToString(), dateOdeme.Value, toplamodenen, txtAdi.Text + " " + txtSoyadi.Text + " - " + dgKisiBorclar.Rows[odenenkisiborcno].Cells[3].Value.ToString() + ")", int.Parse(secilikisi));
                 else
                     anaform.kasayaisle(0, "borç", dateOdeme.Value, toplamodenen, txtAdi.Text + " " + txtSoyadi.Text + " Ödemeleri", int.Parse(secilikisi));
@@ -613,9 +613,9 @@ namespace YONETICIv02
                 kontrol = "kişi aynı kişi seçili!";
             }
 
-            if(txtAktarAdet.Text== "Tamamı")
+            if(txtAktarAdet.Text== "1")
             {
-                // This check applies only in the "Tamamı" case: the amount in txtKismiAktarTutar
+                // This check applies only to a single charge: the amount in txtKismiAktarTutar
                 // must be strictly below txtAktarToplamTutar, so entering a value equal to the
                 // total is rejected. Both fields must parse as numbers or double.Parse throws.
                 if(double.Parse(txtAktarToplamTutar.Text) <= double.Parse(txtKismiAktarTutar.Text))
@@ -625,11 +625,11 @@ namespace YONETICIv02
             }
             if (kontrol == "")
             {
-                // With a positive amount in txtKismiAktarTutar and txtAktarAdet reading "Tamamı",
-                // each checked debt is removed by its makbuzId and a new movement for txtKisiId is
-                // added with that amount. Otherwise every checked debt just has its KisiId
-                // changed, keeping its amount and date.
-                if (double.Parse(txtKismiAktarTutar.Text) > 0 && txtAktarAdet.Text == "Tamamı")
+                // With a positive amount in txtKismiAktarTutar and a single checked debt, the debt
+                // keeps the remainder and a new movement for txtKisiId is added with that amount.
+                // Otherwise every checked debt just has its KisiId changed, keeping its amount
+                // and date.
+                if (double.Parse(txtKismiAktarTutar.Text) > 0 && txtAktarAdet.Text == "1")
                 {
                     double aktartutar = double.Parse(txtKismiAktarTutar.Text);
                     double topaktartutar = double.Parse(txtAktarToplamTutar.Text);
@@ -641,7 +641,7 @@ namespace YONETICIv02
 
                             using (SQLiteCommand cmdo1 = new SQLiteCommand(con))
                             {
-                                cmdo1.CommandText = "delete from KisilerHareketler where makbuzId=@makbuzId";
+                                cmdo1.CommandText = "update KisilerHareketler set Tutar=@Tutar where makbuzId=@makbuzId";
                                 cmdo1.Parameters.AddWithValue("@makbuzId", dgKisiBorclar.Rows[i].Cells[0].Value.ToString());
                                 cmdo1.Parameters.AddWithValue("@Tutar", (topaktartutar - aktartutar));
                                 cmdo1.ExecuteNonQuery();
@@ -908,7 +908,7 @@ namespace YONETICIv02
         {
             decimal toplam = 0;
             dgKisiBorclar.Rows.Clear();
-            foreach (object[] satir in Ortak.Oku("select no,tur,aciklama,sonodemetarih,tutar from borclandirma where siteid=@p0 and kisiid=@p1" + (chkSonOdemeGecenler.Checked ? " and sonodemetarih<@p2" : "") + " order by sonodemetarih", anaform.siteid, secilikisi, DateTime.Now.ToString("yyyy-MM-dd")))
+            foreach (object[] satir in Ortak.Oku("select no,tur,aciklama,sonodemetarih,tutar from borclandirma where siteid=@p0 and kisiid=@p1 and kapandimi=0" + (chkSonOdemeGecenler.Checked ? " and sonodemetarih<@p2" : "") + " order by sonodemetarih", anaform.siteid, secilikisi, DateTime.Now.ToString("yyyy-MM-dd")))
             {
                 dgKisiBorclar.Rows.Add(satir[0], false, satir[1], satir[2], Convert.ToDateTime(satir[3]), Convert.ToDouble(satir[4]));
                 toplam += Convert.ToDecimal(satir[4]);
@@ -931,7 +931,7 @@ namespace YONETICIv02
         /// </summary>
         public void HareketYukle()
         {
-            string odenecek = "select sonodemetarih as tarih,'Ödenecek','aktarıldı',tur||' '||aciklama,tutar from borclandirma where siteid=@p0 and kisiid=@p1 and sonodemetarih between @p2 and @p3";
+            string odenecek = "select sonodemetarih as tarih,'Ödenecek','aktarıldı',tur||' '||aciklama,tutar from borclandirma where siteid=@p0 and kisiid=@p1 and kapandimi=0 and sonodemetarih between @p2 and @p3";
             string odenen = "select tarih,'Ödendi',makbuzno,aciklama,tutar from makbuz where siteid=@p0 and kisiid=@p1 and tarih between @p2 and @p3";
             string sorgu = chkOdenecek.Checked ? odenecek : chkOdenen.Checked ? odenen : odenecek + " union all " + odenen;
             Ortak.Doldur(dgHareketler, Ortak.Oku(sorgu + " order by 1", anaform.siteid, secilikisi, dateHareketIlkTarih.Value.ToString("yyyy-MM-dd"), dateHareketSonTarih.Value.ToString("yyyy-MM-dd")));

@@ -58,6 +58,12 @@ namespace YONETICIv02.Tests
                 Assert.Equal("05.03.2026", anaform.tar("05.03.2026 00:00:00"));
                 Assert.Equal("KIRKBEŞ KURUŞ", anaform.yaziyaCevir("0,45"));
                 Assert.Equal("YİRMİBEŞ TÜRK LİRASI ", anaform.yaziyaCevir("25"));
+                // Each group takes its own scale word; one hundred and one thousand drop the BİR.
+                Assert.Equal("YÜZ TÜRK LİRASI ", anaform.yaziyaCevir("100"));
+                Assert.Equal("BİN TÜRK LİRASI ", anaform.yaziyaCevir("1000"));
+                Assert.Equal("İKİBİNÜÇ YÜZKIRKBEŞ TÜRK LİRASI ", anaform.yaziyaCevir("2345"));
+                Assert.Equal("BİNİKİ YÜZELLİ TÜRK LİRASI ELLİ KURUŞ", anaform.yaziyaCevir("1250,50"));
+                Assert.Equal("YEDİMİLYONBİN TÜRK LİRASI ", anaform.yaziyaCevir("7001000"));
             }
             finally { Thread.CurrentThread.CurrentCulture = old; }
         }

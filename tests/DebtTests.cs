@@ -73,16 +73,29 @@ namespace YONETICIv02.Tests
                 Find<Button>(debts, "btnYazdir").PerformClick();
             Assert.Contains("Dosyala Borç Listesi", printed);
             Assert.Contains("130.00 ₺", printed);
+            // adisoyadi | turadi | aciklama: the debtor, the type and due date, the description.
+            Assert.Matches(@"\| Ayşe Kaya \| AİDAT - [^|]+ \| Ocak \|", printed);
             using (var boxes = new MessageBoxes(DialogResult.Yes))
             {
                 Grid.Rows[0].Cells[1].Value = true;
                 Find<Button>(debts, "simpleButton2").PerformClick();
                 Assert.Equal("1 adet borç başarıyla kapatılmıştır...", boxes.Texts.Last());
+                Assert.Equal(80m, Grid.Rows.Cast<DataGridViewRow>().Single().Cells[6].Value);
+                // A closed charge is owed nowhere: not in the person's charges or statement, not
+                // in the advance walk's charges, not in the dashboard's receivables.
+                var person = OpenPerson(1);
+                Assert.Equal(80.0, Find<DataGridView>(person, "dgKisiBorclar").Rows.Cast<DataGridViewRow>().Single().Cells[5].Value);
+                Find<DateTimePicker>(person, "dateHareketSonTarih").Value = DateTime.Today.AddDays(30);
+                person.HareketYukle();
+                Assert.Single(Find<DataGridView>(person, "dgHareketler").Rows);
+                Assert.Equal(80m, Convert.ToDecimal(Sql("select sum(daireboranatutari) from daireborc")));
+                Assert.Equal(80m, Convert.ToDecimal(Sql("select sum(borc) from borclist where kapandimi=0")));
                 Grid.Rows[0].Cells[1].Value = true;
                 Find<Button>(debts, "simpleButton4").PerformClick();
                 Assert.Equal("1 adet borç başarıyla silinmiştir...", boxes.Texts.Last());
             }
-            Assert.Equal(80m, Grid.Rows.Cast<DataGridViewRow>().Single().Cells[6].Value);
+            Assert.Empty(Grid.Rows);
+            Assert.Equal(1L, Sql("select kapandimi from borclandirma"));
         }
 
         [Fact]

@@ -45,7 +45,10 @@ namespace YONETICIv02.Tests
                 }
             }
             Assert.Equal("Şifre hatalı!", Try("Geçerli Site", "yanlış"));
-            Assert.StartsWith("Lisansınızda sahtecilik", Try("Geçerli Site", "1234"));
+            // The attempt leaves the database free for the next write.
+            Sql("update site set sifre='5678' where siteadi='Geçerli Site'");
+            Assert.Equal("Şifre hatalı!", Try("Geçerli Site", "1234"));
+            Assert.StartsWith("Lisansınızda sahtecilik", Try("Geçerli Site", "5678"));
             Assert.Equal("Lisansınızın süresi dolmuş!", Try("Süresi Dolmuş", "1234"));
             Assert.Equal("Tarihleri Lütfen düzgün giriniz.", Try("Henüz Başlamamış", "1234"));
             Assert.Null(Application.OpenForms["anaform"]);

@@ -159,14 +159,20 @@ namespace YONETICIv02.Tests
                 Find<Button>(form, "simpleButton2").PerformClick();
                 Find<TextBox>(form, "txtYeniSifre2").Text = "5678";
                 Find<Button>(form, "simpleButton2").PerformClick();
+                // A second change on the same open screen takes the password just set.
+                Find<Button>(form, "simpleButton1").PerformClick();
+                Find<TextBox>(form, "txtMevcutSifre").Text = "5678";
+                Find<TextBox>(form, "txtYeniSifre").Text = "2468";
+                Find<TextBox>(form, "txtYeniSifre2").Text = "2468";
+                Find<Button>(form, "simpleButton2").PerformClick();
                 Assert.Equal(new[] { "Bilgileriniz başarıyla kaydedilmiştir.", "Mevcut şifreniz hatalı lütfen tekrar deneyiniz.",
-                    "Yeni Şifre alanları eşleşmiyor lütfen şifrenizi doğru tekrar ediniz.", "Şifiniz başarıyla değiştirilmiştir." }, boxes.Texts);
+                    "Yeni Şifre alanları eşleşmiyor lütfen şifrenizi doğru tekrar ediniz.", "Şifiniz başarıyla değiştirilmiştir.", "Şifiniz başarıyla değiştirilmiştir." }, boxes.Texts);
             }
             Assert.Equal("Mehmet", Sql("select sitekisiad from siteler"));
             Assert.Equal("Lale Sok. 5", anaform.raporsatir2);
             var login = new acilis();
             using (new MessageBoxes()) login.Show();
-            Find<TextBox>(login, "txtSifre").Text = "5678";
+            Find<TextBox>(login, "txtSifre").Text = "2468";
             using (var boxes = new MessageBoxes())
             {
                 Find<Button>(login, "BtnGiris").PerformClick();

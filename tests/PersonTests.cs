@@ -176,6 +176,26 @@ namespace YONETICIv02.Tests
         }
 
         [Fact]
+        public void AdvanceAfterAOneChargePaymentIsBookedAsAnAdvance()
+        {
+            int kisi = AddPerson("Ali", "Kara");
+            AddCharge(kisi, 100, DateTime.Today, "SU");
+            var form = OpenPerson(kisi);
+            using (var boxes = new MessageBoxes())
+            {
+                Tick(Find<DataGridView>(form, "dgKisiBorclar"), 0);
+                Find<Button>(form, "simpleButton6").PerformClick();
+                Find<Button>(form, "simpleButton10").PerformClick();
+                Find<Button>(form, "simpleButton6").PerformClick();
+                Find<TextBox>(form, "txtOdemeYapTutar").Text = "50";
+                Find<Button>(form, "simpleButton10").PerformClick();
+                Assert.Equal(2, boxes.Texts.Count(t => t == "Ödeme Alındı"));
+            }
+            Assert.Equal("SU:100,borç:50", Sql("select group_concat(genelhesaptemtur || ':' || genelhesaptemtutar) from (select * from genelhesap order by 1)"));
+            Assert.Equal(50m, Convert.ToDecimal(Sql("select onodeme from kisiadi")));
+        }
+
+        [Fact]
         public void ReceiptsAreListedByDatePrintedAndDeleted()
         {
             int kisi = AddPerson("Ali", "Kara");
@@ -222,19 +242,27 @@ namespace YONETICIv02.Tests
         {
             int kisi = AddPerson("Ali", "Kara");
             int other = AddPerson("Veli", "Ak");
-            AddCharge(kisi, 120, DateTime.Today);
+            AddCharge(kisi, 60, DateTime.Today);
             var form = OpenPerson(kisi);
-            Tick(Find<DataGridView>(form, "dgKisiBorclar"), 0);
-            using (new MessageBoxes())
+            void Move(string part)
             {
+                Tick(Find<DataGridView>(form, "dgKisiBorclar"), 0);
                 Find<Button>(form, "btnAktarma").PerformClick();
+                Find<TextBox>(form, "txtKismiAktarTutar").Text = part;
                 var people = Find<DataGridView>(form, "dgKisiler1");
                 Assert.Equal("Veli Ak", people.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
                 people.Rows[0].Selected = true;
                 Call(form, "dgKisiler1_CellClick", null, null);
                 Find<Button>(form, "simpleButton11").PerformClick();
             }
-            Assert.Equal((long)other, Sql("select kisiid from borclandirma"));
+            using (new MessageBoxes())
+            {
+                // A part of one charge: this person keeps the rest.
+                Move("20");
+                Assert.Equal(kisi + ":40," + other + ":20", Sql("select group_concat(kisiid || ':' || tutar) from (select * from borclandirma order by no)"));
+                Move("0");
+            }
+            Assert.Equal(0L, Sql("select count(*) from borclandirma where kisiid=@p0", kisi));
             Assert.Empty(Find<DataGridView>(form, "dgKisiBorclar").Rows);
         }
 

@@ -22,6 +22,7 @@ namespace YONETICIv02.Tests
             Find<DateTimePicker>(form, "txtSonTarih").Value = due;
             Find<TextBox>(form, "txtAciklama").Text = "Asansör bakımı";
             Find<TextBox>(form, "txtKurumAdi").Text = "Asansör AŞ";
+            Find<TextBox>(form, "txtAdiSoyadi").Text = "Zeynep Ak";
             Find<NumericUpDown>(form, "txtTekrarla").Value = months;
             Call(form, "txtTutar_Enter", null, null);
             Find<TextBox>(form, "txtTutar").Text = amount;
@@ -60,7 +61,7 @@ namespace YONETICIv02.Tests
             Find<Button>(form, "btnOdemeYap").PerformClick();
             Find<TextBox>(form, "txtOdemeYapTutar").Text = "60";
             using (new MessageBoxes()) Find<Button>(form, "simpleButton10").PerformClick();
-            Assert.Equal(40m, Convert.ToDecimal(Sql("select tutar from tbl_borclar")));
+            Assert.Equal("40,Asansör AŞ,Zeynep Ak", Sql("select tutar || ',' || kurumadi || ',' || adisoyadi from tbl_borclar"));
             Assert.Equal("2", anaform.kasamakbuzno);
             Assert.Equal("60,1,1", Sql("select genelhesaptemtutar || ',' || genelhesaptemislemtur || ',' || genelhesaptemodeyapan from genelhesap"));
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), Sql("select sonislemtarihi from tbl_cariler where cariid=@p0", site));
