@@ -5,8 +5,9 @@ using System.Windows.Forms;
 namespace YONETICIv02
 {
     /// <summary>
-    /// Every person of the site with what was charged (paid and still open), what was paid, and
-    /// what is open less the advance; printed through the report preview.
+    /// Every person of the site with what was charged (paid and still open), what was paid (the
+    /// receipts and the advance held), and what is open less the advance; printed through the
+    /// report preview.
     /// </summary>
     public class frmKisiRaporlari : Form
     {
@@ -35,9 +36,9 @@ namespace YONETICIv02
             {
                 decimal acik = Convert.ToDecimal(satir[1]), makbuz = Convert.ToDecimal(satir[2]), onodeme = Convert.ToDecimal(satir[3]);
                 borc += acik + makbuz;
-                odenen += makbuz;
+                odenen += makbuz + onodeme;
                 kalan += acik - onodeme;
-                dgKisiler.Rows.Add(satir[0], anaform.para((acik + makbuz).ToString()), anaform.para(makbuz.ToString()), anaform.para((acik - onodeme).ToString()));
+                dgKisiler.Rows.Add(satir[0], anaform.para((acik + makbuz).ToString()), anaform.para((makbuz + onodeme).ToString()), anaform.para((acik - onodeme).ToString()));
             }
             lblToplam.Text = "Borçlandırılan : " + anaform.para(borc.ToString()) + "   Ödenen : " + anaform.para(odenen.ToString()) + "   Kalan : " + anaform.para(kalan.ToString());
         }

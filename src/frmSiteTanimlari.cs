@@ -5,8 +5,9 @@ using System.Windows.Forms;
 namespace YONETICIv02
 {
     /// <summary>
-    /// The site's buildings, the groups of each building, and the income, expense and charge type
-    /// lists that anaform.tanimlamayukle splits on '|'.
+    /// The site's buildings, the groups of each building, the income, expense and charge type
+    /// lists that anaform.tanimlamayukle splits on '|', and the late-payment interest (whether it
+    /// is charged, "True"/"False", and its whole monthly percentage) that anaform.faizhesapla reads.
     /// </summary>
     public class frmSiteTanimlari : Form
     {
@@ -17,6 +18,8 @@ namespace YONETICIv02
         private TextBox txtGelirTur;
         private TextBox txtGiderTur;
         private TextBox txtBorcTur;
+        private CheckBox chkFaiz;
+        private NumericUpDown numFaizOrani;
 
         public frmSiteTanimlari()
         {
@@ -46,6 +49,8 @@ namespace YONETICIv02
             txtGelirTur.Lines = anaform.gelirtur;
             txtGiderTur.Lines = anaform.gidertur;
             txtBorcTur.Lines = anaform.borclandirmatur;
+            chkFaiz.Checked = bool.Parse(anaform.faizvarmi);
+            numFaizOrani.Value = short.Parse(anaform.faizoran);
         }
 
         private void btnBinaEkle_Click(object sender, EventArgs e)
@@ -90,7 +95,7 @@ namespace YONETICIv02
 
         private void btnTurKaydet_Click(object sender, EventArgs e)
         {
-            Ortak.Calistir("UPDATE siteler SET sitegelirtur=@p0, sitegidertur=@p1, siteborclandirmatur=@p2 WHERE did=@p3", liste(txtGelirTur), liste(txtGiderTur), liste(txtBorcTur), anaform.siteid);
+            Ortak.Calistir("UPDATE siteler SET sitegelirtur=@p0, sitegidertur=@p1, siteborclandirmatur=@p2, siteekaidattahsilatidurumu=@p3, siteaylikfaizorani=@p4 WHERE did=@p5", liste(txtGelirTur), liste(txtGiderTur), liste(txtBorcTur), chkFaiz.Checked.ToString(), numFaizOrani.Value.ToString("0"), anaform.siteid);
             anaform.tanimlamayukle();
             MessageBox.Show("Tanımlar kaydedildi.");
         }
@@ -109,6 +114,8 @@ namespace YONETICIv02
             Button btnBinaSil = new Button { Name = "btnBinaSil", Text = "Bina Sil", Location = new System.Drawing.Point(113, 318), Size = new System.Drawing.Size(97, 28) };
             Button btnGrupEkle = new Button { Name = "btnGrupEkle", Text = "Grup Ekle", Location = new System.Drawing.Point(220, 318), Size = new System.Drawing.Size(97, 28) };
             Button btnGrupSil = new Button { Name = "btnGrupSil", Text = "Grup Sil", Location = new System.Drawing.Point(323, 318), Size = new System.Drawing.Size(97, 28) };
+            this.chkFaiz = Ortak.Ekle(this, new CheckBox { Text = "Gecikme Faizi Uygulansın" }, "chkFaiz", 440, 290, 300);
+            this.numFaizOrani = Ortak.Ekle(this, new NumericUpDown { Maximum = 100 }, "numFaizOrani", 440, 318, 50, "Aylık Faiz (%) :");
             Button btnTurKaydet = new Button { Name = "btnTurKaydet", Text = "Türleri Kaydet", Location = new System.Drawing.Point(760, 290), Size = new System.Drawing.Size(150, 28) };
             btnBinaEkle.Click += new EventHandler(this.btnBinaEkle_Click);
             btnBinaSil.Click += new EventHandler(this.btnBinaSil_Click);

@@ -31,9 +31,11 @@ namespace YONETICIv02
             }
             int taksit = (int)numTaksit.Value;
             decimal tutar = Math.Round(toplam / meskenler.Count / taksit, 2);
+            // The last charge takes the rounding difference, so the charges add up to the total.
+            decimal fark = toplam - tutar * meskenler.Count * taksit;
             foreach (object[] mesken in meskenler)
                 for (int i = 0; i < taksit; i++)
-                    Ortak.BorcEkle(mesken[2], tutar, dateIlkTaksit.Value.AddMonths(i), txtAciklama.Text + " (" + (i + 1) + "/" + taksit + ")", cbTur.Text);
+                    Ortak.BorcEkle(mesken[2], tutar + (mesken == meskenler[meskenler.Count - 1] && i == taksit - 1 ? fark : 0), dateIlkTaksit.Value.AddMonths(i), txtAciklama.Text + " (" + (i + 1) + "/" + taksit + ")", cbTur.Text);
             MessageBox.Show(meskenler.Count + " daireye " + taksit + " taksit, taksit başına " + anaform.para(tutar.ToString()) + " dağıtıldı.");
             anaform.onodemedenetle(DateTime.Now);
         }

@@ -45,6 +45,13 @@ namespace YONETICIv02.Tests
             using (new MessageBoxes()) Find<Button>(form, "btnDagit").PerformClick();
             Assert.Equal(9L, Sql("select count(*) from borclandirma where tutar=100"));
             Assert.Equal("2027-01-10,2027-02-10,2027-03-10", Sql("select group_concat(sonodemetarih) from (select sonodemetarih from borclandirma where kisiid=1 order by 1)"));
+            // 1000 in 2 over 3 dwellings: the charges still add up to the total.
+            Find<ComboBox>(form, "cbTur").SelectedItem = "DİĞER";
+            Find<TextBox>(form, "txtToplam").Text = "1000";
+            Find<NumericUpDown>(form, "numTaksit").Value = 2;
+            using (new MessageBoxes()) Find<Button>(form, "btnDagit").PerformClick();
+            Assert.Equal(6L, Sql("select count(*) from borclandirma where tur='DİĞER'"));
+            Assert.Equal(1000m, Convert.ToDecimal(Sql("select round(sum(tutar), 2) from borclandirma where tur='DİĞER'")));
         }
 
         [Fact]
@@ -101,13 +108,16 @@ namespace YONETICIv02.Tests
         {
             AddCharge(1, 150, DateTime.Today);
             Sql("insert into makbuz(siteid,kisiid,makbuzno,tarih,tutar) values(@p0,1,'1',@p1,100)", site, DateTime.Today.ToString("yyyy-MM-dd"));
+            // An advance held counts as paid.
+            Sql("update kisiadi set onodeme=50 where no=2");
             var form = Open<frmKisiRaporlari>();
-            var row = Find<DataGridView>(form, "dgKisiler").Rows[0];
-            Assert.Equal(new object[] { "Ayşe Kaya", "250.00 ₺", "100.00 ₺", "150.00 ₺" }, row.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+            var rows = Find<DataGridView>(form, "dgKisiler").Rows;
+            Assert.Equal(new object[] { "Ayşe Kaya", "250.00 ₺", "100.00 ₺", "150.00 ₺" }, rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+            Assert.Equal(new object[] { "Can Kaya", "0.00 ₺", "50.00 ₺", "-50.00 ₺" }, rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
             string printed = null;
             using (new Dialog("xryazdir", f => { printed = f.Controls[0].Text; f.Close(); }))
                 Find<Button>(form, "btnYazdir").PerformClick();
-            Assert.Contains("Borçlandırılan : 250.00 ₺   Ödenen : 100.00 ₺   Kalan : 150.00 ₺", printed);
+            Assert.Contains("Borçlandırılan : 250.00 ₺   Ödenen : 150.00 ₺   Kalan : 100.00 ₺", printed);
         }
     }
 }

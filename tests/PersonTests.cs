@@ -136,8 +136,13 @@ namespace YONETICIv02.Tests
         [Fact]
         public void PaymentForTickedChargesWritesReceiptsAndCash()
         {
-            Sql("update site set ekaidattahsilatidurumu='True', aylikfaizorani='2'");
-            anaform.tanimlamayukle();
+            // Late-payment interest switched on at 2% in the site's definitions.
+            var defs = Open<frmSiteTanimlari>();
+            Find<CheckBox>(defs, "chkFaiz").Checked = true;
+            Find<NumericUpDown>(defs, "numFaizOrani").Value = 2;
+            using (new MessageBoxes()) Find<Button>(defs, "btnTurKaydet").PerformClick();
+            defs.Close();
+            Assert.Equal(2m, Find<NumericUpDown>(Open<frmSiteTanimlari>(), "numFaizOrani").Value);
             int kisi = AddPerson("Ali", "Kara");
             AddCharge(kisi, 250, DateTime.Today.AddDays(-45));
             AddCharge(kisi, 100, DateTime.Today.AddDays(10));
