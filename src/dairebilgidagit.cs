@@ -39,7 +39,7 @@ namespace YONETICIv02
             dgBorclar.Rows.Clear();
             foreach (object[] satir in Ortak.Oku("SELECT coalesce((SELECT group_concat(coalesce(b.binaadi, '') || ' / ' || m.kapino, ', ') FROM yonetim_meskenler m LEFT JOIN yonetim_binalar b ON b.binaid=m.binaid WHERE m.ikametid=k.no), ''), "
                 + "k.adi || ' ' || k.soyadi, d.aciklama, d.sonodemetarih, d.tutar FROM borclandirma d JOIN kisiadi k ON k.no=d.kisiid "
-                + "WHERE d.siteid=@p0 AND d.tur=@p1 AND d.sonodemetarih BETWEEN @p2 AND @p3 ORDER BY 1, 2", anaform.siteid, cbTur.Text, dateIlk.Value.ToString("yyyy-MM-dd"), dateSon.Value.ToString("yyyy-MM-dd")))
+                + "WHERE d.siteid=@p0 AND d.kapandimi=0 AND d.tur=@p1 AND d.sonodemetarih BETWEEN @p2 AND @p3 ORDER BY 1, 2", anaform.siteid, cbTur.Text, dateIlk.Value.ToString("yyyy-MM-dd"), dateSon.Value.ToString("yyyy-MM-dd")))
             {
                 toplam += Convert.ToDecimal(satir[4]);
                 dgBorclar.Rows.Add(satir[0], satir[1], satir[2], anaform.tar(satir[3].ToString()), anaform.para(satir[4].ToString()));

@@ -32,7 +32,7 @@ namespace YONETICIv02
         {
             decimal borc = 0, odenen = 0, kalan = 0;
             dgKisiler.Rows.Clear();
-            foreach (object[] satir in Ortak.Oku("SELECT adi || ' ' || soyadi, coalesce((SELECT sum(tutar) FROM borclandirma WHERE kisiid=k.no), 0), coalesce((SELECT sum(tutar) FROM makbuz WHERE kisiid=k.no), 0), onodeme FROM kisiadi k WHERE siteid=@p0 ORDER BY 1", anaform.siteid))
+            foreach (object[] satir in Ortak.Oku("SELECT adi || ' ' || soyadi, coalesce((SELECT sum(tutar) FROM borclandirma WHERE kisiid=k.no AND kapandimi=0), 0), coalesce((SELECT sum(tutar) FROM makbuz WHERE kisiid=k.no), 0), onodeme FROM kisiadi k WHERE siteid=@p0 ORDER BY 1", anaform.siteid))
             {
                 decimal acik = Convert.ToDecimal(satir[1]), makbuz = Convert.ToDecimal(satir[2]), onodeme = Convert.ToDecimal(satir[3]);
                 borc += acik + makbuz;

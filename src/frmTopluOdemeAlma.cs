@@ -21,7 +21,7 @@ namespace YONETICIv02
         private void kisiyukle()
         {
             dgKisiler.Rows.Clear();
-            foreach (object[] satir in Ortak.Oku("SELECT no, adi || ' ' || soyadi, coalesce((SELECT sum(tutar) FROM borclandirma WHERE kisiid=kisiadi.no), 0) - onodeme FROM kisiadi WHERE siteid=@p0 ORDER BY 2", anaform.siteid))
+            foreach (object[] satir in Ortak.Oku("SELECT no, adi || ' ' || soyadi, coalesce((SELECT sum(tutar) FROM borclandirma WHERE kisiid=kisiadi.no AND kapandimi=0), 0) - onodeme FROM kisiadi WHERE siteid=@p0 ORDER BY 2", anaform.siteid))
                 dgKisiler.Rows.Add(satir[0], satir[1], anaform.para(satir[2].ToString()), "");
         }
 

@@ -20,7 +20,7 @@ namespace YONETICIv02
 
         public void kisiyukle()
         {
-            Ortak.Doldur(dgKisiler, Ortak.Oku("SELECT no, adi || ' ' || soyadi, telefon1, coalesce((SELECT sum(tutar) FROM borclandirma WHERE kisiid=kisiadi.no), 0) - onodeme FROM kisiadi WHERE siteid=@p0 AND adi || ' ' || soyadi || ' ' || coalesce(telefon1,'') LIKE '%' || @p1 || '%' ORDER BY 2", anaform.siteid, txtAra.Text));
+            Ortak.Doldur(dgKisiler, Ortak.Oku("SELECT no, adi || ' ' || soyadi, telefon1, coalesce((SELECT sum(tutar) FROM borclandirma WHERE kisiid=kisiadi.no AND kapandimi=0), 0) - onodeme FROM kisiadi WHERE siteid=@p0 AND adi || ' ' || soyadi || ' ' || coalesce(telefon1,'') LIKE '%' || @p1 || '%' ORDER BY 2", anaform.siteid, txtAra.Text));
             foreach (DataGridViewRow row in dgKisiler.Rows) row.Cells[3].Value = anaform.para(row.Cells[3].Value.ToString());
         }
 

@@ -82,7 +82,7 @@ namespace YONETICIv02.Tests
                 Assert.Equal("1 adet borç başarıyla kapatılmıştır...", boxes.Texts.Last());
                 Assert.Equal(80m, Grid.Rows.Cast<DataGridViewRow>().Single().Cells[6].Value);
                 // A closed charge is owed nowhere: not in the person's charges or statement, not
-                // in the advance walk's charges, not in the dashboard's receivables.
+                // in the advance walk's charges, the dashboard's receivables, the person list or the report.
                 var person = OpenPerson(1);
                 Assert.Equal(80.0, Find<DataGridView>(person, "dgKisiBorclar").Rows.Cast<DataGridViewRow>().Single().Cells[5].Value);
                 Find<DateTimePicker>(person, "dateHareketSonTarih").Value = DateTime.Today.AddDays(30);
@@ -90,6 +90,9 @@ namespace YONETICIv02.Tests
                 Assert.Single(Find<DataGridView>(person, "dgHareketler").Rows);
                 Assert.Equal(80m, Convert.ToDecimal(Sql("select sum(daireboranatutari) from daireborc")));
                 Assert.Equal(80m, Convert.ToDecimal(Sql("select sum(borc) from borclist where kapandimi=0")));
+                list.kisiyukle();
+                Assert.Equal("80.00 ₺", Find<DataGridView>(list, "dgKisiler").Rows[0].Cells[3].Value);
+                Assert.Equal("Borçlandırılan : 80.00 ₺   Ödenen : 0.00 ₺   Kalan : 80.00 ₺", Find<Label>(Open<frmKisiRaporlari>(), "lblToplam").Text);
                 Grid.Rows[0].Cells[1].Value = true;
                 Find<Button>(debts, "simpleButton4").PerformClick();
                 Assert.Equal("1 adet borç başarıyla silinmiştir...", boxes.Texts.Last());
