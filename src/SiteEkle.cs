@@ -348,78 +348,89 @@ namespace YONETICIv02
                         // SQLite Database
 
                         con.Open();
-                        using (SQLiteCommand eklesite = new SQLiteCommand(con))
+                        try
                         {
-                            eklesite.CommandText = "insert into site(siteadi,sifre,firmayetkilisiadi,firmayetkilisisoyadi,telefonno,email,siteurl,lisansno,bakaranalist,gelisternalist,takyit,il,tarih,sifreleme,varsayimgiris,varsayimgrubu,verikonumu)" +
-                            "values(@siteadi,@sifre,@firmayetkilisiadi,@firmayetkilisisoyadi,@telefonno,@email,@siteurl,@lisansno,@bakaranalist,@gelisternalist,@takyit,@sehir,@tarih,@sifreleme,@varsayimgiris,@varsayimgrubu,@verikonumu)";
-                            eklesite.Parameters.AddWithValue("@siteadi", txtSiteAdi.Text);
-                            eklesite.Parameters.AddWithValue("@sifre", txtSifre.Text);
-                            eklesite.Parameters.AddWithValue("@firmayetkilisiadi", txtAdi.Text);
-                            eklesite.Parameters.AddWithValue("@firmayetkilisisoyadi", txtSoyadi.Text);
-                            eklesite.Parameters.AddWithValue("@telefonno", txtTelefon.Text);
-                            eklesite.Parameters.AddWithValue("@email", txtEposta.Text);
-                            eklesite.Parameters.AddWithValue("@siteurl", txtSiteAdresi.Text);
-                            eklesite.Parameters.AddWithValue("@lisansno", lisansno);
-                            eklesite.Parameters.AddWithValue("@bakaranalist", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
-                            eklesite.Parameters.AddWithValue("@gelisternalist", DateTime.Now.AddDays(15).ToString("yyyy-MM-dd hh:mm:ss"));
-                            eklesite.Parameters.AddWithValue("@sehir", txtSehir.Text);
-                            eklesite.Parameters.AddWithValue("@tarih", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
-                            eklesite.Parameters.AddWithValue("@sifreleme", SiteEkle.CreateMD5(lisansno + DateTime.Now.AddDays(15).ToString("yyyy-MM-dd hh:mm:ss") + "LICENSE_SALT_PLACEHOLDER"));
-                            eklesite.Parameters.AddWithValue("@varsayimgiris", "0-0-0-0-1-1-0-0-0");
-                            eklesite.Parameters.AddWithValue("@varsayimgrubu", "0-0-0-0-0-0-0-0-0");
-                            eklesite.Parameters.AddWithValue("@verikonumu", "0");
+                            using (SQLiteTransaction islem = con.BeginTransaction())
+                            {
+                                using (SQLiteCommand eklesite = new SQLiteCommand(con))
+                                {
+                                    eklesite.CommandText = "insert into site(siteadi,sifre,firmayetkilisiadi,firmayetkilisisoyadi,telefonno,email,siteurl,lisansno,bakaranalist,gelisternalist,takyit,il,tarih,sifreleme,varsayimgiris,varsayimgrubu,verikonumu)" +
+                                    "values(@siteadi,@sifre,@firmayetkilisiadi,@firmayetkilisisoyadi,@telefonno,@email,@siteurl,@lisansno,@bakaranalist,@gelisternalist,@takyit,@sehir,@tarih,@sifreleme,@varsayimgiris,@varsayimgrubu,@verikonumu)";
+                                    eklesite.Parameters.AddWithValue("@siteadi", txtSiteAdi.Text);
+                                    eklesite.Parameters.AddWithValue("@sifre", txtSifre.Text);
+                                    eklesite.Parameters.AddWithValue("@firmayetkilisiadi", txtAdi.Text);
+                                    eklesite.Parameters.AddWithValue("@firmayetkilisisoyadi", txtSoyadi.Text);
+                                    eklesite.Parameters.AddWithValue("@telefonno", txtTelefon.Text);
+                                    eklesite.Parameters.AddWithValue("@email", txtEposta.Text);
+                                    eklesite.Parameters.AddWithValue("@siteurl", txtSiteAdresi.Text);
+                                    eklesite.Parameters.AddWithValue("@lisansno", lisansno);
+                                    eklesite.Parameters.AddWithValue("@bakaranalist", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
+                                    eklesite.Parameters.AddWithValue("@gelisternalist", DateTime.Now.AddDays(15).ToString("yyyy-MM-dd hh:mm:ss"));
+                                    eklesite.Parameters.AddWithValue("@takyit", "");
+                                    eklesite.Parameters.AddWithValue("@sehir", txtSehir.Text);
+                                    eklesite.Parameters.AddWithValue("@tarih", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
+                                    eklesite.Parameters.AddWithValue("@sifreleme", SiteEkle.CreateMD5(lisansno + DateTime.Now.AddDays(15).ToString("yyyy-MM-dd hh:mm:ss") + "LICENSE_SALT_PLACEHOLDER"));
+                                    eklesite.Parameters.AddWithValue("@varsayimgiris", "0-0-0-0-1-1-0-0-0");
+                                    eklesite.Parameters.AddWithValue("@varsayimgrubu", "0-0-0-0-0-0-0-0-0");
+                                    eklesite.Parameters.AddWithValue("@verikonumu", "0");
 
 
-                            eklesite.ExecuteNonQuery();
+                                    eklesite.ExecuteNonQuery();
+                                }
+
+
+
+                                SQLiteCommand siteid = new SQLiteCommand("SELECT SITEID FROM site ORDER BY SITEID DESC LIMIT 1", con);
+                                using (SQLiteDataReader idoku = siteid.ExecuteReader())
+                                {
+                                    idoku.Read();
+                                    yeni_id = idoku[0].ToString();
+                                }
+
+
+
+                                using (SQLiteCommand ayar = new SQLiteCommand(con))
+                                {
+                                    ayar.CommandText = "insert into ayar (siteid) values(@siteid)";
+                                    ayar.Parameters.AddWithValue("@siteid", yeni_id);
+                                    ayar.ExecuteNonQuery();
+                                }
+
+
+                                using (SQLiteCommand adduser = new SQLiteCommand(con))
+                                {
+                                    adduser.CommandText = "insert into user (siteid,tildeger) values(@siteid,@tildeger)";
+                                    adduser.Parameters.AddWithValue("@siteid", yeni_id);
+                                    adduser.Parameters.AddWithValue("@tildeger", "");
+                                    adduser.ExecuteNonQuery();
+                                }
+
+
+                                siteid = new SQLiteCommand("SELECT USERID FROM user WHERE USERID=(select max(USERID) from user) AND siteid=@siteid ORDER BY USERID DESC LIMIT 1", con);
+                                siteid.Parameters.AddWithValue("@siteid", yeni_id);
+                                using (SQLiteDataReader idoku = siteid.ExecuteReader())
+                                {
+                                    idoku.Read();
+                                    site_lisansno = idoku[0].ToString();
+                                }
+
+
+
+                                using (SQLiteCommand tabuser = new SQLiteCommand(con))
+                                {
+                                    tabuser.CommandText = "UPDATE user SET hesapadi='admin', sifre1='', sifre='ADMIN_PASSWORD_HASH_PLACEHOLDER', adi='Yedek',soyadi='Yönetici',yonetici=2,durum=1,sonislem=1 WHERE USERID=@userid AND siteid=@siteid";
+                                    tabuser.Parameters.AddWithValue("@userid", site_lisansno);
+                                    tabuser.Parameters.AddWithValue("@siteid", yeni_id);
+                                    tabuser.ExecuteNonQuery();
+                                }
+
+                                islem.Commit();
+                            }
                         }
-
-
-
-                        SQLiteCommand siteid = new SQLiteCommand("SELECT SITEID FROM site ORDER BY SITEID DESC LIMIT 1", con);
-                        using (SQLiteDataReader idoku = siteid.ExecuteReader())
+                        finally
                         {
-                            idoku.Read();
-                            yeni_id = idoku[0].ToString();
+                            con.Close();
                         }
-
-
-
-                        using (SQLiteCommand ayar = new SQLiteCommand(con))
-                        {
-                            ayar.CommandText = "insert into ayar (siteid) values(@siteid)";
-                            ayar.Parameters.AddWithValue("@siteid", yeni_id);
-                            ayar.ExecuteNonQuery();
-                        }
-
-
-                        using (SQLiteCommand adduser = new SQLiteCommand(con))
-                        {
-                            adduser.CommandText = "insert into user (siteid,tildeger) values(@siteid,@tildeger)";
-                            adduser.Parameters.AddWithValue("@siteid", yeni_id);
-                            adduser.ExecuteNonQuery();
-                        }
-
-
-                        siteid = new SQLiteCommand("SELECT USERID FROM user WHERE USERID=(select max(USERID) from user) AND siteid=@siteid ORDER BY USERID DESC LIMIT 1", con);
-                        siteid.Parameters.AddWithValue("@siteid", yeni_id);
-                        using (SQLiteDataReader idoku = siteid.ExecuteReader())
-                        {
-                            idoku.Read();
-                            site_lisansno = idoku[0].ToString();
-                        }
-
-
-
-                        using (SQLiteCommand tabuser = new SQLiteCommand(con))
-                        {
-                            tabuser.CommandText = "UPDATE user SET hesapadi='admin', sifre1='', sifre='ADMIN_PASSWORD_HASH_PLACEHOLDER', adi='Yedek',soyadi='Yönetici',yonetici=2,durum=1,sonislem=1 WHERE USERID=@userid AND siteid=@siteid";
-                            tabuser.Parameters.AddWithValue("@userid", site_lisansno);
-                            tabuser.Parameters.AddWithValue("@siteid", yeni_id);
-                            tabuser.ExecuteNonQuery();
-                        }
-
-
-                        con.Close();
 
 
                         // SQLite Database

@@ -79,131 +79,137 @@ namespace YONETICIv02
         public static void veritabaniguncelle()
         {
             con.Open();
-            using (SQLiteCommand cmd = new SQLiteCommand(con))
+            try
             {
-                double veritabaniversion = 0;
-                bool refresh = false;
-
-                try
+                using (SQLiteCommand cmd = new SQLiteCommand(con))
                 {
-                    SQLiteCommand oku1 = new SQLiteCommand("select * from Versiyon", anaform.con);
-                    using (SQLiteDataReader ogren = oku1.ExecuteReader())
+                    double veritabaniversion = 0;
+                    bool refresh = false;
+
+                    try
                     {
-                        ogren.Read();
-                        veritabaniversion = double.Parse(ogren[0].ToString());
-                    }
-                }
-                catch (Exception)
-                {
-                    cmd.CommandText = "CREATE TABLE Versiyon (versionno text)";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "INSERT INTO Versiyon (versionno) VALUES ('2.186')";
-                    cmd.ExecuteNonQuery();
-                    veritabaniversion = 2.186;
-                }
-
-                if (veritabaniversion < 2.187)
-                {
-                    cmd.CommandText = "CREATE TABLE Cari (id integer NOT NULL,firmaid integer,tur text,tarih date,konu text,para NUMERIC,aciklama text)";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "CREATE TABLE Gelirgider (id integer NOT NULL,firmaid integer,tur text,tarih date,konu text,para NUMERIC,aciklama text)";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "CREATE TABLE SiparisOdeme (tur integer,siparisid integer,odemetutari NUMERIC,odemetarihi date) ";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "CREATE TABLE Sozlesmeler (ID integer PRIMARY KEY AUTOINCREMENT NOT NULL,katilimciid integer, miktar integer, gizliliktarihi date, gizlilikdirsiz integer, gizlilikdirsizmiktar integer, disiplintarihi date, cezamiktari integer, pasaporttarihi date, pasaportilcesi integer, pasaportalansiniri integer, pasaportucretlicezasi integer, pasaportucretlicezasimiktari integer, uyusturucu integer, ekstra1 date, ekstra2 date, ekstra3 date)";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "CREATE TABLE Gorevlendirme (firmaid integer, yol integer, otogar integer, havaalani integer, acilisbaslik text, acilisicerik text, acilisresim blob, kapanisbaslik text, kapanisicerik text, kapanisresim blob, temizlikbaslik text, temizlikicerik text, temizlikresim blob, beslenmebaslik text, beslenmeicerik text, beslenmeresim blob, ozelistekbaslik text, ozelistekicerik text, ozelistekresim blob, tavuk text, etli text, vejeteryan text, donmusmeyve text, kartonlu text, beslenmekisisi text) ";
-                    cmd.ExecuteNonQuery();
-
-                    cmd.CommandText = "CREATE TABLE Siparisgirdi_YM (id integer PRIMARY KEY AUTOINCREMENT NOT NULL,siparisid integer,miktar integer,fiyat NUMERIC,kur text,turid integer) ";
-                    cmd.ExecuteNonQuery();
-
-                    SQLiteCommand ogren = new SQLiteCommand("select * from Siparis", con);
-                    using (SQLiteDataReader oku = ogren.ExecuteReader())
-                    {
-                        while (oku.Read())
+                        SQLiteCommand oku1 = new SQLiteCommand("select * from Versiyon", anaform.con);
+                        using (SQLiteDataReader ogren = oku1.ExecuteReader())
                         {
-                            int c = short.Parse(oku[1].ToString());
-                            string aciklama = (oku[2].ToString() == "gelir") ? anaform.tempgelirtur[c] : anaform.tempgidertur[c];
+                            ogren.Read();
+                            veritabaniversion = double.Parse(ogren[0].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        cmd.CommandText = "CREATE TABLE Versiyon (versionno text)";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "INSERT INTO Versiyon (versionno) VALUES ('2.186')";
+                        cmd.ExecuteNonQuery();
+                        veritabaniversion = 2.186;
+                    }
 
-                            using (SQLiteCommand cmd2 = new SQLiteCommand(con))
+                    if (veritabaniversion < 2.187)
+                    {
+                        cmd.CommandText = "CREATE TABLE Cari (id integer NOT NULL,firmaid integer,tur text,tarih date,konu text,para NUMERIC,aciklama text)";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "CREATE TABLE Gelirgider (id integer NOT NULL,firmaid integer,tur text,tarih date,konu text,para NUMERIC,aciklama text)";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "CREATE TABLE SiparisOdeme (tur integer,siparisid integer,odemetutari NUMERIC,odemetarihi date) ";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "CREATE TABLE Sozlesmeler (ID integer PRIMARY KEY AUTOINCREMENT NOT NULL,katilimciid integer, miktar integer, gizliliktarihi date, gizlilikdirsiz integer, gizlilikdirsizmiktar integer, disiplintarihi date, cezamiktari integer, pasaporttarihi date, pasaportilcesi integer, pasaportalansiniri integer, pasaportucretlicezasi integer, pasaportucretlicezasimiktari integer, uyusturucu integer, ekstra1 date, ekstra2 date, ekstra3 date)";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "CREATE TABLE Gorevlendirme (firmaid integer, yol integer, otogar integer, havaalani integer, acilisbaslik text, acilisicerik text, acilisresim blob, kapanisbaslik text, kapanisicerik text, kapanisresim blob, temizlikbaslik text, temizlikicerik text, temizlikresim blob, beslenmebaslik text, beslenmeicerik text, beslenmeresim blob, ozelistekbaslik text, ozelistekicerik text, ozelistekresim blob, tavuk text, etli text, vejeteryan text, donmusmeyve text, kartonlu text, beslenmekisisi text) ";
+                        cmd.ExecuteNonQuery();
+
+                        cmd.CommandText = "CREATE TABLE Siparisgirdi_YM (id integer PRIMARY KEY AUTOINCREMENT NOT NULL,siparisid integer,miktar integer,fiyat NUMERIC,kur text,turid integer) ";
+                        cmd.ExecuteNonQuery();
+
+                        SQLiteCommand ogren = new SQLiteCommand("select * from Siparis", con);
+                        using (SQLiteDataReader oku = ogren.ExecuteReader())
+                        {
+                            while (oku.Read())
                             {
-                                cmd2.CommandText = "UPDATE Siparis set aciklama=@aciklama where id=@id";
-                                cmd2.Parameters.AddWithValue("@id", oku[0]);
-                                cmd2.Parameters.AddWithValue("@aciklama", aciklama);
-                                cmd2.ExecuteNonQuery();
+                                int c = short.Parse(oku[1].ToString());
+                                string aciklama = (oku[2].ToString() == "gelir") ? anaform.tempgelirtur[c] : anaform.tempgidertur[c];
+
+                                using (SQLiteCommand cmd2 = new SQLiteCommand(con))
+                                {
+                                    cmd2.CommandText = "UPDATE Siparis set aciklama=@aciklama where id=@id";
+                                    cmd2.Parameters.AddWithValue("@id", oku[0]);
+                                    cmd2.Parameters.AddWithValue("@aciklama", aciklama);
+                                    cmd2.ExecuteNonQuery();
+                                }
                             }
                         }
+
+                        cmd.CommandText = "UPDATE Versiyon set versionno='2.187'";
+                        cmd.ExecuteNonQuery();
+                        refresh = true;
                     }
 
-                    cmd.CommandText = "UPDATE Versiyon set versionno='2.187'";
-                    cmd.ExecuteNonQuery();
-                    refresh = true;
-                }
-
-                if (veritabaniversion < 2.188)
-                {
-                    cmd.CommandText = "DROP TABLE Gorevlendirme";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "CREATE TABLE Gorevlendirme (firmaid integer PRIMARY KEY AUTOINCREMENT NOT NULL, yol integer, otogar integer, havaalani integer, acilisbaslik text, acilisicerik text, acilisresim blob, kapanisbaslik text, kapanisicerik text, kapanisresim blob, temizlikbaslik text, temizlikicerik text, temizlikresim blob, beslenmebaslik text, beslenmeicerik text, beslenmeresim blob, ozelistekbaslik text, ozelistekicerik text, ozelistekresim blob, tavuk text, etli text, vejeteryan text, donmusmeyve text, kartonlu text, beslenmekisisi text) ";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "UPDATE Versiyon set versionno='2.188'";
-                    cmd.ExecuteNonQuery();
-                    refresh = true;
-                }
-
-                if (veritabaniversion < 2.191)
-                {
-                    cmd.CommandText = "CREATE TABLE Seferler (ID integer PRIMARY KEY AUTOINCREMENT NOT NULL,surucuid integer,baslik text, tarih date, km text)";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "CREATE TABLE SeferAktar (seferid integer,gidilenolan text,gidilenyer text,gidilenozellik text)";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "CREATE TABLE Sunuci (ID integer PRIMARY KEY AUTOINCREMENT NOT NULL,ad text,tarih date) ";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "INSERT INTO Versiyon (versionno) VALUES ('2.191')";
-                    cmd.ExecuteNonQuery();
-                    refresh = true;
-                }
-                if (veritabaniversion < 2.201)
-                {
-                    if (!Directory.Exists(anaform.anadizin + "Yedekler")) Directory.CreateDirectory(anaform.anadizin + "Yedekler");
-
-                    //Yedekleri yeni versiyon ile uyumlu hale getiriyoruz..
-                    string[] dosyalar = Directory.GetFiles(anaform.anadizin + "Yedekler");
-                    foreach (var item in dosyalar)
+                    if (veritabaniversion < 2.188)
                     {
-                        FileInfo fi = new FileInfo(item);
-                        string[] dt = fi.Name.Split('_');
-                        dt = dt[2].Split('-');
-                        if (dt[2].Length == 4)
-                        {
-                            File.Copy(item, anaform.anadizin + "Yedekler\\nps_" + dt[2] + "-" + dt[1] + "-" + dt[0] + ".flag", true);
-                            File.Delete(item);
-                        }
+                        cmd.CommandText = "DROP TABLE Gorevlendirme";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "CREATE TABLE Gorevlendirme (firmaid integer PRIMARY KEY AUTOINCREMENT NOT NULL, yol integer, otogar integer, havaalani integer, acilisbaslik text, acilisicerik text, acilisresim blob, kapanisbaslik text, kapanisicerik text, kapanisresim blob, temizlikbaslik text, temizlikicerik text, temizlikresim blob, beslenmebaslik text, beslenmeicerik text, beslenmeresim blob, ozelistekbaslik text, ozelistekicerik text, ozelistekresim blob, tavuk text, etli text, vejeteryan text, donmusmeyve text, kartonlu text, beslenmekisisi text) ";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "UPDATE Versiyon set versionno='2.188'";
+                        cmd.ExecuteNonQuery();
+                        refresh = true;
                     }
 
-                    MessageBox.Show("Yönetici Programı yedek dosyalarına yapılandırma ayarları eklenmiştir. İsteğe bağlı olarak yapılandırma ayarlarını değiştirebilirsiniz.");
-                    refresh = true;
+                    if (veritabaniversion < 2.191)
+                    {
+                        cmd.CommandText = "CREATE TABLE Seferler (ID integer PRIMARY KEY AUTOINCREMENT NOT NULL,surucuid integer,baslik text, tarih date, km text)";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "CREATE TABLE SeferAktar (seferid integer,gidilenolan text,gidilenyer text,gidilenozellik text)";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "CREATE TABLE Sunuci (ID integer PRIMARY KEY AUTOINCREMENT NOT NULL,ad text,tarih date) ";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "UPDATE Versiyon set versionno='2.191'";
+                        cmd.ExecuteNonQuery();
+                        refresh = true;
+                    }
+                    if (veritabaniversion < 2.201)
+                    {
+                        if (!Directory.Exists(anaform.anadizin + "Yedekler")) Directory.CreateDirectory(anaform.anadizin + "Yedekler");
 
-                    cmd.CommandText = "UPDATE Versiyon set versionno='2.201'";
-                    cmd.ExecuteNonQuery();
+                        //Yedekleri yeni versiyon ile uyumlu hale getiriyoruz..
+                        string[] dosyalar = Directory.GetFiles(anaform.anadizin + "Yedekler");
+                        foreach (var item in dosyalar)
+                        {
+                            FileInfo fi = new FileInfo(item);
+                            string[] dt = fi.Name.Split('_');
+                            dt = dt[2].Split('-');
+                            if (dt[2].Length == 4)
+                            {
+                                File.Copy(item, anaform.anadizin + "Yedekler\\nps_" + dt[2] + "-" + dt[1] + "-" + dt[0] + ".flag", true);
+                                File.Delete(item);
+                            }
+                        }
+
+                        MessageBox.Show("Yönetici Programı yedek dosyalarına yapılandırma ayarları eklenmiştir. İsteğe bağlı olarak yapılandırma ayarlarını değiştirebilirsiniz.");
+                        refresh = true;
+
+                        cmd.CommandText = "UPDATE Versiyon set versionno='2.201'";
+                        cmd.ExecuteNonQuery();
+                    }
+
+                    if (veritabaniversion < 2.204)
+                    {
+                        MessageBox.Show("Yönetici Programına doğum tarihlerini göremeyen firmacilar için Hatırlatıcılar kısmına doğum tarihlerinden önce bildirim gönderen bir özellik eklenmiştir. Bu özelliğin, çalışmasını istediğiniz günleri Ayarlar > Program Sekmesinden ayarlayabilirsiniz. Bu şekilde istediğiniz günlerde doğum tarihi hatırlatmalarını alabilirsiniz.");
+                        cmd.CommandText = "CREATE TABLE HatirlaticiDogum (gun integer)";
+                        cmd.ExecuteNonQuery();
+                        cmd.CommandText = "INSERT INTO HatirlaticiDogum (gun) VALUES (1)";
+                        cmd.ExecuteNonQuery();
+                        refresh = true;
+                        cmd.CommandText = "UPDATE Versiyon set versionno='2.204'";
+                        cmd.ExecuteNonQuery();
+                    }
+
+                    if (refresh) MessageBox.Show("Yönetici Programı Yeni Bir Güncelleme İle Yenilendi.");
                 }
-
-                if (veritabaniversion < 2.204)
-                {
-                    MessageBox.Show("Yönetici Programına doğum tarihlerini göremeyen firmacilar için Hatırlatıcılar kısmına doğum tarihlerinden önce bildirim gönderen bir özellik eklenmiştir. Bu özelliğin, çalışmasını istediğiniz günleri Ayarlar > Program Sekmesinden ayarlayabilirsiniz. Bu şekilde istediğiniz günlerde doğum tarihi hatırlatmalarını alabilirsiniz.");
-                    cmd.CommandText = "CREATE TABLE HatirlaticiDogum (gun integer)";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "INSERT INTO HatirlaticiDogum (gun) VALUES (1)";
-                    cmd.ExecuteNonQuery();
-                    refresh = true;
-                    cmd.CommandText = "UPDATE Versiyon set versionno='2.204'";
-                    cmd.ExecuteNonQuery();
-                }
-
-                if (refresh) MessageBox.Show("Yönetici Programı Yeni Bir Güncelleme İle Yenilendi.");
             }
-            con.Close();
+            finally
+            {
+                con.Close();
+            }
         }
 
         public static void otomatikyedekkontrol(bool uzerineyaz = false)

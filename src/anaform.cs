@@ -324,49 +324,55 @@ namespace YONETICIv02
 		public static void tanimlamayukle()
 		{
 			anaform.con.Open();
-			SQLiteCommand sqlCommand = new SQLiteCommand("SELECT siteadi,sitevarsayilankasaid,siteaylikfaizorani,siteekaidattahsilatidurumu,sitemakbuzno,sitekasamakbuzno,sitekisiad,sitekisiso,sitekisitelno,sitekisimail,sitebitistarihi,sitegelirtur,sitegidertur,siteborclandirmatur FROM siteler WHERE did=" + anaform.siteid, anaform.con);
-			using (SQLiteDataReader sqlDataReader = sqlCommand.ExecuteReader())
+			try
 			{
-				sqlDataReader.Read();
-				anaform.siteadi = sqlDataReader[0].ToString();
-				anaform.varsayilankasaid = sqlDataReader[1].ToString();
-				anaform.faizoran = sqlDataReader[2].ToString();
-				anaform.faizvarmi = sqlDataReader[3].ToString();
-				anaform.makbuzno = sqlDataReader[4].ToString();
-				anaform.kasamakbuzno = sqlDataReader[5].ToString();
-				anaform.sitekisiadisoyadi = sqlDataReader[6].ToString() + " " + sqlDataReader[7].ToString();
-				anaform.bitistarih = sqlDataReader[10].ToString();
-				// An empty column splits into a one-element array holding "".
-				anaform.gelirtur = sqlDataReader[11].ToString().Split(new char[]
+				SQLiteCommand sqlCommand = new SQLiteCommand("SELECT siteadi,sitevarsayilankasaid,siteaylikfaizorani,siteekaidattahsilatidurumu,sitemakbuzno,sitekasamakbuzno,sitekisiad,sitekisiso,sitekisitelno,sitekisimail,sitebitistarihi,sitegelirtur,sitegidertur,siteborclandirmatur FROM siteler WHERE did=" + anaform.siteid, anaform.con);
+				using (SQLiteDataReader sqlDataReader = sqlCommand.ExecuteReader())
 				{
-					'|'
-				});
-				anaform.gidertur = sqlDataReader[12].ToString().Split(new char[]
+					sqlDataReader.Read();
+					anaform.siteadi = sqlDataReader[0].ToString();
+					anaform.varsayilankasaid = sqlDataReader[1].ToString();
+					anaform.faizoran = sqlDataReader[2].ToString();
+					anaform.faizvarmi = sqlDataReader[3].ToString();
+					anaform.makbuzno = sqlDataReader[4].ToString();
+					anaform.kasamakbuzno = sqlDataReader[5].ToString();
+					anaform.sitekisiadisoyadi = sqlDataReader[6].ToString() + " " + sqlDataReader[7].ToString();
+					anaform.bitistarih = sqlDataReader[10].ToString();
+					// An empty column splits into a one-element array holding "".
+					anaform.gelirtur = sqlDataReader[11].ToString().Split(new char[]
+					{
+						'|'
+					});
+					anaform.gidertur = sqlDataReader[12].ToString().Split(new char[]
+					{
+						'|'
+					});
+					anaform.borclandirmatur = sqlDataReader[13].ToString().Split(new char[]
+					{
+						'|'
+					});
+					anaform.raporsatir1 = anaform.siteadi;
+					anaform.raporsatir2 = sqlDataReader[9].ToString();
+					// A phone of "0" means none, so the third report line is just the contact name.
+					anaform.raporsatir3 = (sqlDataReader[8].ToString().Trim() == "0") ? anaform.sitekisiadisoyadi : (anaform.sitekisiadisoyadi + " " + sqlDataReader[8].ToString());
+				}
+				int num = 0;
+				using (SQLiteCommand sqlCommand2 = new SQLiteCommand("SELECT COUNT(*) FROM dairebilgi WHERE daireiliskilisiid=" + anaform.siteid, anaform.con))
 				{
-					'|'
-				});
-				anaform.borclandirmatur = sqlDataReader[13].ToString().Split(new char[]
+					num = int.Parse(sqlCommand2.ExecuteScalar().ToString());
+				}
+				// ilkkutu is only ever turned on here, when the site has no flats yet. It drives the
+				// first-run panel.
+				bool flag = num == 0;
+				if (flag)
 				{
-					'|'
-				});
-				anaform.raporsatir1 = anaform.siteadi;
-				anaform.raporsatir2 = sqlDataReader[9].ToString();
-				// A phone of "0" means none, so the third report line is just the contact name.
-				anaform.raporsatir3 = (sqlDataReader[8].ToString().Trim() == "0") ? anaform.sitekisiadisoyadi : (anaform.sitekisiadisoyadi + " " + sqlDataReader[8].ToString());
+					anaform.ilkkutu = true;
+				}
 			}
-			int num = 0;
-			using (SQLiteCommand sqlCommand2 = new SQLiteCommand("SELECT COUNT(*) FROM dairebilgi WHERE daireiliskilisiid=" + anaform.siteid, anaform.con))
+			finally
 			{
-				num = int.Parse(sqlCommand2.ExecuteScalar().ToString());
+				anaform.con.Close();
 			}
-			// ilkkutu is only ever turned on here, when the site has no flats yet. It drives the
-			// first-run panel.
-			bool flag = num == 0;
-			if (flag)
-			{
-				anaform.ilkkutu = true;
-			}
-			anaform.con.Close();
 		}
 
 		/// <summary>
@@ -466,7 +472,7 @@ namespace YONETICIv02
 										sqlCommand5.Parameters.AddWithValue("@daireboranatutari", num7);
 										sqlCommand5.ExecuteNonQuery();
 									}
-									str2 = "\r\n*" + anaform.para(num7.ToString()) + "  tutarında borç kapatıldı";
+									str2 = "\r\n*" + anaform.para(num6.ToString()) + "  tutarında borç kapatıldı";
 									num5 = decimal.Zero;
 								}
 								// Interest runs from the debt's own due date to the payment date,

@@ -185,7 +185,7 @@ END;
 CREATE TABLE tbl_borclar (borcid integer PRIMARY KEY AUTOINCREMENT, cariid integer, tarih text, son_odeme_tarihi text,
   carivaroid integer DEFAULT 0, tutar numeric, aciklama text, kurumadi text, adisoyadi text, telefon text, tur text);
 CREATE TABLE tbl_cariilgililer (cariid integer, carivaroid integer, bankaadi text, subeno text, hesapno text);
-CREATE VIEW genelfinans AS SELECT cariid AS siteid, tutar AS borc, 0 AS "ödeme", 0 AS "ÖDEME", 0 AS kapandimi, 1 AS tur,
+CREATE VIEW genelfinans AS SELECT cariid AS siteid, tutar AS borc, 0 AS "ÖDEME", 0 AS kapandimi, 1 AS tur,
   son_odeme_tarihi AS vade FROM tbl_borclar;
 
 -- AGENDA, CHEQUES, CONTACTS

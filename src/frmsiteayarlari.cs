@@ -64,11 +64,17 @@ namespace YONETICIv02
                 using (SQLiteCommand command = new SQLiteCommand(con))
                 {
                     con.Open();
-                    command.CommandText = css;
-                    command.Parameters.AddWithValue("@sifre", txtYeniSifre.Text);
-                    command.Parameters.AddWithValue("@SiteID", anaform.siteid);
-                    command.ExecuteNonQuery();
-                    con.Close();
+                    try
+                    {
+                        command.CommandText = css;
+                        command.Parameters.AddWithValue("@sifre", txtYeniSifre.Text);
+                        command.Parameters.AddWithValue("@SiteID", anaform.siteid);
+                        command.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        con.Close();
+                    }
                 }
                 sifre = txtYeniSifre.Text;
                 MessageBox.Show("Şifiniz başarıyla değiştirilmiştir.");
@@ -86,43 +92,57 @@ namespace YONETICIv02
         private void frmsiteayarlari_Load(object sender, System.EventArgs e)
         {
             con.Open();
-            string css = "SELECT SiteAdi, sifre, YoneticiAdi, yoneticisoyadi, telefon, eposta, SiteAdresi FROM SiteBilgileri WHERE SiteID=@SiteID";
-            SQLiteCommand command = new SQLiteCommand(css, con);
-            command.Parameters.AddWithValue("@SiteID", anaform.siteid);
-            using (SQLiteDataReader reader = command.ExecuteReader())
+            try
             {
-                while (reader.Read())
+                string css = "SELECT SiteAdi, sifre, YoneticiAdi, yoneticisoyadi, telefon, eposta, SiteAdresi FROM SiteBilgileri WHERE SiteID=@SiteID";
+                using (SQLiteCommand command = new SQLiteCommand(css, con))
                 {
-                    txtSiteAdi.Text = reader[0].ToString();
-                    sifre = reader[1].ToString();
-                    txtAdi.Text = reader[2].ToString();
-                    txtSoyadi.Text = reader[3].ToString();
-                    txtTelefon.Text = reader[4].ToString();
-                    txtEposta.Text = reader[5].ToString();
-                    txtSiteAdresi.Text = reader[6].ToString();
+                    command.Parameters.AddWithValue("@SiteID", anaform.siteid);
+                    using (SQLiteDataReader reader = command.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            txtSiteAdi.Text = reader[0].ToString();
+                            sifre = reader[1].ToString();
+                            txtAdi.Text = reader[2].ToString();
+                            txtSoyadi.Text = reader[3].ToString();
+                            txtTelefon.Text = reader[4].ToString();
+                            txtEposta.Text = reader[5].ToString();
+                            txtSiteAdresi.Text = reader[6].ToString();
+                        }
+                    }
                 }
             }
-            con.Close();
+            finally
+            {
+                con.Close();
+            }
         }
 
         private void btnKaydet_Click(object sender, System.EventArgs e)
         {
             con.Open();
-            string css = "UPDATE SiteBilgileri SET YoneticiAdi=@YoneticiAdi, yoneticisoyadi=@yoneticisoyadi, telefon=@telefon, eposta=@eposta, SiteAdresi=@SiteAdresi WHERE SiteID=@SiteID";
-            using (SQLiteCommand command = new SQLiteCommand(con))
+            try
             {
-                command.CommandText = css;
-                command.Parameters.AddWithValue("@YoneticiAdi", txtAdi.Text);
-                command.Parameters.AddWithValue("@yoneticisoyadi", txtSoyadi.Text);
-                command.Parameters.AddWithValue("@telefon", txtTelefon.Text);
-                command.Parameters.AddWithValue("@eposta", txtEposta.Text);
-                command.Parameters.AddWithValue("@SiteAdresi", txtSiteAdresi.Text);
-                command.Parameters.AddWithValue("@SiteID", anaform.siteid);
-                command.ExecuteNonQuery();
+                string css = "UPDATE SiteBilgileri SET YoneticiAdi=@YoneticiAdi, yoneticisoyadi=@yoneticisoyadi, telefon=@telefon, eposta=@eposta, SiteAdresi=@SiteAdresi WHERE SiteID=@SiteID";
+                using (SQLiteCommand command = new SQLiteCommand(con))
+                {
+                    command.CommandText = css;
+                    command.Parameters.AddWithValue("@YoneticiAdi", txtAdi.Text);
+                    command.Parameters.AddWithValue("@yoneticisoyadi", txtSoyadi.Text);
+                    command.Parameters.AddWithValue("@telefon", txtTelefon.Text);
+                    command.Parameters.AddWithValue("@eposta", txtEposta.Text);
+                    command.Parameters.AddWithValue("@SiteAdresi", txtSiteAdresi.Text);
+                    command.Parameters.AddWithValue("@SiteID", anaform.siteid);
+                    command.ExecuteNonQuery();
+                }
             }
-            con.Close();
+            finally
+            {
+                con.Close();
+            }
             anaform.raporsatir2 = txtSiteAdresi.Text;
-            anaform.raporsatir3 = (txtTelefon.Text.Trim() == "(___) ___-____") ? txtAdi.Text + " " + txtSoyadi.Text : txtAdi.Text + " " + txtSoyadi.Text + " " + txtTelefon.Text.ToString();
+            anaform.raporsatir3 = (txtTelefon.MaskedTextProvider.AssignedEditPositionCount == 0) ? txtAdi.Text + " " + txtSoyadi.Text : txtAdi.Text + " " + txtSoyadi.Text + " " + txtTelefon.Text.ToString();
             MessageBox.Show("Bilgileriniz başarıyla kaydedilmiştir.");
         }
 

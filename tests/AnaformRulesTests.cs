@@ -42,6 +42,10 @@ namespace YONETICIv02.Tests
             Assert.Equal("ali@ornek.example", anaform.raporsatir2);
             Assert.Contains("AİDAT", anaform.borclandirmatur);
             Assert.True(anaform.ilkkutu);
+            // A missing site row throws, and the shared connection is closed for the next helper.
+            anaform.siteid = site + 1;
+            Assert.ThrowsAny<Exception>(() => anaform.tanimlamayukle());
+            Assert.Equal(System.Data.ConnectionState.Closed, anaform.con.State);
         }
 
         [Fact]
@@ -135,15 +139,21 @@ namespace YONETICIv02.Tests
         [Fact]
         public void OlderDatabaseIsUpgradedAndCurrentOneLeftAlone()
         {
+            // The version is read the same under the Turkish culture, where '.' groups digits.
+            var old = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
             using (var boxes = new MessageBoxes())
+            try
             {
                 acilis.veritabaniguncelle();
                 Assert.Empty(boxes.Texts);
                 Sql("drop table HatirlaticiDogum");
-                Sql("update Versiyon set versionno='2.200'");
+                Sql("update Versiyon set versionno='2.190'");
                 acilis.veritabaniguncelle();
                 Assert.Equal(3, boxes.Texts.Count);
             }
+            finally { Thread.CurrentThread.CurrentCulture = old; }
+            Assert.Equal(1L, Sql("select count(*) from Versiyon"));
             Assert.Equal("2.204", Sql("select versionno from Versiyon"));
             Assert.Equal(1L, Sql("select gun from HatirlaticiDogum"));
         }
