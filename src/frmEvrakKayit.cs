@@ -141,19 +141,25 @@ namespace YONETICIv02
 			{
 				string value = (this.lblEvrakTur.Text == StringTable.Get(38624)) ? StringTable.Get(2976) : StringTable.Get(28210);
 				frmEvrakKayit.con.Open();
-				sqliteCommand.CommandText = cmdText;
-				sqliteCommand.Parameters.AddWithValue(StringTable.Get(8970), anaform.siteid);
-				sqliteCommand.Parameters.AddWithValue(StringTable.Get(38650), value);
-				sqliteCommand.Parameters.AddWithValue(StringTable.Get(38672), this.txtKayitNo.Text);
-				sqliteCommand.Parameters.AddWithValue(StringTable.Get(38692), this.txtKayitTarih.Value.ToString(StringTable.Get(4336)));
-				sqliteCommand.Parameters.AddWithValue(StringTable.Get(38718), this.txtKonu.Text);
-				sqliteCommand.Parameters.AddWithValue(StringTable.Get(9022), this.txtAciklama.Text);
-				sqliteCommand.Parameters.AddWithValue(StringTable.Get(38732), this.txtBirim.Text);
-				sqliteCommand.Parameters.AddWithValue(StringTable.Get(38748), this.txtEvrakSayi.Text);
-				sqliteCommand.Parameters.AddWithValue(StringTable.Get(38772), this.txtAdiSoyadi.Text);
-				sqliteCommand.Parameters.AddWithValue(StringTable.Get(38796), this.txtEvrakTarih.Value.ToString(StringTable.Get(4336)));
-				sqliteCommand.ExecuteNonQuery();
-				frmEvrakKayit.con.Close();
+				try
+				{
+					sqliteCommand.CommandText = cmdText;
+					sqliteCommand.Parameters.AddWithValue(StringTable.Get(8970), anaform.siteid);
+					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38650), value);
+					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38672), this.txtKayitNo.Text);
+					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38692), this.txtKayitTarih.Value.ToString(StringTable.Get(4336)));
+					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38718), this.txtKonu.Text);
+					sqliteCommand.Parameters.AddWithValue(StringTable.Get(9022), this.txtAciklama.Text);
+					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38732), this.txtBirim.Text);
+					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38748), this.txtEvrakSayi.Text);
+					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38772), this.txtAdiSoyadi.Text);
+					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38796), this.txtEvrakTarih.Value.ToString(StringTable.Get(4336)));
+					sqliteCommand.ExecuteNonQuery();
+				}
+				finally
+				{
+					frmEvrakKayit.con.Close();
+				}
 			}
 			MessageBox.Show(StringTable.Get(10818));
 			this.evrakkayityukle();
@@ -202,6 +208,7 @@ namespace YONETICIv02
 			if (this.dgEvrak.SelectedRows.Count > 0)
 			{
 				this.pnlKutu.Visible = true;
+				this.lblYeniKayit.Visible = false;
 				this.evrakid = this.dgEvrak.SelectedRows[0].Cells[0].Value.ToString();
 				this.lblEvrakTur.Text = this.dgEvrak.SelectedRows[0].Cells[2].Value.ToString() + StringTable.Get(38848);
 				this.txtKayitNo.Text = this.dgEvrak.SelectedRows[0].Cells[3].Value.ToString();
@@ -329,6 +336,7 @@ namespace YONETICIv02
             xryazdir.documentViewer1.DocumentSource = rep_EvrakKayitList;
             rep_EvrakKayitList.CreateDocument();
             xryazdir.ShowDialog();
+            xryazdir.Dispose();
         }
 
 		protected override void Dispose(bool disposing)

@@ -118,6 +118,7 @@ namespace YONETICIv02
                 txtEposta.Text = dgRehber.SelectedRows[0].Cells[7].Value.ToString();
                 txtAciklama.Text = dgRehber.SelectedRows[0].Cells[8].Value.ToString();
                 pnlKutu.Visible = true;
+                lblYeniKayit.Visible = false;
             }
         }
 
@@ -144,7 +145,7 @@ namespace YONETICIv02
         {
             string sorgu;
             // The visible red label is the mode flag: simpleButton1_Click shows it for a new
-            // record, and an edit leaves it hidden so the row is updated by defteriid.
+            // record, and an edit hides it so the row is updated by defteriid.
             if (lblYeniKayit.Visible)
             {
                 sorgu = "insert into iletisimdefteri (siteid, adisoyadi, tel1, tel2, grupadi, adres, eposta, aciklama) values (@siteid, @adisoyadi, @tel1, @tel2, @grupadi, @adres, @eposta, @aciklama)";

@@ -174,9 +174,9 @@ namespace YONETICIv02
 			dgSiteBorclar.Rows.Clear();
 			con.Open();
 			// The search term is matched anywhere in the institution, person, description or debt
-			// id text. An empty search box therefore lists every debt of the current site. The
-			// sub-select is appended as the last result column, which is why the row fill reads
-			// index 10 for it.
+			// id text. An empty search box therefore lists every debt of the current site. Column
+			// 10 of tbl_borclar is the type, which the row fill puts in cell 4 for the edit, print
+			// and payment handlers; the sub-select is appended after it.
 			SQLiteCommand sQLiteCommand = new SQLiteCommand("SELECT *,(SELECT bankaadi||' - '||subeno||' - '||hesapno FROM tbl_cariilgililer WHERE cariid=tbl_borclar.cariid and carivaroid=tbl_borclar.carivaroid limit 1) AS carivaroadi FROM tbl_borclar WHERE cariid=@cariid AND (kurumadi LIKE '%'||@arama||'%' OR adisoyadi LIKE '%'||@arama||'%' OR aciklama LIKE '%'||@arama||'%' OR CAST(borcid AS VARCHAR) LIKE '%'||@arama||'%')", con);
 			sQLiteCommand.Parameters.AddWithValue("@cariid", anaform.siteid);
 			sQLiteCommand.Parameters.AddWithValue("@arama", txtArama.Text);

@@ -55,15 +55,21 @@ namespace YONETICIv02
             {
 
                 con.Open();
-                cmd.CommandText = sorgu;
-                // Both statements share one command, so all three values are bound. INSERT uses
-                // @siteid and @adi, UPDATE uses @adi and @id.
-                cmd.Parameters.AddWithValue("@siteid", anaform.siteid);
-                cmd.Parameters.AddWithValue("@adi", txtKasaAdi.Text);
-                cmd.Parameters.AddWithValue("@id", kasayonetim.secilikasa);
+                try
+                {
+                    cmd.CommandText = sorgu;
+                    // Both statements share one command, so all three values are bound. INSERT uses
+                    // @siteid and @adi, UPDATE uses @adi and @id.
+                    cmd.Parameters.AddWithValue("@siteid", anaform.siteid);
+                    cmd.Parameters.AddWithValue("@adi", txtKasaAdi.Text);
+                    cmd.Parameters.AddWithValue("@id", kasayonetim.secilikasa);
 
-                cmd.ExecuteNonQuery();
-                con.Close();
+                    cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    con.Close();
+                }
             }
 
             MessageBox.Show("Kasa işlemleri başarı ile güncellendi... ");
@@ -87,21 +93,29 @@ namespace YONETICIv02
             else
             {
                 con.Open();
-                string sqlsorgu = "SELECT adi FROM kasa WHERE id=@id";
-                SQLiteCommand cmdd = new SQLiteCommand(sqlsorgu, anaform.con);
-                cmdd.Parameters.AddWithValue("@id", kasayonetim.secilikasa);
-                using (SQLiteDataReader dr = cmdd.ExecuteReader())
+                try
                 {
-                    // If no row matches, the textbox stays empty and the header keeps "Kasa
-                    // Bilgisi".
-                    while (dr.Read())
+                    string sqlsorgu = "SELECT adi FROM kasa WHERE id=@id";
+                    using (SQLiteCommand cmdd = new SQLiteCommand(sqlsorgu, anaform.con))
                     {
-                        txtKasaAdi.Text = dr[0].ToString();
-                        lblKisiBaslik.Text = dr[0].ToString();
+                        cmdd.Parameters.AddWithValue("@id", kasayonetim.secilikasa);
+                        using (SQLiteDataReader dr = cmdd.ExecuteReader())
+                        {
+                            // If no row matches, the textbox stays empty and the header keeps "Kasa
+                            // Bilgisi".
+                            while (dr.Read())
+                            {
+                                txtKasaAdi.Text = dr[0].ToString();
+                                lblKisiBaslik.Text = dr[0].ToString();
 
+                            }
+                        }
                     }
                 }
-                con.Close();
+                finally
+                {
+                    con.Close();
+                }
             }
         }
 

@@ -252,26 +252,36 @@ namespace YONETICIv02
 					commandText = StringTable.Get(63262) + kasalist.secilikasadetay;
 				}
 				con.Open();
-				using (SQLiteCommand sQLiteCommand = new SQLiteCommand(con))
+				try
 				{
-					sQLiteCommand.CommandText = commandText;
-					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(8970), anaform.siteid);
-					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14696), kasalist.secilikasa);
-					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14714), text);
-					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(3080), cbTur.Text);
-					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(10802), dateTarih.Value.ToString(StringTable.Get(4336)));
-					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(9022), txtAciklama.Text);
-					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(9006), txtTutar.Text.Replace(StringTable.Get(11706), StringTable.Get(11700)));
-					sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14740), anaform.kasamakbuzno);
-					sQLiteCommand.ExecuteNonQuery();
+					using (SQLiteCommand sQLiteCommand = new SQLiteCommand(con))
+					{
+						sQLiteCommand.CommandText = commandText;
+						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(8970), anaform.siteid);
+						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14696), kasalist.secilikasa);
+						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14714), text);
+						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(3080), cbTur.Text);
+						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(10802), dateTarih.Value.ToString(StringTable.Get(4336)));
+						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(9022), txtAciklama.Text);
+						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(9006), txtTutar.Text.Replace(StringTable.Get(11706), StringTable.Get(11700)));
+						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14740), anaform.kasamakbuzno);
+						sQLiteCommand.ExecuteNonQuery();
+					}
+					// An edit keeps its receipt number: only a new entry advances the counter.
+					if (kasalist.butondurum != "")
+					{
+						using (SQLiteCommand sQLiteCommand2 = new SQLiteCommand(con))
+						{
+							sQLiteCommand2.CommandText = StringTable.Get(14822) + anaform.siteid;
+							sQLiteCommand2.ExecuteNonQuery();
+						}
+						anaform.kasamakbuzno = (int.Parse(anaform.kasamakbuzno) + 1).ToString();
+					}
 				}
-				using (SQLiteCommand sQLiteCommand2 = new SQLiteCommand(con))
+				finally
 				{
-					sQLiteCommand2.CommandText = StringTable.Get(14822) + anaform.siteid;
-					sQLiteCommand2.ExecuteNonQuery();
+					con.Close();
 				}
-				anaform.kasamakbuzno = (int.Parse(anaform.kasamakbuzno) + 1).ToString();
-				con.Close();
 				MessageBox.Show(StringTable.Get(10818));
 				kasalist kasalist2 = (kasalist)Application.OpenForms[StringTable.Get(63510)];
 				kasalist2.ilgilikasayukle();
@@ -367,6 +377,7 @@ namespace YONETICIv02
 			xryazdir.documentViewer1.DocumentSource = rep_KasaMakbuz;
 			rep_KasaMakbuz.CreateDocument();
 			xryazdir.ShowDialog();
+			xryazdir.Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

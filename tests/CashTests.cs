@@ -36,9 +36,13 @@ namespace YONETICIv02.Tests
             var form = new kasalist();
             form.Show();
             var seen = new System.Collections.Generic.List<string>();
+            var afterSave = System.Data.ConnectionState.Open;
             using (new Dialog(StringTable.Get(64600), f =>
             {
                 seen.Add(((TextBox)Field(f, "txtDurum")).Text + " " + ((ComboBox)Field(f, "cbTur")).Items[0]);
+                // The entry's statement is a hidden string and fails; the connection is closed all the same.
+                ((Control)Field(f, "txtTutar")).Text = "100";
+                try { Call(f, "btnKaydet_Click", null, null); } catch (System.Reflection.TargetInvocationException) { afterSave = anaform.con.State; }
                 f.Close();
             }))
             {
@@ -46,6 +50,7 @@ namespace YONETICIv02.Tests
                 Find<Button>(form, "btnGiderEkle").PerformClick();
             }
             Assert.Equal(new[] { "PASİF AİDAT", "AKTİF BAKIM TAMİR" }, seen);
+            Assert.Equal(System.Data.ConnectionState.Closed, afterSave);
             Assert.Equal(StringTable.Get(62670), kasalist.butondurum);
         }
 

@@ -116,6 +116,8 @@ namespace YONETICIv02.Tests
                 Find<TextBox>(form, "txtArama").Text = "532";
                 var row = grid.Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal("Usta Hasan", row.Cells[3].Value);
+                // An edit opened over a new-record panel updates the row and adds none.
+                Find<Button>(form, "simpleButton1").PerformClick();
                 row.Selected = true;
                 Find<Button>(form, "simpleButton3").PerformClick();
                 Find<TextBox>(form, "txtAdres").Text = "Çarşı";
