@@ -125,17 +125,23 @@ namespace YONETICIv02
                 using (SQLiteCommand cmd = new SQLiteCommand(con))
                 {
                     con.Open();
-                    cmd.CommandText = sql;
-                    cmd.Parameters.AddWithValue("@siteID", anaform.siteid);
-                    cmd.Parameters.AddWithValue("@KisiID", txtKisiId.Text);
-                    // Dots are turned into commas before the amount is stored, so the stored text
-                    // uses a comma as the decimal mark. For example, "1.5" is stored as "1,5".
-                    cmd.Parameters.AddWithValue("@BorcTutar", txtTutar.Text.Replace(".", ","));
-                    cmd.Parameters.AddWithValue("@Aciklama", txtAciklama.Text);
-                    cmd.Parameters.AddWithValue("@Borctur", cbTur.Text);
-                    cmd.Parameters.AddWithValue("@SonOdemeTarih", dateSonOdeme.Value.ToString("yyyy-MM-dd"));
-                    cmd.ExecuteNonQuery();
-                    con.Close();
+                    try
+                    {
+                        cmd.CommandText = sql;
+                        cmd.Parameters.AddWithValue("@siteID", anaform.siteid);
+                        cmd.Parameters.AddWithValue("@KisiID", txtKisiId.Text);
+                        // The amount is stored as the number that the check above parsed, so a
+                        // grouping separator is read as one: in Turkish "1.234,50" is 1234.5.
+                        cmd.Parameters.AddWithValue("@BorcTutar", double.Parse(txtTutar.Text));
+                        cmd.Parameters.AddWithValue("@Aciklama", txtAciklama.Text);
+                        cmd.Parameters.AddWithValue("@Borctur", cbTur.Text);
+                        cmd.Parameters.AddWithValue("@SonOdemeTarih", dateSonOdeme.Value.ToString("yyyy-MM-dd"));
+                        cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        con.Close();
+                    }
                 }
                 MessageBox.Show("Tamamlandı");
                 anaform.onodemedenetle(DateTime.Now);
@@ -304,9 +310,8 @@ namespace YONETICIv02
             List<kisiraporKisiMakbuz> raporlisteleme = new List<kisiraporKisiMakbuz>();
             raporlisteleme.Clear();
             con.Open();
-            // The receipt data holds every non-deleted payment row for the site, ordered by date,
-            // not only the payment just recorded.
-            SQLiteCommand cmdrapor = new SQLiteCommand("SELECT K.AdiSoyadi,K.Kapi,KO.Aciklama,KO.Tarih,KO.Tutar,KO.ID FROM tblKisiOdeme KO INNER JOIN tblKisi K ON KO.KisiID=K.ID WHERE KO.siteID='" + anaform.siteid + "' AND KO.silindi='False' ORDER BY KO.Tarih ASC", con);
+            // The receipt holds the payment just recorded: the site's newest payment row.
+            SQLiteCommand cmdrapor = new SQLiteCommand("SELECT K.AdiSoyadi,K.Kapi,KO.Aciklama,KO.Tarih,KO.Tutar,KO.ID FROM tblKisiOdeme KO INNER JOIN tblKisi K ON KO.KisiID=K.ID WHERE KO.siteID='" + anaform.siteid + "' AND KO.silindi='False' AND KO.ID=(SELECT MAX(ID) FROM tblKisiOdeme WHERE siteID=KO.siteID) ORDER BY KO.Tarih ASC", con);
             using (SQLiteDataReader dr = cmdrapor.ExecuteReader())
             {
                 while (dr.Read())

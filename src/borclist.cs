@@ -111,37 +111,43 @@ namespace YONETICIv02
             // The static connection is shared with the rest of the program. Calling Open while it
             // is already open throws an exception.
             borclist.con.Open();
-            SQLiteCommand sQLiteCommand = new SQLiteCommand(string.Concat(new object[]
+            try
             {
-                "select Borclar.ID,Borclar.Aciklama, BorclarBorclu.AdiSoyadi,BorclarBorclu.Vade,BorclarBorclu.KalanMiktar, Dosyalar.SiraNo , DosyaIslem.Tarih,Dosyalar.IcraSira from Borclar left outer join BorclarBorclu on borclar.ID=BorclarBorclu.BorcID Left outer join Dosyalar on Dosyalar.ID=Borclar.DosyaID  left outer join DosyaIslem on DosyaIslem.DosyaID=Dosyalar.ID where Borclar.SilindiMi=0 and borclar.Aciklama Is Not Null and BorclarBorclu.SiteID=@siteid",
-                filtre,
-                " and (DosyaIslem.Title='Belirli duruşma günü' or DosyaIslem.Title='Durusma') and (BorclarBorclu.AdiSoyadi like '%' || @arama || '%' or Borclar.Aciklama Like '%' || @arama || '%' or Dosyalar.SiraNo Like '%' || @arama || '%') order by BorclarBorclu.Vade desc "
-            }), borclist.con);
-            // @arama is wrapped as '%' || @arama || '%'. An empty search box therefore matches
-            // every row.
-            sQLiteCommand.Parameters.AddWithValue("@siteid", anaform.siteid);
-            sQLiteCommand.Parameters.AddWithValue("@arama", this.txtArama.Text);
-            using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
-            {
-                while (sQLiteDataReader.Read())
+                SQLiteCommand sQLiteCommand = new SQLiteCommand(string.Concat(new object[]
                 {
-                    this.dgBorclar.Rows.Add(new object[]
+                    "select Borclar.ID,Borclar.Aciklama, BorclarBorclu.AdiSoyadi,BorclarBorclu.Vade,BorclarBorclu.KalanMiktar, Dosyalar.SiraNo , DosyaIslem.Tarih,Dosyalar.IcraSira from Borclar left outer join BorclarBorclu on borclar.ID=BorclarBorclu.BorcID Left outer join Dosyalar on Dosyalar.ID=Borclar.DosyaID  left outer join DosyaIslem on DosyaIslem.DosyaID=Dosyalar.ID where Borclar.SilindiMi=0 and borclar.Aciklama Is Not Null and BorclarBorclu.SiteID=@siteid",
+                    filtre,
+                    " and (DosyaIslem.Title='Belirli duruşma günü' or DosyaIslem.Title='Durusma') and (BorclarBorclu.AdiSoyadi like '%' || @arama || '%' or Borclar.Aciklama Like '%' || @arama || '%' or Dosyalar.SiraNo Like '%' || @arama || '%') order by BorclarBorclu.Vade desc "
+                }), borclist.con);
+                // @arama is wrapped as '%' || @arama || '%'. An empty search box therefore matches
+                // every row.
+                sQLiteCommand.Parameters.AddWithValue("@siteid", anaform.siteid);
+                sQLiteCommand.Parameters.AddWithValue("@arama", this.txtArama.Text);
+                using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+                {
+                    while (sQLiteDataReader.Read())
                     {
-                        sQLiteDataReader[0].ToString(),
-                        false,
-                        sQLiteDataReader[5].ToString() + " - " + sQLiteDataReader[6].ToString(),
-                        sQLiteDataReader[1].ToString(),
-                        sQLiteDataReader[2].ToString(),
-                        DateTime.Parse(sQLiteDataReader[3].ToString()),
-                        Convert.ToDecimal(sQLiteDataReader[4].ToString()),
-                        sQLiteDataReader[7].ToString()
-                    });
-                    // The total is summed from the same reader rows that fill the grid, so it
-                    // matches what is shown.
-                    num += Convert.ToDouble(sQLiteDataReader[4]);
+                        this.dgBorclar.Rows.Add(new object[]
+                        {
+                            sQLiteDataReader[0].ToString(),
+                            false,
+                            sQLiteDataReader[5].ToString() + " - " + sQLiteDataReader[6].ToString(),
+                            sQLiteDataReader[1].ToString(),
+                            sQLiteDataReader[2].ToString(),
+                            DateTime.Parse(sQLiteDataReader[3].ToString()),
+                            Convert.ToDecimal(sQLiteDataReader[4].ToString()),
+                            sQLiteDataReader[7].ToString()
+                        });
+                        // The total is summed from the same reader rows that fill the grid, so it
+                        // matches what is shown.
+                        num += Convert.ToDouble(sQLiteDataReader[4]);
+                    }
                 }
             }
-            borclist.con.Close();
+            finally
+            {
+                borclist.con.Close();
+            }
             this.txtToplamBorc.Text = anaform.para(num.ToString());
             // Each row is coloured after loading. The yellow check runs second, so yellow wins
             // over salmon when both apply.

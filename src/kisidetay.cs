@@ -309,10 +309,10 @@ namespace YONETICIv02
 
         private void simpleButton8_Click_1(object sender, EventArgs e)
         {
-            // double.Parse follows the current culture, so an empty or non-numeric amount throws
-            // here. The amount is stored with the comma replaced by a dot, which keeps the
-            // database value in invariant decimal form, so "12,50" is stored as "12.50".
-            if (double.Parse(txtTutar.Text) > 0)
+            // The amount is read in the current culture; an empty or non-numeric one gets the
+            // missing-amount message. It is stored with the comma replaced by a dot, which keeps
+            // the database value in invariant decimal form, so "12,50" is stored as "12.50".
+            if (double.TryParse(txtTutar.Text, out double girilentutar) && girilentutar > 0)
             {
                 string sorgu;
                 // The visibility of lblYeniKayit tells an insert from an edit. btnEkle shows it
@@ -324,15 +324,21 @@ namespace YONETICIv02
                 using (SQLiteCommand komut = new SQLiteCommand(con))
                 {
                     con.Open();
-                    komut.CommandText = sorgu;
-                    komut.Parameters.AddWithValue("siteid", anaform.siteid);
-                    komut.Parameters.AddWithValue("kisiid", secilikisi);
-                    komut.Parameters.AddWithValue("tutar", txtTutar.Text.Replace(",", "."));
-                    komut.Parameters.AddWithValue("sonodemetarih", txtSonOdeme.Value.ToString("yyyy-MM-dd"));
-                    komut.Parameters.AddWithValue("aciklama", txtAciklama.Text);
-                    komut.Parameters.AddWithValue("tur", cbTur.Text);
-                    komut.ExecuteNonQuery();
-                    con.Close();
+                    try
+                    {
+                        komut.CommandText = sorgu;
+                        komut.Parameters.AddWithValue("siteid", anaform.siteid);
+                        komut.Parameters.AddWithValue("kisiid", secilikisi);
+                        komut.Parameters.AddWithValue("tutar", txtTutar.Text.Replace(",", "."));
+                        komut.Parameters.AddWithValue("sonodemetarih", txtSonOdeme.Value.ToString("yyyy-MM-dd"));
+                        komut.Parameters.AddWithValue("aciklama", txtAciklama.Text);
+                        komut.Parameters.AddWithValue("tur", cbTur.Text);
+                        komut.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        con.Close();
+                    }
                 }
                 MessageBox.Show("Bilgiler kaydı başarılı");
                 // After a charge changes, advance payments are re-checked as of today so that any
@@ -634,60 +640,72 @@ namespace YONETICIv02
                     double aktartutar = double.Parse(txtKismiAktarTutar.Text);
                     double topaktartutar = double.Parse(txtAktarToplamTutar.Text);
                     con.Open();
-                    for (int i = 0; i < dgKisiBorclar.Rows.Count; i++)
+                    try
                     {
-                        if ((bool)dgKisiBorclar.Rows[i].Cells[1].Value == true)
+                        for (int i = 0; i < dgKisiBorclar.Rows.Count; i++)
                         {
-
-                            using (SQLiteCommand cmdo1 = new SQLiteCommand(con))
+                            if ((bool)dgKisiBorclar.Rows[i].Cells[1].Value == true)
                             {
-                                cmdo1.CommandText = "update KisilerHareketler set Tutar=@Tutar where makbuzId=@makbuzId";
-                                cmdo1.Parameters.AddWithValue("@makbuzId", dgKisiBorclar.Rows[i].Cells[0].Value.ToString());
-                                cmdo1.Parameters.AddWithValue("@Tutar", (topaktartutar - aktartutar));
-                                cmdo1.ExecuteNonQuery();
+
+                                using (SQLiteCommand cmdo1 = new SQLiteCommand(con))
+                                {
+                                    cmdo1.CommandText = "update KisilerHareketler set Tutar=@Tutar where makbuzId=@makbuzId";
+                                    cmdo1.Parameters.AddWithValue("@makbuzId", dgKisiBorclar.Rows[i].Cells[0].Value.ToString());
+                                    cmdo1.Parameters.AddWithValue("@Tutar", (topaktartutar - aktartutar));
+                                    cmdo1.ExecuteNonQuery();
 
 
-                                cmdo1.CommandText = "INSERT INTO KisilerHareketler" +
-                                " (siteid,KisiId,Tutar,Aciklama,Tarih,Detay)" +
-                                " VALUES (@siteid,@KisiId,@Tutar,@Aciklama,@Tarih,@Detay)";
-                                cmdo1.Parameters.AddWithValue("@siteid", anaform.siteid);
-                                cmdo1.Parameters.AddWithValue("@KisiId", txtKisiId.Text);
-                                cmdo1.Parameters.AddWithValue("@Tutar", (aktartutar));
-                                // The "aktarıldı" prefix marks the row as transferred. The
-                                // statement printout uses a cell equal to "aktarıldı" to tell
-                                // amounts due from amounts paid.
-                                cmdo1.Parameters.AddWithValue("@Aciklama", "aktarıldı" + dgKisiBorclar.Rows[i].Cells[3].Value.ToString());
-                                // The debt's original date is kept, reformatted to yyyy-MM-dd, so
-                                // the new movement sorts and filters by date like the rest of the
-                                // table.
-                                cmdo1.Parameters.AddWithValue("@Tarih", DateTime.Parse(dgKisiBorclar.Rows[i].Cells[4].Value.ToString()).ToString("yyyy-MM-dd"));
-                                cmdo1.Parameters.AddWithValue("@Detay", dgKisiBorclar.Rows[i].Cells[2].Value.ToString());
-                                cmdo1.ExecuteNonQuery();
+                                    cmdo1.CommandText = "INSERT INTO KisilerHareketler" +
+                                    " (siteid,KisiId,Tutar,Aciklama,Tarih,Detay)" +
+                                    " VALUES (@siteid,@KisiId,@Tutar,@Aciklama,@Tarih,@Detay)";
+                                    cmdo1.Parameters.AddWithValue("@siteid", anaform.siteid);
+                                    cmdo1.Parameters.AddWithValue("@KisiId", txtKisiId.Text);
+                                    cmdo1.Parameters.AddWithValue("@Tutar", (aktartutar));
+                                    // The "aktarıldı" prefix marks the row as transferred. The
+                                    // statement printout uses a cell equal to "aktarıldı" to tell
+                                    // amounts due from amounts paid.
+                                    cmdo1.Parameters.AddWithValue("@Aciklama", "aktarıldı" + dgKisiBorclar.Rows[i].Cells[3].Value.ToString());
+                                    // The debt's original date is kept, reformatted to yyyy-MM-dd, so
+                                    // the new movement sorts and filters by date like the rest of the
+                                    // table.
+                                    cmdo1.Parameters.AddWithValue("@Tarih", DateTime.Parse(dgKisiBorclar.Rows[i].Cells[4].Value.ToString()).ToString("yyyy-MM-dd"));
+                                    cmdo1.Parameters.AddWithValue("@Detay", dgKisiBorclar.Rows[i].Cells[2].Value.ToString());
+                                    cmdo1.ExecuteNonQuery();
+                                }
+
+
+
                             }
-
-
-
                         }
                     }
-                    con.Close();
+                    finally
+                    {
+                        con.Close();
+                    }
                 }
                 else
                 {
                     con.Open();
-                    for (int i = 0; i < dgKisiBorclar.Rows.Count; i++)
+                    try
                     {
-                        if ((bool)dgKisiBorclar.Rows[i].Cells[1].Value == true)
+                        for (int i = 0; i < dgKisiBorclar.Rows.Count; i++)
                         {
-                            using (SQLiteCommand cmdo1 = new SQLiteCommand(con))
+                            if ((bool)dgKisiBorclar.Rows[i].Cells[1].Value == true)
                             {
-                                cmdo1.CommandText = "update KisilerHareketler set KisiId=@KisiId where makbuzId=@makbuzId";
-                                cmdo1.Parameters.AddWithValue("@KisiId", txtKisiId.Text);
-                                cmdo1.Parameters.AddWithValue("@makbuzId", dgKisiBorclar.Rows[i].Cells[0].Value.ToString());
-                                cmdo1.ExecuteNonQuery();
+                                using (SQLiteCommand cmdo1 = new SQLiteCommand(con))
+                                {
+                                    cmdo1.CommandText = "update KisilerHareketler set KisiId=@KisiId where makbuzId=@makbuzId";
+                                    cmdo1.Parameters.AddWithValue("@KisiId", txtKisiId.Text);
+                                    cmdo1.Parameters.AddWithValue("@makbuzId", dgKisiBorclar.Rows[i].Cells[0].Value.ToString());
+                                    cmdo1.ExecuteNonQuery();
+                                }
                             }
                         }
                     }
-                    con.Close();
+                    finally
+                    {
+                        con.Close();
+                    }
                 }
 
 

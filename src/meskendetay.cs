@@ -244,6 +244,7 @@ namespace YONETICIv02
         {
             // The grids are full-row, single-select, so the clicked row is the selected one. Cell
             // 0 is the hidden id and cell 1 is the shown name.
+            if (e.RowIndex < 0) return;
             txtBinaAdi.Text = dgBinalar.SelectedRows[0].Cells[1].Value.ToString();
             txtBinaid.Text = dgBinalar.SelectedRows[0].Cells[0].Value.ToString();
             popupBinalar.OwnerEdit.ClosePopup();
@@ -251,6 +252,7 @@ namespace YONETICIv02
 
         private void dgGruplar_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             TxtGrupAdi.Text = dgGruplar.SelectedRows[0].Cells[1].Value.ToString();
             txtGrupid.Text = dgGruplar.SelectedRows[0].Cells[0].Value.ToString();
             popupGruplar.OwnerEdit.ClosePopup();
@@ -271,6 +273,7 @@ namespace YONETICIv02
 
         private void dgKisiler1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             pcIkametSec.Text = dgKisiler1.SelectedRows[0].Cells[1].Value.ToString();
             txtIkametId.Text = dgKisiler1.SelectedRows[0].Cells[0].Value.ToString();
             popupKisiler1.OwnerEdit.ClosePopup();
@@ -278,6 +281,7 @@ namespace YONETICIv02
 
         private void dgKisiler2_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             pcSahibiniSec.Text = dgKisiler2.SelectedRows[0].Cells[1].Value.ToString();
             txtSahipId.Text = dgKisiler2.SelectedRows[0].Cells[0].Value.ToString();
             popupKisiler2.OwnerEdit.ClosePopup();

@@ -111,9 +111,10 @@ namespace YONETICIv02.Tests
             using (new Dialog("borcdetay", f =>
             {
                 Assert.Equal("80", Find<TextBox>(f, "txtTutar").Text);
-                Find<TextBox>(f, "txtTutar").Text = "95.5";
+                // An amount typed with a grouping separator is stored as that number.
+                Find<TextBox>(f, "txtTutar").Text = (1095.5).ToString("N1");
                 Find<Button>(f, "btnKaydet").PerformClick();
-                Assert.Equal(95.5m, Convert.ToDecimal(Sql("select tutar from borclandirma")));
+                Assert.Equal(1095.5m, Convert.ToDecimal(Sql("select tutar from borclandirma")));
                 Find<Button>(f, "btnSil").PerformClick();
             }))
                 Find<Button>(debts, "simpleButton3").PerformClick();
@@ -127,6 +128,8 @@ namespace YONETICIv02.Tests
             Sql("update site set ekaidattahsilatidurumu='True', aylikfaizorani='2'");
             anaform.tanimlamayukle();
             AddCharge(1, 250, DateTime.Today.AddDays(-45));
+            // An earlier payment of the site stays off the new receipt.
+            Sql("insert into makbuz(siteid,kisiid,makbuzno,tarih,aciklama,tutar) values(@p0,1,'0','2026-01-05','Eski ödeme',75)", site);
             debts.borcyukle();
             Grid.Rows[0].Selected = true;
             string printed = null;
@@ -141,9 +144,10 @@ namespace YONETICIv02.Tests
             }))
                 Call(debts, "dgBorclar_CellDoubleClick", null, null);
             Assert.Empty(Grid.Rows);
-            Assert.Equal(260m, Convert.ToDecimal(Sql("select tutar from makbuz")));
+            Assert.Equal(260m, Convert.ToDecimal(Sql("select tutar from makbuz where makbuzno<>'0'")));
             Assert.Equal(260m, Convert.ToDecimal(Sql("select sum(gelir) from kasahareketleri")));
             Assert.Contains("Ayşe Kaya", printed);
+            Assert.DoesNotContain("Eski ödeme", printed);
             Assert.Contains("İKİYÜZALTMIŞ", printed.Replace(" ", "").Replace("BİR", ""));
         }
     }

@@ -27,7 +27,7 @@ namespace YONETICIv02.Tests
         {
             var dg = Find<DataGridView>(form, grid);
             dg.Rows[row].Selected = true;
-            Call(form, handler, null, null);
+            Call(form, handler, null, new DataGridViewCellEventArgs(1, row));
         }
 
         [Fact]

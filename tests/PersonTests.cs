@@ -104,10 +104,14 @@ namespace YONETICIv02.Tests
             AddCharge(kisi, 80, DateTime.Today.AddDays(-10));
             var form = OpenPerson(kisi);
             var grid = Find<DataGridView>(form, "dgKisiBorclar");
-            using (new MessageBoxes(DialogResult.Yes))
+            using (var boxes = new MessageBoxes(DialogResult.Yes))
             {
                 Find<Button>(form, "btnEkle").PerformClick();
                 Assert.Contains("AİDAT", Find<ComboBox>(form, "cbTur").Items.Cast<string>());
+                // An empty amount is refused with the missing-amount message.
+                Find<TextBox>(form, "txtTutar").Text = "";
+                Find<Button>(form, "simpleButton8").PerformClick();
+                Assert.Equal("Tutar Girilmemiş", boxes.Texts.Last());
                 Find<ComboBox>(form, "cbTur").Text = "YAKIT";
                 Find<TextBox>(form, "txtTutar").Text = "250.50";
                 Find<DateTimePicker>(form, "txtSonOdeme").Value = DateTime.Today.AddDays(20);
