@@ -166,8 +166,7 @@ namespace YONETICIv02
 			// Empty input yields "0" rather than two decimals. Other input gets two decimals with
 			// the current culture's separators, e.g. "1234,5" gives "1.234,50 ₺" under a Turkish
 			// culture.
-			bool flag = para == "";
-			if (flag)
+			if (para == "")
 			{
 				para = "0";
 			}
@@ -183,8 +182,7 @@ namespace YONETICIv02
 		/// </summary>
 		public static string ipara(string para)
 		{
-			bool flag = para == "";
-			if (flag)
+			if (para == "")
 			{
 				para = "0";
 			}
@@ -215,14 +213,14 @@ namespace YONETICIv02
 		/// </summary>
 		public static string yaziyaCevir(string stutar)
 		{
-			decimal num = Convert.ToDecimal(stutar);
+			decimal tutar = Convert.ToDecimal(stutar);
 			// F2 always leaves exactly two decimals, and replacing '.' with ',' lets the split
 			// below work whether the culture writes a dot or a comma.
-			string text = num.ToString("F2").Replace('.', ',');
-			string text2 = text.Substring(0, text.IndexOf(','));
-			string text3 = text.Substring(text.IndexOf(',') + 1, 2);
-			string text4 = "";
-			string[] array = new string[]
+			string tutarmetni = tutar.ToString("F2").Replace('.', ',');
+			string lira = tutarmetni.Substring(0, tutarmetni.IndexOf(','));
+			string kurus = tutarmetni.Substring(tutarmetni.IndexOf(',') + 1, 2);
+			string sonuc = "";
+			string[] birler = new string[]
 			{
 				"",
 				"BİR",
@@ -235,7 +233,7 @@ namespace YONETICIv02
 				"SEKİZ",
 				"DOKUZ"
 			};
-			string[] array2 = new string[]
+			string[] onlar = new string[]
 			{
 				"",
 				"ON",
@@ -248,7 +246,7 @@ namespace YONETICIv02
 				"SEKSEN",
 				"DOKSAN"
 			};
-			string[] array3 = new string[]
+			string[] basamaklar = new string[]
 			{
 				"TRİLYON",
 				"MİLYAR",
@@ -257,64 +255,56 @@ namespace YONETICIv02
 				"",
 				""
 			};
-			int num2 = 5;
-			// Padding to 15 digits gives five groups, each followed by array3[i / 3].
-			text2 = text2.PadLeft(num2 * 3, '0');
-			for (int i = 0; i < num2 * 3; i += 3)
+			int grupsayisi = 5;
+			// Padding to 15 digits gives five groups, each followed by basamaklar[i / 3].
+			lira = lira.PadLeft(grupsayisi * 3, '0');
+			for (int i = 0; i < grupsayisi * 3; i += 3)
 			{
-				string text5 = "";
-				bool flag = text2.Substring(i, 1) != "0";
-				if (flag)
+				string grup = "";
+				if (lira.Substring(i, 1) != "0")
 				{
-					text5 = text5 + array[Convert.ToInt32(text2.Substring(i, 1))] + " YÜZ";
+					grup = grup + birler[Convert.ToInt32(lira.Substring(i, 1))] + " YÜZ";
 				}
-				bool flag2 = text5 == "BİR YÜZ";
-				if (flag2)
+				if (grup == "BİR YÜZ")
 				{
-					text5 = "YÜZ";
+					grup = "YÜZ";
 				}
-				text5 += array2[Convert.ToInt32(text2.Substring(i + 1, 1))];
-				text5 += array[Convert.ToInt32(text2.Substring(i + 2, 1))];
-				bool flag3 = text5 != "";
-				if (flag3)
+				grup += onlar[Convert.ToInt32(lira.Substring(i + 1, 1))];
+				grup += birler[Convert.ToInt32(lira.Substring(i + 2, 1))];
+				if (grup != "")
 				{
-					text5 += array3[i / 3];
+					grup += basamaklar[i / 3];
 				}
-				bool flag4 = text5 == "BİRBİN";
-				if (flag4)
+				if (grup == "BİRBİN")
 				{
-					text5 = array3[3];
+					grup = basamaklar[3];
 				}
-				text4 += text5;
+				sonuc += grup;
 			}
-			bool flag5 = text4 != "";
-			if (flag5)
+			if (sonuc != "")
 			{
-				text4 += " TÜRK LİRASI ";
+				sonuc += " TÜRK LİRASI ";
 			}
 			// The length before the kuruş words shows whether any were added, so KURUŞ is appended
 			// only for a non-zero fraction.
-			int length = text4.Length;
-			bool flag6 = text3.Substring(0, 1) != "0";
-			if (flag6)
+			int length = sonuc.Length;
+			if (kurus.Substring(0, 1) != "0")
 			{
-				text4 += array2[Convert.ToInt32(text3.Substring(0, 1))];
+				sonuc += onlar[Convert.ToInt32(kurus.Substring(0, 1))];
 			}
-			bool flag7 = text3.Substring(1, 1) != "0";
-			if (flag7)
+			if (kurus.Substring(1, 1) != "0")
 			{
-				text4 += array[Convert.ToInt32(text3.Substring(1, 1))];
+				sonuc += birler[Convert.ToInt32(kurus.Substring(1, 1))];
 			}
-			bool flag8 = text4.Length > length;
-			if (flag8)
+			if (sonuc.Length > length)
 			{
-				text4 += " KURUŞ";
+				sonuc += " KURUŞ";
 			}
 			else
 			{
-				text4 += "";
+				sonuc += "";
 			}
-			return text4;
+			return sonuc;
 		}
 
 		/// <summary>
@@ -326,45 +316,44 @@ namespace YONETICIv02
 			anaform.con.Open();
 			try
 			{
-				SQLiteCommand sqlCommand = new SQLiteCommand("SELECT siteadi,sitevarsayilankasaid,siteaylikfaizorani,siteekaidattahsilatidurumu,sitemakbuzno,sitekasamakbuzno,sitekisiad,sitekisiso,sitekisitelno,sitekisimail,sitebitistarihi,sitegelirtur,sitegidertur,siteborclandirmatur FROM siteler WHERE did=" + anaform.siteid, anaform.con);
-				using (SQLiteDataReader sqlDataReader = sqlCommand.ExecuteReader())
+				SQLiteCommand cmd = new SQLiteCommand("SELECT siteadi,sitevarsayilankasaid,siteaylikfaizorani,siteekaidattahsilatidurumu,sitemakbuzno,sitekasamakbuzno,sitekisiad,sitekisiso,sitekisitelno,sitekisimail,sitebitistarihi,sitegelirtur,sitegidertur,siteborclandirmatur FROM siteler WHERE did=" + anaform.siteid, anaform.con);
+				using (SQLiteDataReader dr = cmd.ExecuteReader())
 				{
-					sqlDataReader.Read();
-					anaform.siteadi = sqlDataReader[0].ToString();
-					anaform.varsayilankasaid = sqlDataReader[1].ToString();
-					anaform.faizoran = sqlDataReader[2].ToString();
-					anaform.faizvarmi = sqlDataReader[3].ToString();
-					anaform.makbuzno = sqlDataReader[4].ToString();
-					anaform.kasamakbuzno = sqlDataReader[5].ToString();
-					anaform.sitekisiadisoyadi = sqlDataReader[6].ToString() + " " + sqlDataReader[7].ToString();
-					anaform.bitistarih = sqlDataReader[10].ToString();
+					dr.Read();
+					anaform.siteadi = dr[0].ToString();
+					anaform.varsayilankasaid = dr[1].ToString();
+					anaform.faizoran = dr[2].ToString();
+					anaform.faizvarmi = dr[3].ToString();
+					anaform.makbuzno = dr[4].ToString();
+					anaform.kasamakbuzno = dr[5].ToString();
+					anaform.sitekisiadisoyadi = dr[6].ToString() + " " + dr[7].ToString();
+					anaform.bitistarih = dr[10].ToString();
 					// An empty column splits into a one-element array holding "".
-					anaform.gelirtur = sqlDataReader[11].ToString().Split(new char[]
+					anaform.gelirtur = dr[11].ToString().Split(new char[]
 					{
 						'|'
 					});
-					anaform.gidertur = sqlDataReader[12].ToString().Split(new char[]
+					anaform.gidertur = dr[12].ToString().Split(new char[]
 					{
 						'|'
 					});
-					anaform.borclandirmatur = sqlDataReader[13].ToString().Split(new char[]
+					anaform.borclandirmatur = dr[13].ToString().Split(new char[]
 					{
 						'|'
 					});
 					anaform.raporsatir1 = anaform.siteadi;
-					anaform.raporsatir2 = sqlDataReader[9].ToString();
+					anaform.raporsatir2 = dr[9].ToString();
 					// A phone of "0" means none, so the third report line is just the contact name.
-					anaform.raporsatir3 = (sqlDataReader[8].ToString().Trim() == "0") ? anaform.sitekisiadisoyadi : (anaform.sitekisiadisoyadi + " " + sqlDataReader[8].ToString());
+					anaform.raporsatir3 = (dr[8].ToString().Trim() == "0") ? anaform.sitekisiadisoyadi : (anaform.sitekisiadisoyadi + " " + dr[8].ToString());
 				}
-				int num = 0;
-				using (SQLiteCommand sqlCommand2 = new SQLiteCommand("SELECT COUNT(*) FROM dairebilgi WHERE daireiliskilisiid=" + anaform.siteid, anaform.con))
+				int dairesayisi = 0;
+				using (SQLiteCommand cmdsayi = new SQLiteCommand("SELECT COUNT(*) FROM dairebilgi WHERE daireiliskilisiid=" + anaform.siteid, anaform.con))
 				{
-					num = int.Parse(sqlCommand2.ExecuteScalar().ToString());
+					dairesayisi = int.Parse(cmdsayi.ExecuteScalar().ToString());
 				}
 				// ilkkutu is only ever turned on here, when the site has no flats yet. It drives the
 				// first-run panel.
-				bool flag = num == 0;
-				if (flag)
+				if (dairesayisi == 0)
 				{
 					anaform.ilkkutu = true;
 				}
@@ -384,28 +373,25 @@ namespace YONETICIv02
 		/// </summary>
 		public static decimal faizhesapla(DateTime sonodeme, DateTime odenentarih, decimal tutar)
 		{
-			decimal result = default(decimal);
+			decimal faiz = default(decimal);
 			// The && keeps bool.Parse from running for on-time payments. Once a payment is late,
 			// faizvarmi must be "True" or "False" (any case) or it throws.
-			bool flag = odenentarih > sonodeme && bool.Parse(anaform.faizvarmi);
-			if (flag)
+			if (odenentarih > sonodeme && bool.Parse(anaform.faizvarmi))
 			{
-				TimeSpan timeSpan = default(TimeSpan);
-				timeSpan = odenentarih - sonodeme;
+				TimeSpan gecikme = odenentarih - sonodeme;
 				// Days is the whole-day part of the span, so 3 days 20 hours counts as 3 and stays
 				// under the threshold.
-				decimal d = (decimal)timeSpan.Days;
-				decimal d2 = Math.Ceiling(d / new decimal(30));
+				decimal gun = gecikme.Days;
+				decimal donem = Math.Ceiling(gun / new decimal(30));
 				// The rate must parse as a short, an integer with no decimal part, or a
 				// FormatException is thrown.
-				int num = short.Parse(anaform.faizoran);
-				bool flag2 = d > new decimal(3);
-				if (flag2)
+				int oran = short.Parse(anaform.faizoran);
+				if (gun > new decimal(3))
 				{
-					result = tutar * (decimal)num / new decimal(100) * d2;
+					faiz = tutar * oran / new decimal(100) * donem;
 				}
 			}
-			return Math.Ceiling(result);
+			return Math.Ceiling(faiz);
 		}
 
 		/// <summary>
@@ -416,113 +402,107 @@ namespace YONETICIv02
 		/// </summary>
 		public static void onodemedenetle(DateTime odemetarih)
 		{
-			int num = 0;
+			int makbuzsayisi = 0;
 			// Receipt numbers are handed out from this local copy and written back to siteler once
 			// at the end, and only if at least one receipt was made.
-			int num2 = int.Parse(anaform.makbuzno);
-			string str = "";
+			int makbuzsirasi = int.Parse(anaform.makbuzno);
+			string kisiadi = "";
 			anaform.con.Open();
 			// The outer rows are the persons that hold an advance (daireler), one row each; the inner
 			// queries read their charges (daireborc), whose daireborctarih is stored as yyyy-MM-dd
 			// text, so ORDER BY sorts them oldest first.
-			SQLiteCommand sqlCommand = new SQLiteCommand("SELECT did, daireboranatutari, iliskisah, iliskilisadi, daireborctarih FROM daireler WHERE daireiliskilisiid=" + anaform.siteid + " AND daireboranatutari>0 GROUP BY did ORDER BY daireborctarih ASC", anaform.con);
-			using (SQLiteDataReader sqlDataReader = sqlCommand.ExecuteReader())
+			SQLiteCommand cmd = new SQLiteCommand("SELECT did, daireboranatutari, iliskisah, iliskilisadi, daireborctarih FROM daireler WHERE daireiliskilisiid=" + anaform.siteid + " AND daireboranatutari>0 GROUP BY did ORDER BY daireborctarih ASC", anaform.con);
+			using (SQLiteDataReader kisi = cmd.ExecuteReader())
 			{
-				while (sqlDataReader.Read())
+				while (kisi.Read())
 				{
-					SQLiteCommand sqlCommand2 = new SQLiteCommand("SELECT COUNT(*) FROM daireborc WHERE daireboranatutari>0 AND iliskisah=@iliskisah", anaform.con);
-					sqlCommand2.Parameters.AddWithValue("@iliskisah", sqlDataReader[0].ToString());
-					int num3 = int.Parse(sqlCommand2.ExecuteScalar().ToString());
-					bool flag = num3 > 0;
-					if (flag)
+					SQLiteCommand cmdsayi = new SQLiteCommand("SELECT COUNT(*) FROM daireborc WHERE daireboranatutari>0 AND iliskisah=@iliskisah", anaform.con);
+					cmdsayi.Parameters.AddWithValue("@iliskisah", kisi[0].ToString());
+					int borcsayisi = int.Parse(cmdsayi.ExecuteScalar().ToString());
+					if (borcsayisi > 0)
 					{
-						decimal num4 = default(decimal);
-						decimal num5 = Convert.ToDecimal(sqlDataReader[1]);
-						str = sqlDataReader[2].ToString() + " " + sqlDataReader[3].ToString();
-						SQLiteCommand sqlCommand3 = new SQLiteCommand("SELECT did, daireboranatutari, daireborcackla, daireborctarih, daireborctur FROM daireborc WHERE iliskisah=@iliskisah AND daireboranatutari>0 ORDER BY daireborctarih ASC", anaform.con);
-						sqlCommand3.Parameters.AddWithValue("@iliskisah", sqlDataReader[0].ToString());
-						using (SQLiteDataReader sqlDataReader2 = sqlCommand3.ExecuteReader())
+						decimal toplamfaiz = default(decimal);
+						decimal kalan = Convert.ToDecimal(kisi[1]);
+						kisiadi = kisi[2].ToString() + " " + kisi[3].ToString();
+						SQLiteCommand cmdborclar = new SQLiteCommand("SELECT did, daireboranatutari, daireborcackla, daireborctarih, daireborctur FROM daireborc WHERE iliskisah=@iliskisah AND daireboranatutari>0 ORDER BY daireborctarih ASC", anaform.con);
+						cmdborclar.Parameters.AddWithValue("@iliskisah", kisi[0].ToString());
+						using (SQLiteDataReader borc = cmdborclar.ExecuteReader())
 						{
-							while (sqlDataReader2.Read())
+							while (borc.Read())
 							{
-								decimal num6 = Convert.ToDecimal(sqlDataReader2[1]);
-								string str2 = "";
-								bool flag2 = num5 >= num6;
-								if (flag2)
+								decimal kapanan = Convert.ToDecimal(borc[1]);
+								string aciklama = "";
+								if (kalan >= kapanan)
 								{
-									using (SQLiteCommand sqlCommand4 = new SQLiteCommand(anaform.con))
+									using (SQLiteCommand cmdsil = new SQLiteCommand(anaform.con))
 									{
-										sqlCommand4.CommandText = "DELETE FROM daireborc WHERE did=" + sqlDataReader2[0].ToString();
-										sqlCommand4.ExecuteNonQuery();
+										cmdsil.CommandText = "DELETE FROM daireborc WHERE did=" + borc[0].ToString();
+										cmdsil.ExecuteNonQuery();
 									}
-									num5 -= num6;
+									kalan -= kapanan;
 								}
 								else
 								{
-									// num7 is what stays owed, and num6 becomes the part actually
-									// settled; interest and the receipt amount both use num6.
+									// kalanborc is what stays owed, and kapanan becomes the part
+									// actually settled; interest and the receipt amount both use kapanan.
 									// Example: a debt of 300 with 120 left to spend becomes 180,
 									// with a receipt for 120.
-									decimal num7 = num6 - num5;
-									num6 = num5;
-									using (SQLiteCommand sqlCommand5 = new SQLiteCommand(anaform.con))
+									decimal kalanborc = kapanan - kalan;
+									kapanan = kalan;
+									using (SQLiteCommand cmdguncelle = new SQLiteCommand(anaform.con))
 									{
-										string commandText = "UPDATE daireborc SET daireboranatutari=@daireboranatutari WHERE did=" + sqlDataReader2[0].ToString();
-										sqlCommand5.CommandText = commandText;
-										sqlCommand5.Parameters.AddWithValue("@daireboranatutari", num7);
-										sqlCommand5.ExecuteNonQuery();
+										cmdguncelle.CommandText = "UPDATE daireborc SET daireboranatutari=@daireboranatutari WHERE did=" + borc[0].ToString();
+										cmdguncelle.Parameters.AddWithValue("@daireboranatutari", kalanborc);
+										cmdguncelle.ExecuteNonQuery();
 									}
-									str2 = "\r\n*" + anaform.para(num6.ToString()) + "  tutarında borç kapatıldı";
-									num5 = decimal.Zero;
+									aciklama = "\r\n*" + anaform.para(kapanan.ToString()) + "  tutarında borç kapatıldı";
+									kalan = decimal.Zero;
 								}
 								// Interest runs from the debt's own due date to the payment date,
 								// on the settled part only.
-								decimal num8 = anaform.faizhesapla(DateTime.Parse(sqlDataReader2[3].ToString()), odemetarih, num6);
-								num4 += num8;
-								str2 = "\r\n" + sqlDataReader2[4].ToString() + " " + str2;
-								using (SQLiteCommand sqlCommand6 = new SQLiteCommand(anaform.con))
+								decimal faiz = anaform.faizhesapla(DateTime.Parse(borc[3].ToString()), odemetarih, kapanan);
+								toplamfaiz += faiz;
+								aciklama = "\r\n" + borc[4].ToString() + " " + aciklama;
+								using (SQLiteCommand cmdmakbuz = new SQLiteCommand(anaform.con))
 								{
-									string commandText2 = "INSERT INTO dairetemhesap (temptemsiteid, temptembilancodu, temptemislemid, temptemtarih, temptemimage, temptemaciklama, temptemmebladet) VALUES (@temptemsiteid, @temptembilancodu, @temptemislemid, @temptemtarih, @temptemimage, @temptemaciklama, @temptemmebladet)";
-									sqlCommand6.CommandText = commandText2;
-									sqlCommand6.Parameters.AddWithValue("@temptemsiteid", anaform.siteid);
-									sqlCommand6.Parameters.AddWithValue("@temptembilancodu", sqlDataReader[0].ToString());
-									sqlCommand6.Parameters.AddWithValue("@temptemislemid", num2++);
-									sqlCommand6.Parameters.AddWithValue("@temptemtarih", odemetarih.ToString("yyyy-MM-dd"));
-									sqlCommand6.Parameters.AddWithValue("@temptemimage", str);
-									sqlCommand6.Parameters.AddWithValue("@temptemaciklama", str2 + sqlDataReader2[2].ToString());
-									sqlCommand6.Parameters.AddWithValue("@temptemmebladet", num6);
-									sqlCommand6.ExecuteNonQuery();
-									num++;
+									cmdmakbuz.CommandText = "INSERT INTO dairetemhesap (temptemsiteid, temptembilancodu, temptemislemid, temptemtarih, temptemimage, temptemaciklama, temptemmebladet) VALUES (@temptemsiteid, @temptembilancodu, @temptemislemid, @temptemtarih, @temptemimage, @temptemaciklama, @temptemmebladet)";
+									cmdmakbuz.Parameters.AddWithValue("@temptemsiteid", anaform.siteid);
+									cmdmakbuz.Parameters.AddWithValue("@temptembilancodu", kisi[0].ToString());
+									cmdmakbuz.Parameters.AddWithValue("@temptemislemid", makbuzsirasi++);
+									cmdmakbuz.Parameters.AddWithValue("@temptemtarih", odemetarih.ToString("yyyy-MM-dd"));
+									cmdmakbuz.Parameters.AddWithValue("@temptemimage", kisiadi);
+									cmdmakbuz.Parameters.AddWithValue("@temptemaciklama", aciklama + borc[2].ToString());
+									cmdmakbuz.Parameters.AddWithValue("@temptemmebladet", kapanan);
+									cmdmakbuz.ExecuteNonQuery();
+									makbuzsayisi++;
 								}
 								// Once the amount is used up, later debts are left untouched.
-								bool flag3 = num5 == decimal.Zero;
-								if (flag3)
+								if (kalan == decimal.Zero)
 								{
 									break;
 								}
 							}
 						}
-						bool flag4 = num4 > decimal.Zero;
-						if (flag4)
+						if (toplamfaiz > decimal.Zero)
 						{
-							using (SQLiteCommand sqlCommand7 = new SQLiteCommand(anaform.con))
+							using (SQLiteCommand cmdfaiz = new SQLiteCommand(anaform.con))
 							{
-								sqlCommand7.CommandText = "INSERT INTO daireborc (iliskisiteid, iliskisistemid, daireboranatutari, daireborcackla, daireborctur, daireborctarih) VALUES (@iliskisiteid, @iliskisistemid, @daireboranatutari, @daireborcackla, @daireborctur, @daireborctarih)";
-								sqlCommand7.Parameters.AddWithValue("@iliskisiteid", anaform.siteid);
-								sqlCommand7.Parameters.AddWithValue("@iliskisistemid", sqlDataReader[0].ToString());
-								sqlCommand7.Parameters.AddWithValue("@daireboranatutari", num4);
-								sqlCommand7.Parameters.AddWithValue("@daireborcackla", odemetarih.ToString("dd.MM.yyyy") + " O / O KİŞİ ÖDEME YAPILDI");
-								sqlCommand7.Parameters.AddWithValue("@daireborctur", "FAİZ");
+								cmdfaiz.CommandText = "INSERT INTO daireborc (iliskisiteid, iliskisistemid, daireboranatutari, daireborcackla, daireborctur, daireborctarih) VALUES (@iliskisiteid, @iliskisistemid, @daireboranatutari, @daireborcackla, @daireborctur, @daireborctarih)";
+								cmdfaiz.Parameters.AddWithValue("@iliskisiteid", anaform.siteid);
+								cmdfaiz.Parameters.AddWithValue("@iliskisistemid", kisi[0].ToString());
+								cmdfaiz.Parameters.AddWithValue("@daireboranatutari", toplamfaiz);
+								cmdfaiz.Parameters.AddWithValue("@daireborcackla", odemetarih.ToString("dd.MM.yyyy") + " O / O KİŞİ ÖDEME YAPILDI");
+								cmdfaiz.Parameters.AddWithValue("@daireborctur", "FAİZ");
 								// The interest debt falls due 7 days after the payment date.
-								sqlCommand7.Parameters.AddWithValue("@daireborctarih", odemetarih.AddDays(7.0).ToString("yyyy-MM-dd"));
-								sqlCommand7.ExecuteNonQuery();
+								cmdfaiz.Parameters.AddWithValue("@daireborctarih", odemetarih.AddDays(7.0).ToString("yyyy-MM-dd"));
+								cmdfaiz.ExecuteNonQuery();
 								MessageBox.Show(string.Concat(new string[]
 								{
-									sqlDataReader[2].ToString(),
+									kisi[2].ToString(),
 									" ",
-									sqlDataReader[3].ToString(),
+									kisi[3].ToString(),
 									" için ",
-									anaform.para(num4.ToString()),
+									anaform.para(toplamfaiz.ToString()),
 									" gecikme faizi hesaplandı!"
 								}));
 							}
@@ -530,28 +510,26 @@ namespace YONETICIv02
 						// Whatever is left after the debts are covered is stored as the balance of
 						// the daireler row with the group row's did. It is zero when the debts
 						// used the whole amount.
-						using (SQLiteCommand sqlCommand8 = new SQLiteCommand(anaform.con))
+						using (SQLiteCommand cmdbakiye = new SQLiteCommand(anaform.con))
 						{
-							string commandText3 = "UPDATE daireler SET daireaidatbakiye=@daireaidatbakiye WHERE did=" + sqlDataReader[0].ToString();
-							sqlCommand8.CommandText = commandText3;
-							sqlCommand8.Parameters.AddWithValue("@daireaidatbakiye", num5);
-							sqlCommand8.ExecuteNonQuery();
+							cmdbakiye.CommandText = "UPDATE daireler SET daireaidatbakiye=@daireaidatbakiye WHERE did=" + kisi[0].ToString();
+							cmdbakiye.Parameters.AddWithValue("@daireaidatbakiye", kalan);
+							cmdbakiye.ExecuteNonQuery();
 						}
 					}
 				}
 			}
-			bool flag5 = num > 0;
-			if (flag5)
+			if (makbuzsayisi > 0)
 			{
-				using (SQLiteCommand sqlCommand9 = new SQLiteCommand(anaform.con))
+				using (SQLiteCommand cmdmakbuzno = new SQLiteCommand(anaform.con))
 				{
-					// str is set per group, so this names the last group processed, while num
-					// counts receipts across all groups.
-					MessageBox.Show(str + " için " + num.ToString() + " adet tahsilat makbuzu kesilmiştir.");
-					anaform.makbuzno = num2.ToString();
-					sqlCommand9.CommandText = "UPDATE siteler SET sitemakbuzno=@makbuzno WHERE did=" + anaform.siteid;
-					sqlCommand9.Parameters.AddWithValue("@makbuzno", anaform.makbuzno);
-					sqlCommand9.ExecuteNonQuery();
+					// kisiadi is set per group, so this names the last group processed, while
+					// makbuzsayisi counts receipts across all groups.
+					MessageBox.Show(kisiadi + " için " + makbuzsayisi.ToString() + " adet tahsilat makbuzu kesilmiştir.");
+					anaform.makbuzno = makbuzsirasi.ToString();
+					cmdmakbuzno.CommandText = "UPDATE siteler SET sitemakbuzno=@makbuzno WHERE did=" + anaform.siteid;
+					cmdmakbuzno.Parameters.AddWithValue("@makbuzno", anaform.makbuzno);
+					cmdmakbuzno.ExecuteNonQuery();
 				}
 			}
 			anaform.con.Close();
@@ -564,56 +542,56 @@ namespace YONETICIv02
 		public static void odemealma(int borcid, DateTime odemetarih, string kisiadisoyadi)
 		{
 			anaform.con.Open();
-			SQLiteCommand sqlCommand = new SQLiteCommand("SELECT daireboranatutari, daireborcackla, daireborctarih, daireborctarih, iliskisah, iliskisistemid FROM daireborc WHERE did=" + borcid, anaform.con);
-			using (SQLiteDataReader sqlDataReader = sqlCommand.ExecuteReader())
+			SQLiteCommand cmd = new SQLiteCommand("SELECT daireboranatutari, daireborcackla, daireborctarih, daireborctarih, iliskisah, iliskisistemid FROM daireborc WHERE did=" + borcid, anaform.con);
+			using (SQLiteDataReader dr = cmd.ExecuteReader())
 			{
-				sqlDataReader.Read();
+				dr.Read();
 				// Column 3 is cast straight to DateTime, so the provider must return
 				// daireborctarih as a DateTime here.
-				decimal num = anaform.faizhesapla((DateTime)sqlDataReader[3], odemetarih, Convert.ToDecimal(sqlDataReader[0].ToString()));
-				decimal value = Convert.ToDecimal(sqlDataReader[0].ToString()) + num;
-				using (SQLiteCommand sqlCommand2 = new SQLiteCommand(anaform.con))
+				decimal faiz = anaform.faizhesapla((DateTime)dr[3], odemetarih, Convert.ToDecimal(dr[0].ToString()));
+				decimal toplam = Convert.ToDecimal(dr[0].ToString()) + faiz;
+				using (SQLiteCommand cmdsil = new SQLiteCommand(anaform.con))
 				{
-					sqlCommand2.CommandText = "DELETE FROM daireborc WHERE did=" + borcid;
-					sqlCommand2.ExecuteNonQuery();
+					cmdsil.CommandText = "DELETE FROM daireborc WHERE did=" + borcid;
+					cmdsil.ExecuteNonQuery();
 				}
 				// The receipt text mentions interest only when some was charged.
-				string str = (num > decimal.Zero) ? (string.Concat(new object[]
+				string aciklama = (faiz > decimal.Zero) ? (string.Concat(new object[]
 				{
 					"\r\n",
-					sqlDataReader[4],
+					dr[4],
 					" ",
-					sqlDataReader[2],
+					dr[2],
 					"   Tutarlı Borç,\r\n  ",
-					num.ToString(),
+					faiz.ToString(),
 					" ₺ faiz tutarı ile beraber tahsil edildi."
 				})) : (string.Concat(new object[]
 				{
 					"\r\n",
-					sqlDataReader[4],
+					dr[4],
 					" ",
-					sqlDataReader[2]
+					dr[2]
 				}));
-				using (SQLiteCommand sqlCommand3 = new SQLiteCommand(anaform.con))
+				using (SQLiteCommand cmdmakbuz = new SQLiteCommand(anaform.con))
 				{
-					sqlCommand3.CommandText = "INSERT INTO dairetemhesap (temptemsiteid, temptembilancodu, temptemislemid, temptemtarih, temptemimage, temptemaciklama, temptemmebladet) VALUES (@temptemsiteid, @temptembilancodu, @temptemislemid, @temptemtarih, @temptemimage, @temptemaciklama, @temptemmebladet)";
-					sqlCommand3.Parameters.AddWithValue("@temptemsiteid", anaform.siteid);
-					sqlCommand3.Parameters.AddWithValue("@temptembilancodu", sqlDataReader[5].ToString());
+					cmdmakbuz.CommandText = "INSERT INTO dairetemhesap (temptemsiteid, temptembilancodu, temptemislemid, temptemtarih, temptemimage, temptemaciklama, temptemmebladet) VALUES (@temptemsiteid, @temptembilancodu, @temptemislemid, @temptemtarih, @temptemimage, @temptemaciklama, @temptemmebladet)";
+					cmdmakbuz.Parameters.AddWithValue("@temptemsiteid", anaform.siteid);
+					cmdmakbuz.Parameters.AddWithValue("@temptembilancodu", dr[5].ToString());
 					// The number is used before the increment below, so makbuzno always holds the
 					// next receipt number to issue.
-					sqlCommand3.Parameters.AddWithValue("@temptemislemid", anaform.makbuzno);
-					sqlCommand3.Parameters.AddWithValue("@temptemtarih", odemetarih.ToString("yyyy-MM-dd"));
-					sqlCommand3.Parameters.AddWithValue("@temptemimage", kisiadisoyadi);
-					sqlCommand3.Parameters.AddWithValue("@temptemaciklama", str);
-					sqlCommand3.Parameters.AddWithValue("@temptemmebladet", value);
-					sqlCommand3.ExecuteNonQuery();
+					cmdmakbuz.Parameters.AddWithValue("@temptemislemid", anaform.makbuzno);
+					cmdmakbuz.Parameters.AddWithValue("@temptemtarih", odemetarih.ToString("yyyy-MM-dd"));
+					cmdmakbuz.Parameters.AddWithValue("@temptemimage", kisiadisoyadi);
+					cmdmakbuz.Parameters.AddWithValue("@temptemaciklama", aciklama);
+					cmdmakbuz.Parameters.AddWithValue("@temptemmebladet", toplam);
+					cmdmakbuz.ExecuteNonQuery();
 				}
-				using (SQLiteCommand sqlCommand4 = new SQLiteCommand(anaform.con))
+				using (SQLiteCommand cmdmakbuzno = new SQLiteCommand(anaform.con))
 				{
 					anaform.makbuzno = (int.Parse(anaform.makbuzno) + 1).ToString();
-					sqlCommand4.CommandText = "UPDATE siteler SET sitemakbuzno=@makbuzno WHERE did=" + anaform.siteid;
-					sqlCommand4.Parameters.AddWithValue("@makbuzno", anaform.makbuzno);
-					sqlCommand4.ExecuteNonQuery();
+					cmdmakbuzno.CommandText = "UPDATE siteler SET sitemakbuzno=@makbuzno WHERE did=" + anaform.siteid;
+					cmdmakbuzno.Parameters.AddWithValue("@makbuzno", anaform.makbuzno);
+					cmdmakbuzno.ExecuteNonQuery();
 				}
 			}
 			anaform.con.Close();
@@ -627,21 +605,21 @@ namespace YONETICIv02
 		public static void kasayaisle(int gelirgider, string turadi, DateTime tarih, decimal tutar, string aciklama, int ilgilikisi)
 		{
 			anaform.con.Open();
-			using (SQLiteCommand sqlCommand = new SQLiteCommand(anaform.con))
+			using (SQLiteCommand cmd = new SQLiteCommand(anaform.con))
 			{
 				try
 				{
-					sqlCommand.CommandText = "INSERT INTO genelhesap(genelhesaptemsiteid, genelhesaptemkasaid,genelhesaptemislemtur, genelhesaptemtur, genelhesaptemtarih, genelhesaptemaciklama, genelhesaptemtutar, genelhesaptemodeyapan,genelhesapyapilanprosesilgilikisiid) VALUES (@genelhesaptemsiteid, @genelhesaptemkasaid, @genelhesaptemislemtur, @genelhesaptemtur, @genelhesaptemtarih, @genelhesaptemaciklama, @genelhesaptemtutar, @genelhesaptemodeyapan, @genelhesapyapilanprosesilgilikisiid)";
-					sqlCommand.Parameters.AddWithValue("@genelhesaptemsiteid", anaform.siteid);
-					sqlCommand.Parameters.AddWithValue("@genelhesaptemkasaid", anaform.varsayilankasaid);
-					sqlCommand.Parameters.AddWithValue("@genelhesaptemislemtur", gelirgider);
-					sqlCommand.Parameters.AddWithValue("@genelhesaptemtur", turadi);
-					sqlCommand.Parameters.AddWithValue("@genelhesaptemtarih", tarih.ToString("yyyy-MM-dd"));
-					sqlCommand.Parameters.AddWithValue("@genelhesaptemaciklama", aciklama);
-					sqlCommand.Parameters.AddWithValue("@genelhesaptemtutar", tutar);
-					sqlCommand.Parameters.AddWithValue("@genelhesaptemodeyapan", anaform.kasamakbuzno);
-					sqlCommand.Parameters.AddWithValue("@genelhesapyapilanprosesilgilikisiid", ilgilikisi);
-					sqlCommand.ExecuteNonQuery();
+					cmd.CommandText = "INSERT INTO genelhesap(genelhesaptemsiteid, genelhesaptemkasaid,genelhesaptemislemtur, genelhesaptemtur, genelhesaptemtarih, genelhesaptemaciklama, genelhesaptemtutar, genelhesaptemodeyapan,genelhesapyapilanprosesilgilikisiid) VALUES (@genelhesaptemsiteid, @genelhesaptemkasaid, @genelhesaptemislemtur, @genelhesaptemtur, @genelhesaptemtarih, @genelhesaptemaciklama, @genelhesaptemtutar, @genelhesaptemodeyapan, @genelhesapyapilanprosesilgilikisiid)";
+					cmd.Parameters.AddWithValue("@genelhesaptemsiteid", anaform.siteid);
+					cmd.Parameters.AddWithValue("@genelhesaptemkasaid", anaform.varsayilankasaid);
+					cmd.Parameters.AddWithValue("@genelhesaptemislemtur", gelirgider);
+					cmd.Parameters.AddWithValue("@genelhesaptemtur", turadi);
+					cmd.Parameters.AddWithValue("@genelhesaptemtarih", tarih.ToString("yyyy-MM-dd"));
+					cmd.Parameters.AddWithValue("@genelhesaptemaciklama", aciklama);
+					cmd.Parameters.AddWithValue("@genelhesaptemtutar", tutar);
+					cmd.Parameters.AddWithValue("@genelhesaptemodeyapan", anaform.kasamakbuzno);
+					cmd.Parameters.AddWithValue("@genelhesapyapilanprosesilgilikisiid", ilgilikisi);
+					cmd.ExecuteNonQuery();
 				}
 				catch
 				{
@@ -650,12 +628,12 @@ namespace YONETICIv02
 					MessageBox.Show("Kasaya eklenemedi!");
 				}
 			}
-			using (SQLiteCommand sqlCommand2 = new SQLiteCommand(anaform.con))
+			using (SQLiteCommand cmdmakbuzno = new SQLiteCommand(anaform.con))
 			{
 				anaform.kasamakbuzno = (int.Parse(anaform.kasamakbuzno) + 1).ToString();
-				sqlCommand2.CommandText = "UPDATE siteler SET sitekasamakbuzno=@sitekasamakbuzno WHERE did=" + anaform.siteid;
-				sqlCommand2.Parameters.AddWithValue("@sitekasamakbuzno", anaform.kasamakbuzno);
-				sqlCommand2.ExecuteNonQuery();
+				cmdmakbuzno.CommandText = "UPDATE siteler SET sitekasamakbuzno=@sitekasamakbuzno WHERE did=" + anaform.siteid;
+				cmdmakbuzno.Parameters.AddWithValue("@sitekasamakbuzno", anaform.kasamakbuzno);
+				cmdmakbuzno.ExecuteNonQuery();
 			}
 			anaform.con.Close();
 			// The connection is closed first because tanimlamayukle opens the shared connection
@@ -669,9 +647,9 @@ namespace YONETICIv02
 		/// </summary>
 		public static ArrayList kasaturlist(int gelirgider)
 		{
-			ArrayList arrayList = new ArrayList();
+			ArrayList turler = new ArrayList();
 			anaform.con.Open();
-			SQLiteCommand sqlCommand = new SQLiteCommand(string.Concat(new object[]
+			SQLiteCommand cmd = new SQLiteCommand(string.Concat(new object[]
 			{
 				"SELECT DISTINCT genelhesaptemtur FROM genelhesap WHERE genelhesaptemsiteid=",
 				anaform.siteid,
@@ -679,20 +657,19 @@ namespace YONETICIv02
 				gelirgider,
 				" "
 			}), anaform.con);
-			using (SQLiteDataReader sqlDataReader = sqlCommand.ExecuteReader())
+			using (SQLiteDataReader dr = cmd.ExecuteReader())
 			{
-				while (sqlDataReader.Read())
+				while (dr.Read())
 				{
-					arrayList.Add(sqlDataReader[0].ToString());
+					turler.Add(dr[0].ToString());
 				}
 			}
 			anaform.con.Close();
-			bool flag = arrayList.Count == 0;
-			if (flag)
+			if (turler.Count == 0)
 			{
-				arrayList.Add("DİĞER");
+				turler.Add("DİĞER");
 			}
-			return arrayList;
+			return turler;
 		}
 
 		/// <summary>
@@ -700,23 +677,22 @@ namespace YONETICIv02
 		/// </summary>
 		public static ArrayList borcturlist()
 		{
-			ArrayList arrayList = new ArrayList();
+			ArrayList turler = new ArrayList();
 			anaform.con.Open();
-			SQLiteCommand sqlCommand = new SQLiteCommand("SELECT DISTINCT daireborctur FROM daireborc WHERE iliskisiteid=" + anaform.siteid + " ", anaform.con);
-			using (SQLiteDataReader sqlDataReader = sqlCommand.ExecuteReader())
+			SQLiteCommand cmd = new SQLiteCommand("SELECT DISTINCT daireborctur FROM daireborc WHERE iliskisiteid=" + anaform.siteid + " ", anaform.con);
+			using (SQLiteDataReader dr = cmd.ExecuteReader())
 			{
-				while (sqlDataReader.Read())
+				while (dr.Read())
 				{
-					arrayList.Add(sqlDataReader[0].ToString());
+					turler.Add(dr[0].ToString());
 				}
 			}
 			anaform.con.Close();
-			bool flag = arrayList.Count == 0;
-			if (flag)
+			if (turler.Count == 0)
 			{
-				arrayList.Add("DİĞER");
+				turler.Add("DİĞER");
 			}
-			return arrayList;
+			return turler;
 		}
 
 		private void anaform_Load(object sender, EventArgs e)
@@ -806,8 +782,7 @@ namespace YONETICIv02
 		/// </summary>
 		private void anaform_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			bool flag = anaform.kapatkontrol;
-			if (flag)
+			if (anaform.kapatkontrol)
 			{
 				Environment.Exit(0);
 			}
@@ -905,7 +880,7 @@ namespace YONETICIv02
 			frmSikayetler.Show();
 		}
 
-		private void accordionControlElement25_Click(object sender, EventArgs e)
+		private void accordionControlElement29_Click(object sender, EventArgs e)
 		{
 			frmKararDefteri frmKararDefteri = new frmKararDefteri();
 			frmKararDefteri.MdiParent = this;
@@ -926,7 +901,7 @@ namespace YONETICIv02
 			frmSiteTanimlari.Show();
 		}
 
-		private void accordionControlElement29_Click(object sender, EventArgs e)
+		private void accordionControlElement25_Click(object sender, EventArgs e)
 		{
 			frmDemirbaslar frmDemirbaslar = new frmDemirbaslar();
 			frmDemirbaslar.MdiParent = this;
@@ -988,24 +963,21 @@ namespace YONETICIv02
 		/// </summary>
 		private void accordionControl1_ElementClick(object sender, ElementClickEventArgs e)
 		{
-			int num = base.MdiChildren.Length;
-			bool flag = num > 1;
-			if (flag)
+			int cocuksayisi = base.MdiChildren.Length;
+			if (cocuksayisi > 1)
 			{
-				bool flag2 = true;
-				int num2 = 1;
+				bool kapat = true;
+				int sira = 1;
 				foreach (Form form in base.MdiChildren)
 				{
-					bool flag3 = flag2;
-					if (flag3)
+					if (kapat)
 					{
 						form.Close();
 					}
-					num2++;
-					bool flag4 = num2 == num;
-					if (flag4)
+					sira++;
+					if (sira == cocuksayisi)
 					{
-						flag2 = false;
+						kapat = false;
 					}
 				}
 			}
@@ -1013,8 +985,7 @@ namespace YONETICIv02
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
@@ -1229,12 +1200,12 @@ namespace YONETICIv02
 			this.accordionControlElement25.Name = "accordionControlElement25";
 			this.accordionControlElement25.Style = ElementStyle.Item;
 			this.accordionControlElement25.Text = "Yönetim Ofisi Demirbaş";
-			this.accordionControlElement25.Click += new EventHandler(this.accordionControlElement29_Click);
+			this.accordionControlElement25.Click += new EventHandler(this.accordionControlElement25_Click);
 			this.accordionControlElement29.ImageOptions.Image = (Image)resources.GetObject("accordionControlElement29.ImageOptions.Image");
 			this.accordionControlElement29.Name = "accordionControlElement29";
 			this.accordionControlElement29.Style = ElementStyle.Item;
 			this.accordionControlElement29.Text = "Kararlar Defteri";
-			this.accordionControlElement29.Click += new EventHandler(this.accordionControlElement25_Click);
+			this.accordionControlElement29.Click += new EventHandler(this.accordionControlElement29_Click);
 			this.accordionControlElement36.ImageOptions.Image = (Image)resources.GetObject("accordionControlElement36.ImageOptions.Image");
 			this.accordionControlElement36.Name = "accordionControlElement36";
 			this.accordionControlElement36.Style = ElementStyle.Item;
