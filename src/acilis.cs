@@ -88,8 +88,8 @@ namespace YONETICIv02
 
                     try
                     {
-                        SQLiteCommand oku1 = new SQLiteCommand("select * from Versiyon", anaform.con);
-                        using (SQLiteDataReader ogren = oku1.ExecuteReader())
+                        SQLiteCommand cmdversiyon = new SQLiteCommand("select * from Versiyon", anaform.con);
+                        using (SQLiteDataReader ogren = cmdversiyon.ExecuteReader())
                         {
                             ogren.Read();
                             veritabaniversion = double.Parse(ogren[0].ToString(), System.Globalization.CultureInfo.InvariantCulture);
@@ -120,13 +120,13 @@ namespace YONETICIv02
                         cmd.CommandText = "CREATE TABLE Siparisgirdi_YM (id integer PRIMARY KEY AUTOINCREMENT NOT NULL,siparisid integer,miktar integer,fiyat NUMERIC,kur text,turid integer) ";
                         cmd.ExecuteNonQuery();
 
-                        SQLiteCommand ogren = new SQLiteCommand("select * from Siparis", con);
-                        using (SQLiteDataReader oku = ogren.ExecuteReader())
+                        SQLiteCommand cmdsiparis = new SQLiteCommand("select * from Siparis", con);
+                        using (SQLiteDataReader oku = cmdsiparis.ExecuteReader())
                         {
                             while (oku.Read())
                             {
-                                int c = short.Parse(oku[1].ToString());
-                                string aciklama = (oku[2].ToString() == "gelir") ? anaform.tempgelirtur[c] : anaform.tempgidertur[c];
+                                int tur = short.Parse(oku[1].ToString());
+                                string aciklama = (oku[2].ToString() == "gelir") ? anaform.tempgelirtur[tur] : anaform.tempgidertur[tur];
 
                                 using (SQLiteCommand cmd2 = new SQLiteCommand(con))
                                 {
@@ -360,8 +360,8 @@ namespace YONETICIv02
 
                 var response = await client.PostAsync(website + "/Master/TurkiyePlatformu/SiparisGoster", content);
                 var responseString = await response.Content.ReadAsStringAsync();
-                dynamic stuff = JsonConvert.DeserializeObject(responseString);
-                if ((string)stuff.surum != acilis.versiyon)
+                dynamic cevap = JsonConvert.DeserializeObject(responseString);
+                if ((string)cevap.surum != acilis.versiyon)
                 {
                     System.Windows.Forms.MessageBox.Show("Programın yeni bir sürümü bulundu. Bu sürüm sadece düzeltmeler içermektedir. İşlemlerinizi tamamlamadan Programı güncelleyin. Tarayıcınızda açılan sayfadan siz 5 dk içerisinde indiriniz.");
                     System.Diagnostics.Process.Start(acilis.website + "/branch/yonetici/indi/umfw-nkdg.html?q=DOWNLOAD_KEY_PLACEHOLDER&bShlSsd2z0t=DOWNLOAD_TOKEN_PLACEHOLDER");
@@ -372,13 +372,13 @@ namespace YONETICIv02
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnSiteEkle_Click(object sender, EventArgs e)
         {
             SiteEkle s = new SiteEkle();
             s.ShowDialog();
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void btnLisanslama_Click(object sender, EventArgs e)
         {
             Lisanslama l = new Lisanslama();
             l.ShowDialog();
@@ -386,7 +386,7 @@ namespace YONETICIv02
 
         private void txtSifre_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 BtnKapat_Click(null, null);
             }
@@ -415,8 +415,8 @@ namespace YONETICIv02
 
                 var response = await client.PostAsync(website + "/Master/TurkiyePlatformu/SiparisGoster", content);
                 var responseString = await response.Content.ReadAsStringAsync();
-                dynamic stuff = JsonConvert.DeserializeObject(responseString);
-                if ((string)stuff.surum == versiyon)
+                dynamic cevap = JsonConvert.DeserializeObject(responseString);
+                if ((string)cevap.surum == versiyon)
                 {
                     System.Windows.Forms.MessageBox.Show("Programınız güncel. Yeni bir güncelleme çıktığında programınız her açıldığında tekrar sizden gelir.");
                 }
@@ -432,12 +432,12 @@ namespace YONETICIv02
             }
         }
 
-        private void linkLabel1_MouseHover(object sender, EventArgs e)
+        private void lblYardim_MouseHover(object sender, EventArgs e)
         {
             lblYardim.Text = "    Destek Al                  ";
         }
 
-        private void linkLabel1_MouseLeave(object sender, EventArgs e)
+        private void lblYardim_MouseLeave(object sender, EventArgs e)
         {
             lblYardim.Text = "Yardım";
         }
@@ -452,7 +452,7 @@ namespace YONETICIv02
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnYedekleme_Click(object sender, EventArgs e)
         {
             frmyedekleme f = new frmyedekleme();
             f.ShowDialog();
@@ -584,7 +584,7 @@ namespace YONETICIv02
             this.btnYedekleme.TabIndex = 3;
             this.btnYedekleme.Text = "Yedekleme";
             this.btnYedekleme.UseVisualStyleBackColor = true;
-            this.btnYedekleme.Click += new System.EventHandler(this.button2_Click);
+            this.btnYedekleme.Click += new System.EventHandler(this.btnYedekleme_Click);
             // 
             // btnSiteEkle
             // 
@@ -594,7 +594,7 @@ namespace YONETICIv02
             this.btnSiteEkle.TabIndex = 2;
             this.btnSiteEkle.Text = "Site Ekle";
             this.btnSiteEkle.UseVisualStyleBackColor = true;
-            this.btnSiteEkle.Click += new System.EventHandler(this.button3_Click);
+            this.btnSiteEkle.Click += new System.EventHandler(this.btnSiteEkle_Click);
             // 
             // btnLisanslama
             // 
@@ -604,7 +604,7 @@ namespace YONETICIv02
             this.btnLisanslama.TabIndex = 4;
             this.btnLisanslama.Text = "Lisanslama";
             this.btnLisanslama.UseVisualStyleBackColor = true;
-            this.btnLisanslama.Click += new System.EventHandler(this.button4_Click);
+            this.btnLisanslama.Click += new System.EventHandler(this.btnLisanslama_Click);
             // 
             // btnKapat
             // 
@@ -628,8 +628,8 @@ namespace YONETICIv02
             this.lblYardim.Text = "Yardım";
             this.lblYardim.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblYardim.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblYardim_LinkClicked);
-            this.lblYardim.MouseLeave += new System.EventHandler(this.linkLabel1_MouseLeave);
-            this.lblYardim.MouseHover += new System.EventHandler(this.linkLabel1_MouseHover);
+            this.lblYardim.MouseLeave += new System.EventHandler(this.lblYardim_MouseLeave);
+            this.lblYardim.MouseHover += new System.EventHandler(this.lblYardim_MouseHover);
             // 
             // acilis
             // 
