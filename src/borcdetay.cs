@@ -213,8 +213,7 @@ namespace YONETICIv02
 
         private void btnSil_Click(object sender, EventArgs e)
         {
-            DialogResult dialog = new DialogResult();
-            dialog = MessageBox.Show("Bu kaydı silmek istediğinize emin misiniz?","Sil",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
+            DialogResult dialog = MessageBox.Show("Bu kaydı silmek istediğinize emin misiniz?","Sil",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
             if (dialog == DialogResult.Yes)
             {
                 using (SQLiteCommand cmd = new SQLiteCommand(con))
@@ -233,7 +232,7 @@ namespace YONETICIv02
             }
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnOdeme_Click(object sender, EventArgs e)
         {
             pnlOdeme.Visible = true;
             // anaform.faizvarmi is a string parsed with bool.Parse, so it must hold "True" or
@@ -446,7 +445,7 @@ namespace YONETICIv02
             this.btnOdeme.Size = new System.Drawing.Size(75, 32);
             this.btnOdeme.TabIndex = 2;
             this.btnOdeme.Text = "Ödeme";
-            this.btnOdeme.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnOdeme.Click += new System.EventHandler(this.btnOdeme_Click);
             // 
             // BtnKapat
             // 

@@ -88,7 +88,7 @@ namespace YONETICIv02
         /// </summary>
         public void borcyukle()
         {
-            double num = 0.0;
+            double toplam = 0.0;
             string filtre = "";
             this.dgBorclar.Columns[5].DefaultCellStyle.Format = "dd.MM.yyyy";
             this.dgBorclar.Columns[6].DefaultCellStyle.Format = "N";
@@ -113,7 +113,7 @@ namespace YONETICIv02
             borclist.con.Open();
             try
             {
-                SQLiteCommand sQLiteCommand = new SQLiteCommand(string.Concat(new object[]
+                SQLiteCommand cmd = new SQLiteCommand(string.Concat(new object[]
                 {
                     "select Borclar.ID,Borclar.Aciklama, BorclarBorclu.AdiSoyadi,BorclarBorclu.Vade,BorclarBorclu.KalanMiktar, Dosyalar.SiraNo , DosyaIslem.Tarih,Dosyalar.IcraSira from Borclar left outer join BorclarBorclu on borclar.ID=BorclarBorclu.BorcID Left outer join Dosyalar on Dosyalar.ID=Borclar.DosyaID  left outer join DosyaIslem on DosyaIslem.DosyaID=Dosyalar.ID where Borclar.SilindiMi=0 and borclar.Aciklama Is Not Null and BorclarBorclu.SiteID=@siteid",
                     filtre,
@@ -121,26 +121,26 @@ namespace YONETICIv02
                 }), borclist.con);
                 // @arama is wrapped as '%' || @arama || '%'. An empty search box therefore matches
                 // every row.
-                sQLiteCommand.Parameters.AddWithValue("@siteid", anaform.siteid);
-                sQLiteCommand.Parameters.AddWithValue("@arama", this.txtArama.Text);
-                using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+                cmd.Parameters.AddWithValue("@siteid", anaform.siteid);
+                cmd.Parameters.AddWithValue("@arama", this.txtArama.Text);
+                using (SQLiteDataReader dr = cmd.ExecuteReader())
                 {
-                    while (sQLiteDataReader.Read())
+                    while (dr.Read())
                     {
                         this.dgBorclar.Rows.Add(new object[]
                         {
-                            sQLiteDataReader[0].ToString(),
+                            dr[0].ToString(),
                             false,
-                            sQLiteDataReader[5].ToString() + " - " + sQLiteDataReader[6].ToString(),
-                            sQLiteDataReader[1].ToString(),
-                            sQLiteDataReader[2].ToString(),
-                            DateTime.Parse(sQLiteDataReader[3].ToString()),
-                            Convert.ToDecimal(sQLiteDataReader[4].ToString()),
-                            sQLiteDataReader[7].ToString()
+                            dr[5].ToString() + " - " + dr[6].ToString(),
+                            dr[1].ToString(),
+                            dr[2].ToString(),
+                            DateTime.Parse(dr[3].ToString()),
+                            Convert.ToDecimal(dr[4].ToString()),
+                            dr[7].ToString()
                         });
                         // The total is summed from the same reader rows that fill the grid, so it
                         // matches what is shown.
-                        num += Convert.ToDouble(sQLiteDataReader[4]);
+                        toplam += Convert.ToDouble(dr[4]);
                     }
                 }
             }
@@ -148,20 +148,20 @@ namespace YONETICIv02
             {
                 borclist.con.Close();
             }
-            this.txtToplamBorc.Text = anaform.para(num.ToString());
+            this.txtToplamBorc.Text = anaform.para(toplam.ToString());
             // Each row is coloured after loading. The yellow check runs second, so yellow wins
             // over salmon when both apply.
-            foreach (DataGridViewRow dataGridViewRow in (IEnumerable)this.dgBorclar.Rows)
+            foreach (DataGridViewRow satir in this.dgBorclar.Rows)
             {
                 // A due date earlier than this time yesterday counts as past, which gives a
                 // one-day grace period.
-                if ((DateTime)dataGridViewRow.Cells[5].Value < DateTime.Now.AddDays(-1.0))
+                if ((DateTime)satir.Cells[5].Value < DateTime.Now.AddDays(-1.0))
                 {
-                    dataGridViewRow.DefaultCellStyle.BackColor = Color.LightSalmon;
+                    satir.DefaultCellStyle.BackColor = Color.LightSalmon;
                 }
-                if (dataGridViewRow.Cells[7].Value.ToString() == "0")
+                if (satir.Cells[7].Value.ToString() == "0")
                 {
-                    dataGridViewRow.DefaultCellStyle.BackColor = Color.Yellow;
+                    satir.DefaultCellStyle.BackColor = Color.Yellow;
                 }
             }
         }
@@ -173,7 +173,7 @@ namespace YONETICIv02
 
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            // The flag tells the detail dialog to create a new debt rather than load seliborc.
+            // The flag tells the detail dialog to create a new debt rather than load seciliborc.
             anaform.yeniborc = true;
             new borcdetay().ShowDialog();
         }
@@ -207,11 +207,10 @@ namespace YONETICIv02
         /// </summary>
         private void simpleButton4_Click(object sender, EventArgs e)
         {
-            DialogResult dialogResult = DialogResult.None;
-            dialogResult = MessageBox.Show("Seçilen borçlar silinecektir. Emin misiniz ?", "Dikkat!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            DialogResult dialogResult = MessageBox.Show("Seçilen borçlar silinecektir. Emin misiniz ?", "Dikkat!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (dialogResult == DialogResult.Yes)
             {
-                int num = 0;
+                int silinen = 0;
                 borclist.con.Open();
                 // Goes through every grid row and acts only where the tick column, cell 1, is
                 // true.
@@ -219,25 +218,25 @@ namespace YONETICIv02
                 {
                     if (Convert.ToBoolean(this.dgBorclar.Rows[i].Cells[1].Value))
                     {
-                        using (SQLiteCommand sQLiteCommand = new SQLiteCommand(borclist.con))
+                        using (SQLiteCommand cmd = new SQLiteCommand(borclist.con))
                         {
-                            sQLiteCommand.CommandText = "delete from Borclar where ID=@id";
-                            sQLiteCommand.Parameters.AddWithValue("@id", this.dgBorclar.Rows[i].Cells[0].Value);
-                            sQLiteCommand.ExecuteNonQuery();
+                            cmd.CommandText = "delete from Borclar where ID=@id";
+                            cmd.Parameters.AddWithValue("@id", this.dgBorclar.Rows[i].Cells[0].Value);
+                            cmd.ExecuteNonQuery();
                             // Counts ticked rows that were sent a delete, not rows the database
                             // reported as affected.
-                            num++;
+                            silinen++;
                         }
                     }
                 }
                 borclist.con.Close();
-                if (num == 0)
+                if (silinen == 0)
                 {
                     MessageBox.Show("Borç silme işlemi gerçekleşmedi..!");
                 }
                 else
                 {
-                    MessageBox.Show(num.ToString() + " adet borç başarıyla silinmiştir...");
+                    MessageBox.Show(silinen.ToString() + " adet borç başarıyla silinmiştir...");
                 }
                 // Reloads so the deleted debts disappear and the total is recalculated.
                 this.borcyukle();
@@ -256,7 +255,7 @@ namespace YONETICIv02
             }
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtArama_TextChanged(object sender, EventArgs e)
         {
             this.borcyukle();
         }
@@ -285,36 +284,35 @@ namespace YONETICIv02
         /// </summary>
         private void simpleButton2_Click(object sender, EventArgs e)
         {
-            DialogResult dialogResult = DialogResult.None;
-            dialogResult = MessageBox.Show("Seçilen borçlar kapatılacaktır. Emin misiniz ?", "Dikkat!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            DialogResult dialogResult = MessageBox.Show("Seçilen borçlar kapatılacaktır. Emin misiniz ?", "Dikkat!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (dialogResult == DialogResult.Yes)
             {
-                int num = 0;
+                int kapatilan = 0;
                 borclist.con.Open();
                 for (int i = 0; i < this.dgBorclar.RowCount; i++)
                 {
                     if (Convert.ToBoolean(this.dgBorclar.Rows[i].Cells[1].Value))
                     {
-                        using (SQLiteCommand sQLiteCommand = new SQLiteCommand(borclist.con))
+                        using (SQLiteCommand cmd = new SQLiteCommand(borclist.con))
                         {
                             // The load query lists only SilindiMi=0, so a closed debt leaves
                             // the list after the reload.
-                            sQLiteCommand.CommandText = "update Borclar set SilindiMi=1 where ID=@id";
+                            cmd.CommandText = "update Borclar set SilindiMi=1 where ID=@id";
                             // Uses the hidden ID in cell 0 as the key.
-                            sQLiteCommand.Parameters.AddWithValue("@id", this.dgBorclar.Rows[i].Cells[0].Value);
-                            sQLiteCommand.ExecuteNonQuery();
-                            num++;
+                            cmd.Parameters.AddWithValue("@id", this.dgBorclar.Rows[i].Cells[0].Value);
+                            cmd.ExecuteNonQuery();
+                            kapatilan++;
                         }
                     }
                 }
                 borclist.con.Close();
-                if (num == 0)
+                if (kapatilan == 0)
                 {
                     MessageBox.Show("Borç kapatma işlemi gerçekleşmedi..!");
                 }
                 else
                 {
-                    MessageBox.Show(num.ToString() + " adet borç başarıyla kapatılmıştır...");
+                    MessageBox.Show(kapatilan.ToString() + " adet borç başarıyla kapatılmıştır...");
                 }
                 this.borcyukle();
             }
@@ -328,14 +326,14 @@ namespace YONETICIv02
         {
             List<borclist.BorcListesi> list = new List<borclist.BorcListesi>();
             list.Clear();
-            double num = 0.0;
-            int num2 = 1;
+            double toplam = 0.0;
+            int sira = 1;
             for (int i = 0; i < this.dgBorclar.RowCount; i++)
             {
                 borclist.BorcListesi borcListesi = new borclist.BorcListesi();
                 // Row numbers start at 1 and follow the grid order.
-                borcListesi.sira = num2.ToString();
-                num2++;
+                borcListesi.sira = sira.ToString();
+                sira++;
                 list.Add(borcListesi);
                 list[i].turadi = this.dgBorclar.Rows[i].Cells[2].Value.ToString();
                 list[i].adisoyadi = this.dgBorclar.Rows[i].Cells[4].Value.ToString();
@@ -346,7 +344,7 @@ namespace YONETICIv02
                 list[i].tutar = anaform.para(this.dgBorclar.Rows[i].Cells[6].Value.ToString());
                 // The report total is recomputed from the grid cells, so it equals the on-screen
                 // total for the same rows.
-                num += Convert.ToDouble(this.dgBorclar.Rows[i].Cells[6].Value.ToString());
+                toplam += Convert.ToDouble(this.dgBorclar.Rows[i].Cells[6].Value.ToString());
             }
             xryazdir xryazdir = new xryazdir();
             Rep_BorcListesi rep_BorcListesi = new Rep_BorcListesi();
@@ -358,26 +356,26 @@ namespace YONETICIv02
             rep_BorcListesi.Parameters["ustbaslik"].Value = anaform.raporsatir1;
             rep_BorcListesi.Parameters["ortabaslik"].Value = anaform.raporsatir2;
             rep_BorcListesi.Parameters["altbaslik"].Value = anaform.raporsatir3;
-            rep_BorcListesi.Parameters["toplamtutar"].Value = anaform.para(num.ToString());
+            rep_BorcListesi.Parameters["toplamtutar"].Value = anaform.para(toplam.ToString());
             rep_BorcListesi.Parameters["bugun"].Value = DateTime.Now.ToString("dd.MM.yyyy");
-            string value = "Dosyala Borç Listesi";
+            string raporadi = "Dosyala Borç Listesi";
             if (this.chkSonOdemeGecenler.Checked)
             {
-                value = "Son Ödeme Tarihi Geçmiş Borç Listesi";
+                raporadi = "Son Ödeme Tarihi Geçmiş Borç Listesi";
             }
             // The enforcement title is checked last, so it wins over the overdue title. The radio
             // buttons make both being set impossible anyway.
             if (this.chkIcraTakibindekiler.Checked)
             {
-                value = "İcra Takibinde Olan Borçlar Listesi";
+                raporadi = "İcra Takibinde Olan Borçlar Listesi";
             }
             if (this.txtArama.Text.Length > 0)
             {
                 // Appends the search text to the title. For example, a search for "ab" under the
                 // overdue filter gives "Son Ödeme Tarihi Geçmiş Borç Listesi <ab>".
-                value = value + " <" + this.txtArama.Text + ">";
+                raporadi = raporadi + " <" + this.txtArama.Text + ">";
             }
-            rep_BorcListesi.Parameters["raporadi"].Value = value;
+            rep_BorcListesi.Parameters["raporadi"].Value = raporadi;
             rep_BorcListesi.DataSource = list;
             xryazdir.documentViewer1.DocumentSource = rep_BorcListesi;
             // Generates the pages before the viewer dialog opens.
@@ -529,7 +527,7 @@ namespace YONETICIv02
             this.txtArama.Name = "txtArama";
             this.txtArama.Size = new Size(100, 21);
             this.txtArama.TabIndex = 0;
-            this.txtArama.TextChanged += new EventHandler(this.textBox1_TextChanged);
+            this.txtArama.TextChanged += new EventHandler(this.txtArama_TextChanged);
             this.label1.AutoSize = true;
             this.label1.Location = new Point(30, 5);
             this.label1.Name = "label1";
