@@ -168,7 +168,7 @@ namespace YONETICIv02
 
 		public void siteborclariyukle()
 		{
-			double num = 0.0;
+			double toplam = 0.0;
 			dgSiteBorclar.Columns[3].DefaultCellStyle.Format = "dd.MM.yyyy";
 			dgSiteBorclar.Columns[5].DefaultCellStyle.Format = "N2";
 			dgSiteBorclar.Rows.Clear();
@@ -177,30 +177,29 @@ namespace YONETICIv02
 			// id text. An empty search box therefore lists every debt of the current site. Column
 			// 10 of tbl_borclar is the type, which the row fill puts in cell 4 for the edit, print
 			// and payment handlers; the sub-select is appended after it.
-			SQLiteCommand sQLiteCommand = new SQLiteCommand("SELECT *,(SELECT bankaadi||' - '||subeno||' - '||hesapno FROM tbl_cariilgililer WHERE cariid=tbl_borclar.cariid and carivaroid=tbl_borclar.carivaroid limit 1) AS carivaroadi FROM tbl_borclar WHERE cariid=@cariid AND (kurumadi LIKE '%'||@arama||'%' OR adisoyadi LIKE '%'||@arama||'%' OR aciklama LIKE '%'||@arama||'%' OR CAST(borcid AS VARCHAR) LIKE '%'||@arama||'%')", con);
-			sQLiteCommand.Parameters.AddWithValue("@cariid", anaform.siteid);
-			sQLiteCommand.Parameters.AddWithValue("@arama", txtArama.Text);
-			using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+			SQLiteCommand cmd = new SQLiteCommand("SELECT *,(SELECT bankaadi||' - '||subeno||' - '||hesapno FROM tbl_cariilgililer WHERE cariid=tbl_borclar.cariid and carivaroid=tbl_borclar.carivaroid limit 1) AS carivaroadi FROM tbl_borclar WHERE cariid=@cariid AND (kurumadi LIKE '%'||@arama||'%' OR adisoyadi LIKE '%'||@arama||'%' OR aciklama LIKE '%'||@arama||'%' OR CAST(borcid AS VARCHAR) LIKE '%'||@arama||'%')", con);
+			cmd.Parameters.AddWithValue("@cariid", anaform.siteid);
+			cmd.Parameters.AddWithValue("@arama", txtArama.Text);
+			using (SQLiteDataReader dr = cmd.ExecuteReader())
 			{
-				while (sQLiteDataReader.Read())
+				while (dr.Read())
 				{
 					// Grid cell positions are fixed here: 0 is the id, 1 is the check box, 3 is
 					// the due date and 5 is the amount. The edit, delete, print and payment
 					// handlers all read cells by these same indexes, so reordering this call or
 					// the designer columns breaks them.
-					dgSiteBorclar.Rows.Add(sQLiteDataReader[0].ToString(), false, sQLiteDataReader[2].ToString(), DateTime.Parse(sQLiteDataReader[3].ToString()), sQLiteDataReader[10].ToString(), Convert.ToDecimal(sQLiteDataReader[5].ToString()), sQLiteDataReader[6].ToString(), sQLiteDataReader[7].ToString(), sQLiteDataReader[8].ToString(), sQLiteDataReader[9].ToString(), sQLiteDataReader[4].ToString());
-					num += Convert.ToDouble(sQLiteDataReader[5].ToString());
+					dgSiteBorclar.Rows.Add(dr[0].ToString(), false, dr[2].ToString(), DateTime.Parse(dr[3].ToString()), dr[10].ToString(), Convert.ToDecimal(dr[5].ToString()), dr[6].ToString(), dr[7].ToString(), dr[8].ToString(), dr[9].ToString(), dr[4].ToString());
+					toplam += Convert.ToDouble(dr[5].ToString());
 				}
 			}
 			con.Close();
-			txtToplamBorc.Text = anaform.para(num.ToString());
+			txtToplamBorc.Text = anaform.para(toplam.ToString());
 			foreach (DataGridViewRow item in dgSiteBorclar.Rows)
 			{
 				// A row is coloured only when its due date is earlier than this moment minus one
 				// day. For example, at 10:00 on the 5th, a debt due on the 4th at 00:00 is
 				// coloured, while one due on the 5th is not.
-				DateTime dateTime = DateTime.Now.AddDays(-1.0);
-				if ((DateTime)item.Cells[3].Value < dateTime)
+				if ((DateTime)item.Cells[3].Value < DateTime.Now.AddDays(-1.0))
 				{
 					item.DefaultCellStyle.BackColor = Color.LightSalmon;
 				}
@@ -294,41 +293,41 @@ namespace YONETICIv02
 				MessageBox.Show("Tutar 0 dan büyük olmalıdır.");
 				return;
 			}
-			string commandText;
+			string sorgu;
 			if (lblYeniKayit.Visible)
 			{
-				commandText = "insert into tbl_borclar (cariid,tarih,son_odeme_tarihi,tur,tutar,aciklama,kurumadi,adisoyadi,telefon) values (@cariid,@tarih,@son_odeme_tarihi,@tur,@tutar,@aciklama,@kurumadi,@adisoyadi,@telefon)";
+				sorgu = "insert into tbl_borclar (cariid,tarih,son_odeme_tarihi,tur,tutar,aciklama,kurumadi,adisoyadi,telefon) values (@cariid,@tarih,@son_odeme_tarihi,@tur,@tutar,@aciklama,@kurumadi,@adisoyadi,@telefon)";
 			}
 			else
 			{
-				commandText = "update tbl_borclar set tarih=@tarih,son_odeme_tarihi=@son_odeme_tarihi,tur=@tur,tutar=@tutar,aciklama=@aciklama,kurumadi=@kurumadi,adisoyadi=@adisoyadi,telefon=@telefon where borcid=@borcid";
+				sorgu = "update tbl_borclar set tarih=@tarih,son_odeme_tarihi=@son_odeme_tarihi,tur=@tur,tutar=@tutar,aciklama=@aciklama,kurumadi=@kurumadi,adisoyadi=@adisoyadi,telefon=@telefon where borcid=@borcid";
 			}
-			using (SQLiteCommand sQLiteCommand = new SQLiteCommand(con))
+			using (SQLiteCommand cmd = new SQLiteCommand(con))
 			{
 				con.Open();
-				sQLiteCommand.CommandText = commandText;
-				sQLiteCommand.Parameters.AddWithValue("@cariid", anaform.siteid);
-				sQLiteCommand.Parameters.AddWithValue("@tarih", txtTarih.Value.ToString("yyyy-MM-dd"));
-				sQLiteCommand.Parameters.AddWithValue("@son_odeme_tarihi", txtSonTarih.Value.ToString("yyyy-MM-dd"));
-				sQLiteCommand.Parameters.AddWithValue("@tur", cbTur.Text);
-				sQLiteCommand.Parameters.AddWithValue("@tutar", txtTutar.Text.Replace(",", "."));
-				sQLiteCommand.Parameters.AddWithValue("@aciklama", txtAciklama.Text);
-				sQLiteCommand.Parameters.AddWithValue("@kurumadi", txtKurumAdi.Text);
-				sQLiteCommand.Parameters.AddWithValue("@adisoyadi", txtAdiSoyadi.Text);
-				sQLiteCommand.Parameters.AddWithValue("@telefon", txtTelefon.Text);
+				cmd.CommandText = sorgu;
+				cmd.Parameters.AddWithValue("@cariid", anaform.siteid);
+				cmd.Parameters.AddWithValue("@tarih", txtTarih.Value.ToString("yyyy-MM-dd"));
+				cmd.Parameters.AddWithValue("@son_odeme_tarihi", txtSonTarih.Value.ToString("yyyy-MM-dd"));
+				cmd.Parameters.AddWithValue("@tur", cbTur.Text);
+				cmd.Parameters.AddWithValue("@tutar", txtTutar.Text.Replace(",", "."));
+				cmd.Parameters.AddWithValue("@aciklama", txtAciklama.Text);
+				cmd.Parameters.AddWithValue("@kurumadi", txtKurumAdi.Text);
+				cmd.Parameters.AddWithValue("@adisoyadi", txtAdiSoyadi.Text);
+				cmd.Parameters.AddWithValue("@telefon", txtTelefon.Text);
 				// The update uses this id. The insert has no @borcid placeholder and ignores it.
-				sQLiteCommand.Parameters.AddWithValue("@borcid", borcid);
-				sQLiteCommand.ExecuteNonQuery();
+				cmd.Parameters.AddWithValue("@borcid", borcid);
+				cmd.ExecuteNonQuery();
 				// Instalments apply only to new records. The first row has already been written
 				// above with the chosen due date. Each extra row reuses the same command with the
 				// due date moved i months later. For example, a count of 3 starting on the 15th of
 				// January gives rows due on 15 Jan, 15 Feb and 15 Mar.
 				if (txtTekrarla.Value > decimal.One && lblYeniKayit.Visible)
 				{
-					for (int i = 1; (decimal)i < txtTekrarla.Value; i++)
+					for (int i = 1; i < txtTekrarla.Value; i++)
 					{
-						sQLiteCommand.Parameters.AddWithValue("@son_odeme_tarihi", txtSonTarih.Value.AddMonths(i).ToString("yyyy-MM-dd"));
-						sQLiteCommand.ExecuteNonQuery();
+						cmd.Parameters.AddWithValue("@son_odeme_tarihi", txtSonTarih.Value.AddMonths(i).ToString("yyyy-MM-dd"));
+						cmd.ExecuteNonQuery();
 					}
 				}
 				con.Close();
@@ -350,34 +349,33 @@ namespace YONETICIv02
 
 		private void simpleButton4_Click(object sender, EventArgs e)
 		{
-			DialogResult dialogResult = DialogResult.None;
-			dialogResult = MessageBox.Show("Silmek istediğinizden emin misiniz?", "Sil", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+			DialogResult dialogResult = MessageBox.Show("Silmek istediğinizden emin misiniz?", "Sil", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 			if (dialogResult == DialogResult.Yes)
 			{
-				int num = 0;
+				int silinen = 0;
 				for (int i = 0; i < dgSiteBorclar.RowCount; i++)
 				{
 					if (!Convert.ToBoolean(dgSiteBorclar.Rows[i].Cells[1].Value))
 					{
 						continue;
 					}
-					using (SQLiteCommand sQLiteCommand = new SQLiteCommand(con))
+					using (SQLiteCommand cmd = new SQLiteCommand(con))
 					{
 						con.Open();
-						sQLiteCommand.CommandText = "delete from tbl_borclar where borcid=@borcid";
-						sQLiteCommand.Parameters.AddWithValue("@borcid", dgSiteBorclar.Rows[i].Cells[0].Value);
-						sQLiteCommand.ExecuteNonQuery();
+						cmd.CommandText = "delete from tbl_borclar where borcid=@borcid";
+						cmd.Parameters.AddWithValue("@borcid", dgSiteBorclar.Rows[i].Cells[0].Value);
+						cmd.ExecuteNonQuery();
 						con.Close();
-						num++;
+						silinen++;
 					}
 				}
-				if (num == 0)
+				if (silinen == 0)
 				{
 					MessageBox.Show("Herhangi bir kayıt seçilmedi.");
 				}
 				else
 				{
-					MessageBox.Show(num + " adet kayıt silindi.");
+					MessageBox.Show(silinen + " adet kayıt silindi.");
 				}
 				siteborclariyukle();
 			}
@@ -420,7 +418,7 @@ namespace YONETICIv02
 			list.Clear();
 			// The printed total and rows come from the grid as it is currently shown, so an active
 			// search filter limits the report.
-			double num = 0.0;
+			double toplam = 0.0;
 			for (int i = 0; i < dgSiteBorclar.RowCount; i++)
 			{
 				list.Add(new SiteBorclari
@@ -433,7 +431,7 @@ namespace YONETICIv02
 					kurum = dgSiteBorclar.Rows[i].Cells[7].Value.ToString(),
 					yetkili = dgSiteBorclar.Rows[i].Cells[8].Value.ToString()
 				});
-				num += Convert.ToDouble(dgSiteBorclar.Rows[i].Cells[5].Value.ToString());
+				toplam += Convert.ToDouble(dgSiteBorclar.Rows[i].Cells[5].Value.ToString());
 			}
 			xryazdir xryazdir = new xryazdir();
 			Rep_SiteBorclari rep_SiteBorclari = new Rep_SiteBorclari();
@@ -447,7 +445,7 @@ namespace YONETICIv02
 			rep_SiteBorclari.Parameters["adres"].Value = anaform.raporsatir2;
 			rep_SiteBorclari.Parameters["telefon"].Value = anaform.raporsatir3;
 			rep_SiteBorclari.Parameters["tarih"].Value = DateTime.Now.ToString("dd.MM.yyyy");
-			rep_SiteBorclari.Parameters["toplam"].Value = anaform.para(num.ToString());
+			rep_SiteBorclari.Parameters["toplam"].Value = anaform.para(toplam.ToString());
 			rep_SiteBorclari.DataSource = list;
 			xryazdir.documentViewer1.DocumentSource = rep_SiteBorclari;
 			rep_SiteBorclari.CreateDocument();
@@ -490,24 +488,24 @@ namespace YONETICIv02
 		/// </summary>
 		private void btnOdemeYap_Click(object sender, EventArgs e)
 		{
-			int num = 0;
-			double num2 = 0.0;
+			int adet = 0;
+			double tutar = 0.0;
 			for (int i = 0; i < dgSiteBorclar.RowCount; i++)
 			{
 				if (Convert.ToBoolean(dgSiteBorclar.Rows[i].Cells[1].Value))
 				{
-					num++;
-					num2 += double.Parse(dgSiteBorclar.Rows[i].Cells[5].Value.ToString());
+					adet++;
+					tutar += double.Parse(dgSiteBorclar.Rows[i].Cells[5].Value.ToString());
 				}
 			}
 			// The tikla flag turns on the limit in txtOdemeYapTutar_EditValueChanged only while
 			// the payment box is open.
-			if (num > 0)
+			if (adet > 0)
 			{
 				pnlOdeme.Visible = true;
-				txtOdemeYapTutar.Text = num2.ToString();
-				toplamborc = num2;
-				txtOdenecekAdet.Text = num.ToString();
+				txtOdemeYapTutar.Text = tutar.ToString();
+				toplamborc = tutar;
+				txtOdenecekAdet.Text = adet.ToString();
 				dateOdeme.Value = DateTime.Now;
 				tikla = true;
 			}
@@ -539,35 +537,35 @@ namespace YONETICIv02
 		/// </summary>
 		private void simpleButton10_Click(object sender, EventArgs e)
 		{
-			double num = double.Parse(txtOdemeYapTutar.Text);
+			double kalan = double.Parse(txtOdemeYapTutar.Text);
 			for (int i = 0; i < dgSiteBorclar.RowCount; i++)
 			{
-				if (Convert.ToBoolean(dgSiteBorclar.Rows[i].Cells[1].Value) && num > 0.0)
+				if (Convert.ToBoolean(dgSiteBorclar.Rows[i].Cells[1].Value) && kalan > 0.0)
 				{
 					// The connection is opened and closed once per paid row. Each row's movement
 					// and debt change therefore run in their own open and close.
 					con.Open();
-					double num2 = double.Parse(dgSiteBorclar.Rows[i].Cells[5].Value.ToString());
+					double borc = double.Parse(dgSiteBorclar.Rows[i].Cells[5].Value.ToString());
 					// A fully covered debt writes a cash movement for its whole amount and is then
 					// deleted. The remaining amount is reduced by that debt's amount.
-					if (num >= num2)
+					if (kalan >= borc)
 					{
-						using (SQLiteCommand sQLiteCommand = new SQLiteCommand(con))
+						using (SQLiteCommand cmd = new SQLiteCommand(con))
 						{
-							sQLiteCommand.CommandText = "insert into tbl_kasalar_hareket (cariid,carivaroid,islemtipi,islemturu,tarih,aciklama,tutar,fisno) values (@cariid,@carivaroid,@islemtipi,@islemturu,@tarih,@aciklama,@tutar,@fisno)";
-							sQLiteCommand.Parameters.AddWithValue("@cariid", anaform.siteid);
-							sQLiteCommand.Parameters.AddWithValue("@carivaroid", anaform.varsayilankasaid);
-							sQLiteCommand.Parameters.AddWithValue("@islemtipi", 1);
-							sQLiteCommand.Parameters.AddWithValue("@islemturu", dgSiteBorclar.Rows[i].Cells[4].Value.ToString());
-							sQLiteCommand.Parameters.AddWithValue("@tarih", dateOdeme.Value.ToString("yyyy-MM-dd"));
-							sQLiteCommand.Parameters.AddWithValue("@aciklama", dgSiteBorclar.Rows[i].Cells[7].Value.ToString() + " - " + dgSiteBorclar.Rows[i].Cells[8].Value.ToString() + " - " + dgSiteBorclar.Rows[i].Cells[6].Value.ToString());
-							sQLiteCommand.Parameters.AddWithValue("@tutar", num2);
-							sQLiteCommand.Parameters.AddWithValue("@fisno", anaform.kasamakbuzno);
-							sQLiteCommand.ExecuteNonQuery();
-							sQLiteCommand.CommandText = "delete from tbl_borclar where borcid=@borcid";
-							sQLiteCommand.Parameters.AddWithValue("@borcid", dgSiteBorclar.Rows[i].Cells[0].Value);
-							sQLiteCommand.ExecuteNonQuery();
-							num -= num2;
+							cmd.CommandText = "insert into tbl_kasalar_hareket (cariid,carivaroid,islemtipi,islemturu,tarih,aciklama,tutar,fisno) values (@cariid,@carivaroid,@islemtipi,@islemturu,@tarih,@aciklama,@tutar,@fisno)";
+							cmd.Parameters.AddWithValue("@cariid", anaform.siteid);
+							cmd.Parameters.AddWithValue("@carivaroid", anaform.varsayilankasaid);
+							cmd.Parameters.AddWithValue("@islemtipi", 1);
+							cmd.Parameters.AddWithValue("@islemturu", dgSiteBorclar.Rows[i].Cells[4].Value.ToString());
+							cmd.Parameters.AddWithValue("@tarih", dateOdeme.Value.ToString("yyyy-MM-dd"));
+							cmd.Parameters.AddWithValue("@aciklama", dgSiteBorclar.Rows[i].Cells[7].Value.ToString() + " - " + dgSiteBorclar.Rows[i].Cells[8].Value.ToString() + " - " + dgSiteBorclar.Rows[i].Cells[6].Value.ToString());
+							cmd.Parameters.AddWithValue("@tutar", borc);
+							cmd.Parameters.AddWithValue("@fisno", anaform.kasamakbuzno);
+							cmd.ExecuteNonQuery();
+							cmd.CommandText = "delete from tbl_borclar where borcid=@borcid";
+							cmd.Parameters.AddWithValue("@borcid", dgSiteBorclar.Rows[i].Cells[0].Value);
+							cmd.ExecuteNonQuery();
+							kalan -= borc;
 						}
 					}
 					else
@@ -577,36 +575,36 @@ namespace YONETICIv02
 						// the remaining amount drops to 0, which stops later rows. For example,
 						// paying 150 against debts of 100 and 80 clears the 100 and leaves the 80
 						// as 50.
-						using (SQLiteCommand sQLiteCommand2 = new SQLiteCommand(con))
+						using (SQLiteCommand cmd = new SQLiteCommand(con))
 						{
-							sQLiteCommand2.CommandText = "insert into tbl_kasalar_hareket (cariid,carivaroid,islemtipi,islemturu,tarih,aciklama,tutar,fisno) values (@cariid,@carivaroid,@islemtipi,@islemturu,@tarih,@aciklama,@tutar,@fisno)";
-							sQLiteCommand2.Parameters.AddWithValue("@cariid", anaform.siteid);
-							sQLiteCommand2.Parameters.AddWithValue("@carivaroid", anaform.varsayilankasaid);
-							sQLiteCommand2.Parameters.AddWithValue("@islemtipi", 1);
-							sQLiteCommand2.Parameters.AddWithValue("@islemturu", dgSiteBorclar.Rows[i].Cells[4].Value.ToString());
-							sQLiteCommand2.Parameters.AddWithValue("@tarih", dateOdeme.Value.ToString("yyyy-MM-dd"));
-							sQLiteCommand2.Parameters.AddWithValue("@aciklama", dgSiteBorclar.Rows[i].Cells[7].Value.ToString() + " - " + dgSiteBorclar.Rows[i].Cells[8].Value.ToString() + " - Kısmi Ödeme: " + (num2 - num) + " - " + dgSiteBorclar.Rows[i].Cells[6].Value.ToString());
-							sQLiteCommand2.Parameters.AddWithValue("@tutar", num);
-							sQLiteCommand2.Parameters.AddWithValue("@fisno", anaform.kasamakbuzno);
-							sQLiteCommand2.ExecuteNonQuery();
+							cmd.CommandText = "insert into tbl_kasalar_hareket (cariid,carivaroid,islemtipi,islemturu,tarih,aciklama,tutar,fisno) values (@cariid,@carivaroid,@islemtipi,@islemturu,@tarih,@aciklama,@tutar,@fisno)";
+							cmd.Parameters.AddWithValue("@cariid", anaform.siteid);
+							cmd.Parameters.AddWithValue("@carivaroid", anaform.varsayilankasaid);
+							cmd.Parameters.AddWithValue("@islemtipi", 1);
+							cmd.Parameters.AddWithValue("@islemturu", dgSiteBorclar.Rows[i].Cells[4].Value.ToString());
+							cmd.Parameters.AddWithValue("@tarih", dateOdeme.Value.ToString("yyyy-MM-dd"));
+							cmd.Parameters.AddWithValue("@aciklama", dgSiteBorclar.Rows[i].Cells[7].Value.ToString() + " - " + dgSiteBorclar.Rows[i].Cells[8].Value.ToString() + " - Kısmi Ödeme: " + (borc - kalan) + " - " + dgSiteBorclar.Rows[i].Cells[6].Value.ToString());
+							cmd.Parameters.AddWithValue("@tutar", kalan);
+							cmd.Parameters.AddWithValue("@fisno", anaform.kasamakbuzno);
+							cmd.ExecuteNonQuery();
 							// Parameters are cleared because the update that follows uses a
 							// different parameter set on the same command.
-							sQLiteCommand2.Parameters.Clear();
-							sQLiteCommand2.CommandText = "update tbl_borclar set tutar=@tutar,kurumadi=@kurumadi,aciklama=@aciklama where borcid=@borcid";
-							sQLiteCommand2.Parameters.AddWithValue("@tutar", num2 - num);
-							sQLiteCommand2.Parameters.AddWithValue("@kurumadi", dgSiteBorclar.Rows[i].Cells[7].Value.ToString());
-							sQLiteCommand2.Parameters.AddWithValue("@aciklama", "Kısmi Ödeme+" + num);
-							sQLiteCommand2.Parameters.AddWithValue("@borcid", dgSiteBorclar.Rows[i].Cells[0].Value);
-							sQLiteCommand2.ExecuteNonQuery();
-							num = 0.0;
+							cmd.Parameters.Clear();
+							cmd.CommandText = "update tbl_borclar set tutar=@tutar,kurumadi=@kurumadi,aciklama=@aciklama where borcid=@borcid";
+							cmd.Parameters.AddWithValue("@tutar", borc - kalan);
+							cmd.Parameters.AddWithValue("@kurumadi", dgSiteBorclar.Rows[i].Cells[7].Value.ToString());
+							cmd.Parameters.AddWithValue("@aciklama", "Kısmi Ödeme+" + kalan);
+							cmd.Parameters.AddWithValue("@borcid", dgSiteBorclar.Rows[i].Cells[0].Value);
+							cmd.ExecuteNonQuery();
+							kalan = 0.0;
 						}
 					}
-					using (SQLiteCommand sQLiteCommand3 = new SQLiteCommand(con))
+					using (SQLiteCommand cmdsonislem = new SQLiteCommand(con))
 					{
-						sQLiteCommand3.CommandText = "UPDATE tbl_cariler SET sonislemtarihi=@sonislemtarihi WHERE cariid=@cariid";
-						sQLiteCommand3.Parameters.AddWithValue("@cariid", anaform.siteid);
-						sQLiteCommand3.Parameters.AddWithValue("@sonislemtarihi", dateOdeme.Value.ToString("yyyy-MM-dd"));
-						sQLiteCommand3.ExecuteNonQuery();
+						cmdsonislem.CommandText = "UPDATE tbl_cariler SET sonislemtarihi=@sonislemtarihi WHERE cariid=@cariid";
+						cmdsonislem.Parameters.AddWithValue("@cariid", anaform.siteid);
+						cmdsonislem.Parameters.AddWithValue("@sonislemtarihi", dateOdeme.Value.ToString("yyyy-MM-dd"));
+						cmdsonislem.ExecuteNonQuery();
 					}
 					// Every row paid in this loop uses up its own receipt number. The counter is
 					// stored as text, so it is parsed, incremented and written back.
