@@ -95,24 +95,24 @@ namespace YONETICIv02
 			}
 			string arama = this.txtArama.Text.Replace("'", "''");
 			frmEvrakKayit.con.Open();
-			SQLiteCommand sqliteCommand = new SQLiteCommand(StringTable.Get(37348) + anaform.siteid + StringTable.Get(37428) + arama + StringTable.Get(37474) + arama + StringTable.Get(31456) + arama + StringTable.Get(37514) + arama + StringTable.Get(37564) + arama + StringTable.Get(37606) + arama + StringTable.Get(37656) + ilkTarih + StringTable.Get(37702) + sonTarih + StringTable.Get(4360) + turFiltre + StringTable.Get(37744), frmEvrakKayit.con);
-			using (SQLiteDataReader sqliteDataReader = sqliteCommand.ExecuteReader())
+			SQLiteCommand cmd = new SQLiteCommand(StringTable.Get(37348) + anaform.siteid + StringTable.Get(37428) + arama + StringTable.Get(37474) + arama + StringTable.Get(31456) + arama + StringTable.Get(37514) + arama + StringTable.Get(37564) + arama + StringTable.Get(37606) + arama + StringTable.Get(37656) + ilkTarih + StringTable.Get(37702) + sonTarih + StringTable.Get(4360) + turFiltre + StringTable.Get(37744), frmEvrakKayit.con);
+			using (SQLiteDataReader dr = cmd.ExecuteReader())
 			{
-				while (sqliteDataReader.Read())
+				while (dr.Read())
 				{
 					this.dgEvrak.Rows.Add(new object[]
 					{
-						sqliteDataReader[0].ToString(),
+						dr[0].ToString(),
 						false,
-                        this.evraktur[short.Parse(sqliteDataReader[2].ToString())],
-						sqliteDataReader[3].ToString(),
-						DateTime.Parse(sqliteDataReader[4].ToString()),
-						sqliteDataReader[5].ToString(),
-						sqliteDataReader[6].ToString(),
-						sqliteDataReader[7].ToString(),
-						sqliteDataReader[8].ToString(),
-						sqliteDataReader[9].ToString(),
-						sqliteDataReader[10].ToString()
+                        this.evraktur[short.Parse(dr[2].ToString())],
+						dr[3].ToString(),
+						DateTime.Parse(dr[4].ToString()),
+						dr[5].ToString(),
+						dr[6].ToString(),
+						dr[7].ToString(),
+						dr[8].ToString(),
+						dr[9].ToString(),
+						dr[10].ToString()
 					});
 				}
 			}
@@ -128,33 +128,33 @@ namespace YONETICIv02
 
 		private void btnKaydet_Click(object sender, EventArgs e)
 		{
-			string cmdText;
+			string sorgu;
 			if (this.lblYeniKayit.Visible)
 			{
-				cmdText = StringTable.Get(37798);
+				sorgu = StringTable.Get(37798);
 			}
 			else
 			{
-				cmdText = StringTable.Get(38232) + this.evrakid;
+				sorgu = StringTable.Get(38232) + this.evrakid;
 			}
-			using (SQLiteCommand sqliteCommand = new SQLiteCommand(frmEvrakKayit.con))
+			using (SQLiteCommand cmd = new SQLiteCommand(frmEvrakKayit.con))
 			{
-				string value = (this.lblEvrakTur.Text == StringTable.Get(38624)) ? StringTable.Get(2976) : StringTable.Get(28210);
+				string tur = (this.lblEvrakTur.Text == StringTable.Get(38624)) ? StringTable.Get(2976) : StringTable.Get(28210);
 				frmEvrakKayit.con.Open();
 				try
 				{
-					sqliteCommand.CommandText = cmdText;
-					sqliteCommand.Parameters.AddWithValue(StringTable.Get(8970), anaform.siteid);
-					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38650), value);
-					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38672), this.txtKayitNo.Text);
-					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38692), this.txtKayitTarih.Value.ToString(StringTable.Get(4336)));
-					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38718), this.txtKonu.Text);
-					sqliteCommand.Parameters.AddWithValue(StringTable.Get(9022), this.txtAciklama.Text);
-					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38732), this.txtBirim.Text);
-					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38748), this.txtEvrakSayi.Text);
-					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38772), this.txtAdiSoyadi.Text);
-					sqliteCommand.Parameters.AddWithValue(StringTable.Get(38796), this.txtEvrakTarih.Value.ToString(StringTable.Get(4336)));
-					sqliteCommand.ExecuteNonQuery();
+					cmd.CommandText = sorgu;
+					cmd.Parameters.AddWithValue(StringTable.Get(8970), anaform.siteid);
+					cmd.Parameters.AddWithValue(StringTable.Get(38650), tur);
+					cmd.Parameters.AddWithValue(StringTable.Get(38672), this.txtKayitNo.Text);
+					cmd.Parameters.AddWithValue(StringTable.Get(38692), this.txtKayitTarih.Value.ToString(StringTable.Get(4336)));
+					cmd.Parameters.AddWithValue(StringTable.Get(38718), this.txtKonu.Text);
+					cmd.Parameters.AddWithValue(StringTable.Get(9022), this.txtAciklama.Text);
+					cmd.Parameters.AddWithValue(StringTable.Get(38732), this.txtBirim.Text);
+					cmd.Parameters.AddWithValue(StringTable.Get(38748), this.txtEvrakSayi.Text);
+					cmd.Parameters.AddWithValue(StringTable.Get(38772), this.txtAdiSoyadi.Text);
+					cmd.Parameters.AddWithValue(StringTable.Get(38796), this.txtEvrakTarih.Value.ToString(StringTable.Get(4336)));
+					cmd.ExecuteNonQuery();
 				}
 				finally
 				{
@@ -267,29 +267,25 @@ namespace YONETICIv02
 
 		private void simpleButton4_Click(object sender, EventArgs e)
 		{
-			DialogResult dialogResult = DialogResult.None;
-			dialogResult = MessageBox.Show(StringTable.Get(10842), StringTable.Get(9186), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-			bool iptal = dialogResult != DialogResult.Yes;
-			if (!iptal)
+			DialogResult dialogResult = MessageBox.Show(StringTable.Get(10842), StringTable.Get(9186), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+			if (dialogResult == DialogResult.Yes)
 			{
 				int silinen = 0;
 				for (int i = 0; i < this.dgEvrak.RowCount; i++)
 				{
-					bool secili = Convert.ToBoolean(this.dgEvrak.Rows[i].Cells[1].Value);
-					if (secili)
+					if (Convert.ToBoolean(this.dgEvrak.Rows[i].Cells[1].Value))
 					{
-						using (SQLiteCommand sqliteCommand = new SQLiteCommand(frmEvrakKayit.con))
+						using (SQLiteCommand cmd = new SQLiteCommand(frmEvrakKayit.con))
 						{
 							frmEvrakKayit.con.Open();
-							sqliteCommand.CommandText = StringTable.Get(38864) + this.dgEvrak.Rows[i].Cells[0].Value;
-							sqliteCommand.ExecuteNonQuery();
+							cmd.CommandText = StringTable.Get(38864) + this.dgEvrak.Rows[i].Cells[0].Value;
+							cmd.ExecuteNonQuery();
 							frmEvrakKayit.con.Close();
 						}
 						silinen++;
 					}
 				}
-				bool hicYok = silinen == 0;
-				if (hicYok)
+				if (silinen == 0)
 				{
 					MessageBox.Show(StringTable.Get(10958));
 				}
@@ -341,8 +337,7 @@ namespace YONETICIv02
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

@@ -204,13 +204,12 @@ namespace YONETICIv02
 			else
 			{
 				con.Open();
-				string commandText = StringTable.Get(62716) + kasalist.secilikasadetay;
-				SQLiteCommand sQLiteCommand = new SQLiteCommand(commandText, anaform.con);
-				using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+				SQLiteCommand cmd = new SQLiteCommand(StringTable.Get(62716) + kasalist.secilikasadetay, anaform.con);
+				using (SQLiteDataReader dr = cmd.ExecuteReader())
 				{
-					while (sQLiteDataReader.Read())
+					while (dr.Read())
 					{
-						if (sQLiteDataReader[0].ToString() == StringTable.Get(2976))
+						if (dr[0].ToString() == StringTable.Get(2976))
 						{
 							cbTur.Items.AddRange(anaform.gelirtur);
 						}
@@ -218,14 +217,14 @@ namespace YONETICIv02
 						{
 							cbTur.Items.AddRange(anaform.gidertur);
 						}
-						txtDurum.Text = anaform.durum[int.Parse(sQLiteDataReader[0].ToString())];
-						cbTur.Items.Add(sQLiteDataReader[1].ToString());
+						txtDurum.Text = anaform.durum[int.Parse(dr[0].ToString())];
+						cbTur.Items.Add(dr[1].ToString());
 						cbTur.SelectedIndex = -1 + cbTur.Items.Count;
-						dateTarih.Value = DateTime.Parse(sQLiteDataReader[2].ToString());
-						txtAciklama.Text = sQLiteDataReader[3].ToString();
-						txtTutar.Text = sQLiteDataReader[4].ToString();
-						txtKasaMakbuzNo.Text = sQLiteDataReader[5].ToString();
-						lblKisiBaslik.Text = anaform.durum[int.Parse(sQLiteDataReader[0].ToString())] + StringTable.Get(62892);
+						dateTarih.Value = DateTime.Parse(dr[2].ToString());
+						txtAciklama.Text = dr[3].ToString();
+						txtTutar.Text = dr[4].ToString();
+						txtKasaMakbuzNo.Text = dr[5].ToString();
+						lblKisiBaslik.Text = anaform.durum[int.Parse(dr[0].ToString())] + StringTable.Get(62892);
 					}
 				}
 				con.Close();
@@ -237,43 +236,43 @@ namespace YONETICIv02
 		{
 			if (double.Parse(txtTutar.Text) > 0.0)
 			{
-				string commandText = StringTable.Get(62912);
-				string text = StringTable.Get(2976);
+				string sorgu = StringTable.Get(62912);
+				string gelirgider = StringTable.Get(2976);
 				if (kasalist.butondurum == StringTable.Get(62624))
 				{
-					text = StringTable.Get(2976);
+					gelirgider = StringTable.Get(2976);
 				}
 				else if (kasalist.butondurum == StringTable.Get(62670))
 				{
-					text = StringTable.Get(28210);
+					gelirgider = StringTable.Get(28210);
 				}
 				else
 				{
-					commandText = StringTable.Get(63262) + kasalist.secilikasadetay;
+					sorgu = StringTable.Get(63262) + kasalist.secilikasadetay;
 				}
 				con.Open();
 				try
 				{
-					using (SQLiteCommand sQLiteCommand = new SQLiteCommand(con))
+					using (SQLiteCommand cmd = new SQLiteCommand(con))
 					{
-						sQLiteCommand.CommandText = commandText;
-						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(8970), anaform.siteid);
-						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14696), kasalist.secilikasa);
-						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14714), text);
-						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(3080), cbTur.Text);
-						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(10802), dateTarih.Value.ToString(StringTable.Get(4336)));
-						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(9022), txtAciklama.Text);
-						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(9006), txtTutar.Text.Replace(StringTable.Get(11706), StringTable.Get(11700)));
-						sQLiteCommand.Parameters.AddWithValue(StringTable.Get(14740), anaform.kasamakbuzno);
-						sQLiteCommand.ExecuteNonQuery();
+						cmd.CommandText = sorgu;
+						cmd.Parameters.AddWithValue(StringTable.Get(8970), anaform.siteid);
+						cmd.Parameters.AddWithValue(StringTable.Get(14696), kasalist.secilikasa);
+						cmd.Parameters.AddWithValue(StringTable.Get(14714), gelirgider);
+						cmd.Parameters.AddWithValue(StringTable.Get(3080), cbTur.Text);
+						cmd.Parameters.AddWithValue(StringTable.Get(10802), dateTarih.Value.ToString(StringTable.Get(4336)));
+						cmd.Parameters.AddWithValue(StringTable.Get(9022), txtAciklama.Text);
+						cmd.Parameters.AddWithValue(StringTable.Get(9006), txtTutar.Text.Replace(StringTable.Get(11706), StringTable.Get(11700)));
+						cmd.Parameters.AddWithValue(StringTable.Get(14740), anaform.kasamakbuzno);
+						cmd.ExecuteNonQuery();
 					}
 					// An edit keeps its receipt number: only a new entry advances the counter.
 					if (kasalist.butondurum != "")
 					{
-						using (SQLiteCommand sQLiteCommand2 = new SQLiteCommand(con))
+						using (SQLiteCommand cmdmakbuzno = new SQLiteCommand(con))
 						{
-							sQLiteCommand2.CommandText = StringTable.Get(14822) + anaform.siteid;
-							sQLiteCommand2.ExecuteNonQuery();
+							cmdmakbuzno.CommandText = StringTable.Get(14822) + anaform.siteid;
+							cmdmakbuzno.ExecuteNonQuery();
 						}
 						anaform.kasamakbuzno = (int.Parse(anaform.kasamakbuzno) + 1).ToString();
 					}
@@ -283,8 +282,8 @@ namespace YONETICIv02
 					con.Close();
 				}
 				MessageBox.Show(StringTable.Get(10818));
-				kasalist kasalist2 = (kasalist)Application.OpenForms[StringTable.Get(63510)];
-				kasalist2.ilgilikasayukle();
+				kasalist kasalistesi = (kasalist)Application.OpenForms[StringTable.Get(63510)];
+				kasalistesi.ilgilikasayukle();
 				if (kasalist.butondurum != "")
 				{
 					Close();
@@ -299,45 +298,43 @@ namespace YONETICIv02
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnSil_Click(object sender, EventArgs e)
 		{
-			DialogResult dialogResult = DialogResult.None;
-			dialogResult = MessageBox.Show(StringTable.Get(10842), StringTable.Get(9186), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+			DialogResult dialogResult = MessageBox.Show(StringTable.Get(10842), StringTable.Get(9186), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 			if (dialogResult != DialogResult.Yes)
 			{
 				return;
 			}
-			using (SQLiteConnection sQLiteConnection = new SQLiteConnection(anaform.constring))
+			using (SQLiteConnection baglanti = new SQLiteConnection(anaform.constring))
 			{
-				sQLiteConnection.Open();
-				string commandText = StringTable.Get(63610) + kasalist.secilikasadetay;
-				using (SQLiteCommand sQLiteCommand = new SQLiteCommand(commandText, sQLiteConnection))
+				baglanti.Open();
+				using (SQLiteCommand cmd = new SQLiteCommand(StringTable.Get(63610) + kasalist.secilikasadetay, baglanti))
 				{
-					using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+					using (SQLiteDataReader dr = cmd.ExecuteReader())
 					{
-						sQLiteDataReader.Read();
-						if (int.Parse(sQLiteDataReader[0].ToString()) > 0)
+						dr.Read();
+						if (int.Parse(dr[0].ToString()) > 0)
 						{
-							using (SQLiteCommand sQLiteCommand2 = new SQLiteCommand(sQLiteConnection))
+							using (SQLiteCommand cmd2 = new SQLiteCommand(baglanti))
 							{
-								string text = sQLiteDataReader[2].ToString().Split('(')[1];
-								text = text.Split(')')[0];
-								sQLiteCommand2.CommandText = StringTable.Get(63760) + anaform.siteid + StringTable.Get(63916) + sQLiteDataReader[0].ToString() + StringTable.Get(63916) + sQLiteDataReader[1].ToString() + StringTable.Get(63916) + text + StringTable.Get(63916) + DateTime.Parse(sQLiteDataReader[3].ToString()).ToString(StringTable.Get(4336)) + StringTable.Get(63916) + sQLiteDataReader[4].ToString() + StringTable.Get(63926);
-								sQLiteCommand2.ExecuteNonQuery();
+								string parantezici = dr[2].ToString().Split('(')[1];
+								parantezici = parantezici.Split(')')[0];
+								cmd2.CommandText = StringTable.Get(63760) + anaform.siteid + StringTable.Get(63916) + dr[0].ToString() + StringTable.Get(63916) + dr[1].ToString() + StringTable.Get(63916) + parantezici + StringTable.Get(63916) + DateTime.Parse(dr[3].ToString()).ToString(StringTable.Get(4336)) + StringTable.Get(63916) + dr[4].ToString() + StringTable.Get(63926);
+								cmd2.ExecuteNonQuery();
 								MessageBox.Show(StringTable.Get(63934));
 							}
 						}
 					}
 				}
 			}
-			using (SQLiteCommand sQLiteCommand3 = new SQLiteCommand(con))
+			using (SQLiteCommand cmdsil = new SQLiteCommand(con))
 			{
 				con.Open();
-				sQLiteCommand3.CommandText = StringTable.Get(64102) + kasalist.secilikasadetay;
-				sQLiteCommand3.ExecuteNonQuery();
+				cmdsil.CommandText = StringTable.Get(64102) + kasalist.secilikasadetay;
+				cmdsil.ExecuteNonQuery();
 				con.Close();
 			}
 			MessageBox.Show(StringTable.Get(24556));
-			kasalist kasalist2 = (kasalist)Application.OpenForms[StringTable.Get(63510)];
-			kasalist2.ilgilikasayukle();
+			kasalist kasalistesi = (kasalist)Application.OpenForms[StringTable.Get(63510)];
+			kasalistesi.ilgilikasayukle();
 			Close();
 		}
 
@@ -373,7 +370,7 @@ namespace YONETICIv02
 			rep_KasaMakbuz.Parameters[StringTable.Get(25874)].Value = anaform.raporsatir1;
 			rep_KasaMakbuz.Parameters[StringTable.Get(25890)].Value = anaform.raporsatir2;
 			rep_KasaMakbuz.Parameters[StringTable.Get(25906)].Value = anaform.raporsatir3;
-			((XtraReportBase)rep_KasaMakbuz).DataSource = list;
+			rep_KasaMakbuz.DataSource = list;
 			xryazdir.documentViewer1.DocumentSource = rep_KasaMakbuz;
 			rep_KasaMakbuz.CreateDocument();
 			xryazdir.ShowDialog();
@@ -384,59 +381,59 @@ namespace YONETICIv02
 		private void button1_Click(object sender, EventArgs e)
 		{
 			con.Open();
-			using (SQLiteCommand sQLiteCommand = new SQLiteCommand(con))
+			using (SQLiteCommand cmd = new SQLiteCommand(con))
 			{
-				double num = 0.0;
+				double veritabaniversion = 0.0;
 				try
 				{
-					SQLiteCommand sQLiteCommand2 = new SQLiteCommand(StringTable.Get(224), anaform.con);
-					SQLiteDataReader sQLiteDataReader = sQLiteCommand2.ExecuteReader();
-					sQLiteDataReader.Read();
-					num = double.Parse(sQLiteDataReader[0].ToString());
+					SQLiteCommand cmdversiyon = new SQLiteCommand(StringTable.Get(224), anaform.con);
+					SQLiteDataReader ogren = cmdversiyon.ExecuteReader();
+					ogren.Read();
+					veritabaniversion = double.Parse(ogren[0].ToString());
 				}
 				catch (Exception)
 				{
-					sQLiteCommand.CommandText = StringTable.Get(280);
-					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = StringTable.Get(64198);
-					sQLiteCommand.ExecuteNonQuery();
-					num = 2.186;
+					cmd.CommandText = StringTable.Get(280);
+					cmd.ExecuteNonQuery();
+					cmd.CommandText = StringTable.Get(64198);
+					cmd.ExecuteNonQuery();
+					veritabaniversion = 2.186;
 				}
-				if (num < 2.187)
+				if (veritabaniversion < 2.187)
 				{
-					sQLiteCommand.CommandText = StringTable.Get(494);
-					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = StringTable.Get(582);
-					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = StringTable.Get(678);
-					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = StringTable.Get(770);
-					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = StringTable.Get(862);
-					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = StringTable.Get(64292);
-					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = StringTable.Get(1100);
-					sQLiteCommand.ExecuteNonQuery();
-					sQLiteCommand.CommandText = StringTable.Get(1196);
-					sQLiteCommand.ExecuteNonQuery();
-					SQLiteCommand sQLiteCommand3 = new SQLiteCommand(StringTable.Get(2890), con);
-					using (SQLiteDataReader sQLiteDataReader2 = sQLiteCommand3.ExecuteReader())
+					cmd.CommandText = StringTable.Get(494);
+					cmd.ExecuteNonQuery();
+					cmd.CommandText = StringTable.Get(582);
+					cmd.ExecuteNonQuery();
+					cmd.CommandText = StringTable.Get(678);
+					cmd.ExecuteNonQuery();
+					cmd.CommandText = StringTable.Get(770);
+					cmd.ExecuteNonQuery();
+					cmd.CommandText = StringTable.Get(862);
+					cmd.ExecuteNonQuery();
+					cmd.CommandText = StringTable.Get(64292);
+					cmd.ExecuteNonQuery();
+					cmd.CommandText = StringTable.Get(1100);
+					cmd.ExecuteNonQuery();
+					cmd.CommandText = StringTable.Get(1196);
+					cmd.ExecuteNonQuery();
+					SQLiteCommand cmdsiparis = new SQLiteCommand(StringTable.Get(2890), con);
+					using (SQLiteDataReader oku = cmdsiparis.ExecuteReader())
 					{
-						while (sQLiteDataReader2.Read())
+						while (oku.Read())
 						{
-							int index = short.Parse(sQLiteDataReader2[1].ToString());
-							string value = (!(sQLiteDataReader2[2].ToString() == StringTable.Get(2976))) ? anaform.tempgidertur[index] : anaform.tempgelirtur[index];
-							using (SQLiteCommand sQLiteCommand4 = new SQLiteCommand(con))
+							int tur = short.Parse(oku[1].ToString());
+							string aciklama = (!(oku[2].ToString() == StringTable.Get(2976))) ? anaform.tempgidertur[tur] : anaform.tempgelirtur[tur];
+							using (SQLiteCommand cmd2 = new SQLiteCommand(con))
 							{
-								sQLiteCommand4.CommandText = StringTable.Get(2982) + sQLiteDataReader2[0];
-								sQLiteCommand4.Parameters.AddWithValue(StringTable.Get(3080), value);
-								sQLiteCommand4.ExecuteNonQuery();
+								cmd2.CommandText = StringTable.Get(2982) + oku[0];
+								cmd2.Parameters.AddWithValue(StringTable.Get(3080), aciklama);
+								cmd2.ExecuteNonQuery();
 							}
 						}
 					}
-					sQLiteCommand.CommandText = StringTable.Get(3098);
-					sQLiteCommand.ExecuteNonQuery();
+					cmd.CommandText = StringTable.Get(3098);
+					cmd.ExecuteNonQuery();
 					MessageBox.Show(StringTable.Get(5970));
 				}
 			}
