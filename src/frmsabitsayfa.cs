@@ -43,46 +43,46 @@ namespace YONETICIv02
             con.Open();
             try
             {
-                double borclist=0, ödemelist = 0;
+                double gelirtoplam=0, gidertoplam = 0;
                 SQLiteCommand komut = new SQLiteCommand("SELECT kasalar.id, kasalar.kasaismi FROM kasalist INNER JOIN kasalar ON kasalist.kasaid=kasalar.id WHERE kasalist.siteid=@siteid", con);
                 komut.Parameters.AddWithValue("@siteid", anaform.siteid);
                 SQLiteDataReader oku = komut.ExecuteReader();
                 while (oku.Read())
                 {
-                    string borc = "", ödeme = "";
-                    SQLiteCommand komut1 = new SQLiteCommand("SELECT sum(gelir) FROM kasahareketleri WHERE siteid=@siteid AND kasaid=@kasaid", con);
-                    komut1.Parameters.AddWithValue("@siteid", anaform.siteid);
-                    komut1.Parameters.AddWithValue("@kasaid", oku[0]);
-                    SQLiteDataReader oku1 = komut1.ExecuteReader();
-                    oku1.Read();
-                    borc = oku1[0].ToString();
-                    if (borc == "") borc = "0";
-                    oku1.Close();
-                    SQLiteCommand komut2 = new SQLiteCommand("SELECT sum(gider) FROM kasahareketleri WHERE siteid=@siteid AND kasaid=@kasaid", con);
-                    komut2.Parameters.AddWithValue("@siteid", anaform.siteid);
-                    komut2.Parameters.AddWithValue("@kasaid", oku[0]);
-                    SQLiteDataReader oku2 = komut2.ExecuteReader();
-                    oku2.Read();
-                    ödeme = oku2[0].ToString() ?? "0";
-                    if (ödeme == "") ödeme = "0";
-                    oku2.Close();
+                    string gelir = "", gider = "";
+                    SQLiteCommand komutgelir = new SQLiteCommand("SELECT sum(gelir) FROM kasahareketleri WHERE siteid=@siteid AND kasaid=@kasaid", con);
+                    komutgelir.Parameters.AddWithValue("@siteid", anaform.siteid);
+                    komutgelir.Parameters.AddWithValue("@kasaid", oku[0]);
+                    SQLiteDataReader okugelir = komutgelir.ExecuteReader();
+                    okugelir.Read();
+                    gelir = okugelir[0].ToString();
+                    if (gelir == "") gelir = "0";
+                    okugelir.Close();
+                    SQLiteCommand komutgider = new SQLiteCommand("SELECT sum(gider) FROM kasahareketleri WHERE siteid=@siteid AND kasaid=@kasaid", con);
+                    komutgider.Parameters.AddWithValue("@siteid", anaform.siteid);
+                    komutgider.Parameters.AddWithValue("@kasaid", oku[0]);
+                    SQLiteDataReader okugider = komutgider.ExecuteReader();
+                    okugider.Read();
+                    gider = okugider[0].ToString() ?? "0";
+                    if (gider == "") gider = "0";
+                    okugider.Close();
                     // Balance is income minus expense for this box. For example, gelir 1500 and gider
                     // 400 show 1100.
                     dgKasaOzet.Rows.Add(
                         oku[1].ToString(),
-                        anaform.para((Convert.ToDouble(borc) - Convert.ToDouble(ödeme)).ToString())
+                        anaform.para((Convert.ToDouble(gelir) - Convert.ToDouble(gider)).ToString())
                         );
                     // The raw sums are totalled separately, so the total row equals the sum of the box
                     // balances. For example, boxes at 1100 and -200 give 900.
-                    borclist += Convert.ToDouble(borc);
-                    ödemelist += Convert.ToDouble(ödeme);
+                    gelirtoplam += Convert.ToDouble(gelir);
+                    gidertoplam += Convert.ToDouble(gider);
                 }
                 oku.Close();
                 // Added after the loop, so the total row is always last. It appears even when the site
                 // has no boxes, showing a zero balance.
                 dgKasaOzet.Rows.Add(
                     "TOPLAM BAKİYE",
-                    anaform.para((borclist-ödemelist).ToString())
+                    anaform.para((gelirtoplam-gidertoplam).ToString())
                     );
 
 
@@ -92,44 +92,44 @@ namespace YONETICIv02
                 // Dates are compared as yyyy-MM-dd text, so vade must be stored in that form. The
                 // comparison is strict: an item due today is not yet counted as overdue.
                 komutalacakgecenler.Parameters.AddWithValue("@bugun", DateTime.Now.ToString("yyyy-MM-dd"));
-                SQLiteDataReader oku99 = komutalacakgecenler.ExecuteReader();
-                oku99.Read();
-                string alacakgecenler = oku99[0].ToString() ?? "0";
+                SQLiteDataReader okualacakgecenler = komutalacakgecenler.ExecuteReader();
+                okualacakgecenler.Read();
+                string alacakgecenler = okualacakgecenler[0].ToString() ?? "0";
                 // Same empty-to-zero mapping as the box sums, for when no open rows match.
                 if (alacakgecenler == "") alacakgecenler = "0";
                 txtAlacakGecenler.Text = anaform.para(alacakgecenler);
-                oku99.Close();
+                okualacakgecenler.Close();
 
                 //Açık Alacak Toplamı
                 SQLiteCommand komutalacaktoplam = new SQLiteCommand("SELECT SUM(borc)-SUM(ÖDEME) FROM borclist WHERE siteid=@siteid AND kapandimi=0 ", con);
                 komutalacaktoplam.Parameters.AddWithValue("@siteid", anaform.siteid);
-                SQLiteDataReader oku991 = komutalacaktoplam.ExecuteReader();
-                oku991.Read();
-                string alacaktoplam = oku991[0].ToString() ?? "0";
+                SQLiteDataReader okualacaktoplam = komutalacaktoplam.ExecuteReader();
+                okualacaktoplam.Read();
+                string alacaktoplam = okualacaktoplam[0].ToString() ?? "0";
                 if (alacaktoplam == "") alacaktoplam = "0";
                 txtAlacakToplam.Text = anaform.para(alacaktoplam);
-                oku991.Close();
+                okualacaktoplam.Close();
 
                 //Açık Borç Toplamı Geçenler
                 SQLiteCommand komutborcgecenler = new SQLiteCommand("SELECT SUM(gf.borc)-SUM(gf.ÖDEME) FROM genelfinans gf WHERE gf.siteid=@siteid AND gf.kapandimi=0 AND tur=1 AND gf.vade<@bugun", con);
                 komutborcgecenler.Parameters.AddWithValue("@siteid", anaform.siteid);
                 komutborcgecenler.Parameters.AddWithValue("@bugun", DateTime.Now.ToString("yyyy-MM-dd"));
-                SQLiteDataReader oku992 = komutborcgecenler.ExecuteReader();
-                oku992.Read();
-                string borcgecenler = oku992[0].ToString() ?? "0";
+                SQLiteDataReader okuborcgecenler = komutborcgecenler.ExecuteReader();
+                okuborcgecenler.Read();
+                string borcgecenler = okuborcgecenler[0].ToString() ?? "0";
                 if (borcgecenler == "") borcgecenler = "0";
                 txtSiteBorcGecenler.Text = anaform.para(borcgecenler);
-                oku992.Close();
+                okuborcgecenler.Close();
 
                 //Açık Borç Toplamı
                 SQLiteCommand komutborctoplam = new SQLiteCommand("SELECT SUM(borc)-SUM(ÖDEME) FROM genelfinans WHERE tur=1 AND siteid=@siteid AND kapandimi=0 ", con);
                 komutborctoplam.Parameters.AddWithValue("@siteid", anaform.siteid);
-                SQLiteDataReader oku993 = komutborctoplam.ExecuteReader();
-                oku993.Read();
-                string borctoplam = oku993[0].ToString() ?? "0";
+                SQLiteDataReader okuborctoplam = komutborctoplam.ExecuteReader();
+                okuborctoplam.Read();
+                string borctoplam = okuborctoplam[0].ToString() ?? "0";
                 if (borctoplam == "") borctoplam = "0";
                 txtSiteBorcToplam.Text = anaform.para(borctoplam);
-                oku993.Close();
+                okuborctoplam.Close();
 
                 // This format applies only because the rows below store DateTime values in the column,
                 // not strings.
@@ -142,38 +142,38 @@ namespace YONETICIv02
                 string tarih2 = DateTime.Now.AddDays(7).ToString("yyyy-MM-dd");
 
 
-                SQLiteCommand komut12 = new SQLiteCommand("SELECT tarih, baslik FROM takvim WHERE tarih BETWEEN @tarih1 AND @tarih2 AND siteid=@siteid", con);
-                komut12.Parameters.AddWithValue("@tarih1", tarih1);
-                komut12.Parameters.AddWithValue("@tarih2", tarih2);
-                komut12.Parameters.AddWithValue("@siteid", anaform.siteid);
-                SQLiteDataReader oku12 = komut12.ExecuteReader();
-                while (oku12.Read())
+                SQLiteCommand komuttakvim = new SQLiteCommand("SELECT tarih, baslik FROM takvim WHERE tarih BETWEEN @tarih1 AND @tarih2 AND siteid=@siteid", con);
+                komuttakvim.Parameters.AddWithValue("@tarih1", tarih1);
+                komuttakvim.Parameters.AddWithValue("@tarih2", tarih2);
+                komuttakvim.Parameters.AddWithValue("@siteid", anaform.siteid);
+                SQLiteDataReader okutakvim = komuttakvim.ExecuteReader();
+                while (okutakvim.Read())
                 {
                     // The hidden third column holds a tag, "takvim" or "çekler", that the double-click
                     // handler uses to pick the screen to open.
                     dgAjandaBugun.Rows.Add(
-                        DateTime.Parse(oku12[0].ToString()),
-                        "Adında bir ajandanız var: " + oku12[1].ToString(),
+                        DateTime.Parse(okutakvim[0].ToString()),
+                        "Adında bir ajandanız var: " + okutakvim[1].ToString(),
                         "takvim"
                         );
 
                 }
-                oku12.Close();
+                okutakvim.Close();
 
-                SQLiteCommand komut13 = new SQLiteCommand("SELECT vade, banka || ' Banka çek ödemelerini   |   Müşteri: ' || cari FROM cekler WHERE odendimi=0 AND vade BETWEEN @tarih1 AND @tarih2 AND siteid=@siteid", con);
-                komut13.Parameters.AddWithValue("@tarih1", tarih1);
-                komut13.Parameters.AddWithValue("@tarih2", tarih2);
-                komut13.Parameters.AddWithValue("@siteid", anaform.siteid);
-                SQLiteDataReader oku13 = komut13.ExecuteReader();
-                while (oku13.Read())
+                SQLiteCommand komutcekler = new SQLiteCommand("SELECT vade, banka || ' Banka çek ödemelerini   |   Müşteri: ' || cari FROM cekler WHERE odendimi=0 AND vade BETWEEN @tarih1 AND @tarih2 AND siteid=@siteid", con);
+                komutcekler.Parameters.AddWithValue("@tarih1", tarih1);
+                komutcekler.Parameters.AddWithValue("@tarih2", tarih2);
+                komutcekler.Parameters.AddWithValue("@siteid", anaform.siteid);
+                SQLiteDataReader okucekler = komutcekler.ExecuteReader();
+                while (okucekler.Read())
                 {
                     dgAjandaBugun.Rows.Add(
-                        DateTime.Parse(oku13[0].ToString()),
-                        "Aşağıda cari çek kayıt tablosu var. ( "+ oku13[1].ToString(),
+                        DateTime.Parse(okucekler[0].ToString()),
+                        "Aşağıda cari çek kayıt tablosu var. ( "+ okucekler[1].ToString(),
                         "çekler"
                         );
                 }
-                oku13.Close();        
+                okucekler.Close();        
 
                 // Sorting after both loops interleaves calendar entries and cheques by date rather
                 // than by source.
@@ -198,11 +198,11 @@ namespace YONETICIv02
 
         private void btnDegistir_Click(object sender, EventArgs e)
         {
-            var singleForm = Application.OpenForms.Cast<Form>().FirstOrDefault(c => c is acilis);
+            var girisForm = Application.OpenForms.Cast<Form>().FirstOrDefault(c => c is acilis);
             var eskiForm = Application.OpenForms.Cast<Form>().FirstOrDefault(c => c is anaform);
-            if (singleForm != null)
+            if (girisForm != null)
             {
-                singleForm.Show();
+                girisForm.Show();
 
             }
             if (eskiForm != null)
