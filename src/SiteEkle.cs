@@ -232,7 +232,7 @@ namespace YONETICIv02
 
         }
 
-        private void groupControl1_Paint(object sender, PaintEventArgs e)
+        private void pnlBilgiler_Paint(object sender, PaintEventArgs e)
         {
 
         }
@@ -573,7 +573,7 @@ namespace YONETICIv02
             this.pnlBilgiler.Size = new System.Drawing.Size(412, 320);
             this.pnlBilgiler.TabIndex = 0;
             this.pnlBilgiler.Text = "Site Bilgileri";
-            this.pnlBilgiler.Paint += new System.Windows.Forms.PaintEventHandler(this.groupControl1_Paint);
+            this.pnlBilgiler.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlBilgiler_Paint);
             // 
             // pnlYardim
             // 

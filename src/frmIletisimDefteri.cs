@@ -212,12 +212,11 @@ namespace YONETICIv02
 
         private void simpleButton4_Click(object sender, EventArgs e)
         {
-            DialogResult dialog = DialogResult.None;
             // Button2 makes "No" the default answer.
-            dialog = MessageBox.Show("SEÇİLİ RECORDLARI SİLMEK İSTİYORMUSUNUZ ?", "DİKKAT !!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            DialogResult dialog = MessageBox.Show("SEÇİLİ RECORDLARI SİLMEK İSTİYORMUSUNUZ ?", "DİKKAT !!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (dialog == System.Windows.Forms.DialogResult.Yes)
             {
-                int ss = 0;
+                int silinen = 0;
                 // The grid is not changed inside the loop, so row indexes stay valid; it is
                 // reloaded only after all deletes.
                 for (int i = 0; i < dgRehber.RowCount; i++)
@@ -234,14 +233,14 @@ namespace YONETICIv02
                             cmd.ExecuteNonQuery();
                             con.Close();
                             // Counts executed deletes, not rows the database reports as affected.
-                            ss++;
+                            silinen++;
                         }
                     }
                 }
-                if (ss == 0)
+                if (silinen == 0)
                     MessageBox.Show("ETKİLENEN SATIR NO 0");
                 else
-                    MessageBox.Show(ss.ToString() + " ADET RECORDLAR SİLİNDİ");
+                    MessageBox.Show(silinen.ToString() + " ADET RECORDLAR SİLİNDİ");
                 defteryukle();
             }
         }

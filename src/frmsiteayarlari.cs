@@ -60,13 +60,13 @@ namespace YONETICIv02
             if (sifre != txtMevcutSifre.Text) hata = "Mevcut şifreniz hatalı lütfen tekrar deneyiniz.";
             if (hata == "")
             {
-                string css = "UPDATE SiteBilgileri SET sifre=@sifre WHERE SiteID=@SiteID";
+                string sorgu = "UPDATE SiteBilgileri SET sifre=@sifre WHERE SiteID=@SiteID";
                 using (SQLiteCommand command = new SQLiteCommand(con))
                 {
                     con.Open();
                     try
                     {
-                        command.CommandText = css;
+                        command.CommandText = sorgu;
                         command.Parameters.AddWithValue("@sifre", txtYeniSifre.Text);
                         command.Parameters.AddWithValue("@SiteID", anaform.siteid);
                         command.ExecuteNonQuery();
@@ -94,8 +94,8 @@ namespace YONETICIv02
             con.Open();
             try
             {
-                string css = "SELECT SiteAdi, sifre, YoneticiAdi, yoneticisoyadi, telefon, eposta, SiteAdresi FROM SiteBilgileri WHERE SiteID=@SiteID";
-                using (SQLiteCommand command = new SQLiteCommand(css, con))
+                string sorgu = "SELECT SiteAdi, sifre, YoneticiAdi, yoneticisoyadi, telefon, eposta, SiteAdresi FROM SiteBilgileri WHERE SiteID=@SiteID";
+                using (SQLiteCommand command = new SQLiteCommand(sorgu, con))
                 {
                     command.Parameters.AddWithValue("@SiteID", anaform.siteid);
                     using (SQLiteDataReader reader = command.ExecuteReader())
@@ -124,10 +124,10 @@ namespace YONETICIv02
             con.Open();
             try
             {
-                string css = "UPDATE SiteBilgileri SET YoneticiAdi=@YoneticiAdi, yoneticisoyadi=@yoneticisoyadi, telefon=@telefon, eposta=@eposta, SiteAdresi=@SiteAdresi WHERE SiteID=@SiteID";
+                string sorgu = "UPDATE SiteBilgileri SET YoneticiAdi=@YoneticiAdi, yoneticisoyadi=@yoneticisoyadi, telefon=@telefon, eposta=@eposta, SiteAdresi=@SiteAdresi WHERE SiteID=@SiteID";
                 using (SQLiteCommand command = new SQLiteCommand(con))
                 {
-                    command.CommandText = css;
+                    command.CommandText = sorgu;
                     command.Parameters.AddWithValue("@YoneticiAdi", txtAdi.Text);
                     command.Parameters.AddWithValue("@yoneticisoyadi", txtSoyadi.Text);
                     command.Parameters.AddWithValue("@telefon", txtTelefon.Text);

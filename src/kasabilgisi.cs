@@ -127,9 +127,8 @@ namespace YONETICIv02
                 MessageBox.Show("Varsayılan kasa silinemez. Öncellikle varsayılanı değiştirin...");
                 return;
             }
-            DialogResult dialogResult = DialogResult.None;
             // Button2 (No) is the default, so pressing Enter does not delete anything.
-            dialogResult = MessageBox.Show("Seçili kasanın tüm hareketleri silinecektir. Eminmisiniz?", " UYARI", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            DialogResult dialogResult = MessageBox.Show("Seçili kasanın tüm hareketleri silinecektir. Eminmisiniz?", " UYARI", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (dialogResult == DialogResult.Yes)
             {
                 using (SQLiteCommand cmd = new SQLiteCommand(con))

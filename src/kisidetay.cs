@@ -55,7 +55,7 @@ namespace YONETICIv02
                 // put the id of the person just saved into the open meskendetay form.
                 SQLiteCommand komutno = con.CreateCommand();
                 komutno.CommandText = "select max(no) from kisiadi";
-                i = komutno.ExecuteScalar();
+                yenikisino = komutno.ExecuteScalar();
                 con.Close();
 
             }
@@ -71,7 +71,7 @@ namespace YONETICIv02
                 // The id read from max(no) goes into the resident field, and the same flow with
                 // pratikyenikisi2 fills the owner field instead. kisiyukle1 and kisiyukle2 run
                 // first so the lists there already include the new person.
-                a.txtIkametId.Text = i.ToString();
+                a.txtIkametId.Text = yenikisino.ToString();
                 a.pcIkametSec.Text = txtAdi.Text + " " + txtSoyadi.Text;
                 Close();
                 anaform.pratikyenikisi = false;
@@ -81,7 +81,7 @@ namespace YONETICIv02
                 meskendetay a = (meskendetay)Application.OpenForms["meskendetay"];
                 a.kisiyukle1();
                 a.kisiyukle2();
-                a.txtSahipId.Text = i.ToString();
+                a.txtSahipId.Text = yenikisino.ToString();
                 a.pcSahibiniSec.Text = txtAdi.Text + " " + txtSoyadi.Text;
                 Close();
                 anaform.pratikyenikisi2 = false;
@@ -115,8 +115,7 @@ namespace YONETICIv02
             // formatting of zero, such as "0" or "0,00", blocks the delete.
             if (txtToplamTutar.Text == "0.00")
             {
-                DialogResult result = DialogResult.None;
-                result = MessageBox.Show("Site Kişi Bilgilerini Silmek İstediğinize Emin Misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                DialogResult result = MessageBox.Show("Site Kişi Bilgilerini Silmek İstediğinize Emin Misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (result == DialogResult.Yes)
                 {
                     using (SQLiteCommand komut = new SQLiteCommand(con))
@@ -227,8 +226,7 @@ namespace YONETICIv02
 
         private void btnSil_Click_1(object sender, EventArgs e)
         {
-            DialogResult result = DialogResult.None;
-            result = MessageBox.Show("Seçili Borçları Silmek İstediğinize Emin Misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            DialogResult result = MessageBox.Show("Seçili Borçları Silmek İstediğinize Emin Misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (result == DialogResult.Yes)
             {
                 int silyapilan = 0;
@@ -377,8 +375,7 @@ namespace YONETICIv02
 
         private void simpleButton5_Click(object sender, EventArgs e)
         {
-            DialogResult result = DialogResult.None;
-            result = MessageBox.Show("Seçili Ödemeleri Silmek İstediğinize Emin Misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            DialogResult result = MessageBox.Show("Seçili Ödemeleri Silmek İstediğinize Emin Misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (result == DialogResult.Yes)
             {
                 int silyapilan = 0;
@@ -871,7 +868,7 @@ namespace YONETICIv02
         public string secilikisi = "0";
         string borcid = "";
         decimal onodemetutar = 0;
-        object i;
+        object yenikisino;
 
         public kisidetay()
         {

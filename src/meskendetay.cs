@@ -116,7 +116,7 @@ namespace YONETICIv02
         private void meskendetay_Load(object sender, EventArgs e)
         {
             string opsiyonelbina = "";
-            string opsiyoneliskan = "";
+            string opsiyonelgrup = "";
             string opsiyonelikamet = "";
             string opsiyonelsahip = "";
             cbMeskentur.Properties.Items.Clear();
@@ -183,7 +183,7 @@ namespace YONETICIv02
                         {
                             while (dr3.Read())
                             {
-                                opsiyoneliskan = dr3[0].ToString();
+                                opsiyonelgrup = dr3[0].ToString();
                             }
                         }
 
@@ -213,7 +213,7 @@ namespace YONETICIv02
                         cbMeskentur.Text = dr[0].ToString();
                         txtBinaAdi.Text = opsiyonelbina;
                         txtBinaid.Text = dr[1].ToString();
-                        TxtGrupAdi.Text = opsiyoneliskan;
+                        TxtGrupAdi.Text = opsiyonelgrup;
                         txtGrupid.Text = dr[2].ToString();
                         txtKatNo.Text = dr[3].ToString();
                         txtKapiNo.Text = dr[4].ToString();
@@ -395,8 +395,7 @@ namespace YONETICIv02
         private void btnSil_Click(object sender, EventArgs e)
         {
 
-            DialogResult dialogResult = DialogResult.None;
-            dialogResult = MessageBox.Show("Bu Mesken kaydı silinecek, devam etmek istiyor musunuz?", "Uyarı!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            DialogResult dialogResult = MessageBox.Show("Bu Mesken kaydı silinecek, devam etmek istiyor musunuz?", "Uyarı!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (dialogResult == System.Windows.Forms.DialogResult.Yes)
             {
                 using (SQLiteCommand cmd = new SQLiteCommand(con))
