@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SQLite;

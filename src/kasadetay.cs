@@ -1,5 +1,4 @@
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraReports.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
